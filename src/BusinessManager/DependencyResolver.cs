@@ -73,6 +73,8 @@ namespace BusinessManager
             registerComponent.RegisterType<Interface.IPartOfSalaryManager, Entities.PartOfSalaryManager>();
 
             registerComponent.RegisterType<Interface.ISaleReportManager, Entities.SaleReportManager>();
+
+            registerComponent.RegisterType<Interface.IMailManager, Entities.MailManager>();
         }
         #endregion
     }

@@ -7,7 +7,6 @@ using SAPMigrator;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
 
 namespace BusinessManager.Entities
 {

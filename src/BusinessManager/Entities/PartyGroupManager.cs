@@ -26,6 +26,11 @@ namespace BusinessManager.Entities
             return _dbRepository.Update(partyGroupHdrMaster);
         }
 
+        public List<PartyGroupHdrMaster> GetAllPartyGroup()
+        {
+            return _dbRepository.GetAllPartyGroup();
+        }
+
         public List<PartyGroupHdrMaster> GetPartyGroupList()
         {
             return _dbRepository.GetPartyGroupList();

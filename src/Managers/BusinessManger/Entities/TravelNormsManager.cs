@@ -2,7 +2,6 @@ using BusinessObject;
 using DataAccess.Entities;
 using DataAccess.Interface;
 using System.Collections.Generic;
-using System.Web;
 using BusinessManager.Interface;
 
 namespace BusinessManager.Entities

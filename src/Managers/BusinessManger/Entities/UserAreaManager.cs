@@ -2,7 +2,6 @@ using BusinessObject;
 using DataAccess.Entities;
 using DataAccess.Interface;
 using System.Collections.Generic;
-using System.Web;
 using BusinessManager.Interface;
 
 namespace BusinessManager.Entities
@@ -36,6 +35,11 @@ namespace BusinessManager.Entities
         public List<UserAreaMaster> GetAllUserAreaByUserId(int? User_Id)
         {
             return _dbRepository.GetAllUserAreaByUserId(User_Id);
+        }
+
+        public bool IsUserAreaExist(int User_Id, int City_Id)
+        {
+            return _dbRepository.IsUserAreaExist(User_Id, City_Id);
         }
 
         public List<Common_UserArea> GetAllUserAreaByFilterid(int TypeId, string PageName, string data, int userId)

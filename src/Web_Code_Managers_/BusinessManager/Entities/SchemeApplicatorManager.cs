@@ -3,7 +3,6 @@ using DataAccess.Entities;
 using DataAccess.Interface;
 using System;
 using System.Collections.Generic;
-using System.Web;
 using BusinessManager.Interface;
 using System.Data;
 

@@ -1,0 +1,82 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace BusinessObject
+{
+    public class ComplaintTypeMaster
+    {
+        [Key]
+        public int COMPLAINTTYPE_ID { get; set; }
+        public string COMPLAINTTYPENAME { get; set; }
+        public string STATUS { get; set; }
+    }
+
+    public class CaseTypeMaster
+    {
+        [Key]
+        public int CASETYPE_ID { get; set; }
+        public string CASETYPENAME { get; set; }
+        public int COMPLAINTTYPE_ID { get; set; }
+        public int? PLANT_ID { get; set; }
+        public int APPROVALDAYS { get; set; }
+        public string STATUS { get; set; }
+    }
+
+    public class CaseType_ZoneMappingMaster
+    {
+        [Key]
+        public int CASETYPEZONE_ID { get; set; }
+        public int CASETYPE_ID { get; set; }
+        public int ZONE_ID { get; set; }
+        public int REVISION { get; set; }
+    }
+
+    public class CaseType_EmpMappingMaster
+    {
+        [Key]
+        public int CASETYPEEMP_ID { get; set; }
+        public int CASETYPE_ID { get; set; }
+        public int EMP_ID { get; set; }
+        public int REVISION { get; set; }
+    }
+
+    public class CaseType_CategoryMappingMaster
+    {
+        [Key]
+        public int CASETYPECATEGORY_ID { get; set; }
+        public int CASETYPE_ID { get; set; }
+        public int PRODUCTCATEGORY_ID { get; set; }
+    }
+
+    public class Complaint_HDRMaster
+    {
+        [Key]
+        public int COMPLAINTID { get; set; }
+    }
+
+    public class Complaint_DTLMaster
+    {
+        [Key]
+        public int COMPLAINTDTL_ID { get; set; }
+        public int COMPLAINTID { get; set; }
+    }
+
+    public class Complaint_DTL_AttachmentMaster
+    {
+        [Key]
+        public int ATTACHMENT_ID { get; set; }
+        public int COMPLAINTID { get; set; }
+    }
+
+    public class Complaint_ApprovalMaster
+    {
+        [Key]
+        public int COMPLAINTAPPROVAL_ID { get; set; }
+        public int COMPLAINTID { get; set; }
+    }
+
+    public class TempComplaintAttatchmentMaster
+    {
+        [Key]
+        public int TEMPATTACHMENT_ID { get; set; }
+    }
+}

@@ -1,0 +1,132 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace BusinessObject
+{
+    public class DealerMaster
+    {
+        [Key]
+        public int DEALER_ID { get; set; }
+        public string DEALERCODE { get; set; }
+        public string DEALERNAME { get; set; }
+        public string EMAIL { get; set; }
+        public int? DEALERCATEGORY_ID { get; set; }
+        public int? PLANT_ID { get; set; }
+        public int? CITY_ID { get; set; }
+        public string STATUS { get; set; }
+    }
+
+    public class DealerAddressMaster
+    {
+        [Key]
+        public int DEALER_ADDRESS_ID { get; set; }
+        public int DEALER_ID { get; set; }
+        public string ADDRESS { get; set; }
+        public int? CITY_ID { get; set; }
+        public string MAINDEALERCODE { get; set; }
+        public bool ISDEFAULT { get; set; }
+    }
+
+    public class DealerCategoryMaster
+    {
+        [Key]
+        public int DEALERCATEGORY_ID { get; set; }
+        public string DEALERCATEGORYNAME { get; set; }
+        public string STATUS { get; set; }
+    }
+
+    public class DealerProductCategoryMaster
+    {
+        [Key]
+        public int DEALERPRODUCTCATEGORY_ID { get; set; }
+        public int DEALER_ID { get; set; }
+        public int PRODUCTCATEGORY_ID { get; set; }
+    }
+
+    public class DealerTargetMaster
+    {
+        [Key]
+        public int DEALERTARGET_ID { get; set; }
+        public int DEALER_ID { get; set; }
+        public int YEAR { get; set; }
+    }
+
+    public class CategoryDealerTargetMaster
+    {
+        [Key]
+        public int CATEGORYDEALERTARGET_ID { get; set; }
+        public int DEALERTARGET_ID { get; set; }
+        public int PRODUCTCATEGORY_ID { get; set; }
+    }
+
+    public class ProspectTypeMaster
+    {
+        [Key]
+        public int PROSPECTTYPE_ID { get; set; }
+        public string PROSPECTTYPENAME { get; set; }
+        public string STATUS { get; set; }
+    }
+
+    public class ProspectMaster
+    {
+        [Key]
+        public int PROSPECT_ID { get; set; }
+        public string PROSPECTCODE { get; set; }
+        public string PROSPECTNAME { get; set; }
+        public int PROSPECTTYPE_ID { get; set; }
+        public int? CITY_ID { get; set; }
+        public string STATUS { get; set; }
+    }
+
+    public class ProspectAddressMaster
+    {
+        [Key]
+        public int PROSPECTADDRESS_ID { get; set; }
+        public int PROSPECT_ID { get; set; }
+        public string ADDRESS { get; set; }
+        public int? CITY_ID { get; set; }
+    }
+
+    public class ProspectProductCategoryMaster
+    {
+        [Key]
+        public int PROSPECTPRODUCTCATEGORY_ID { get; set; }
+        public int PROSPECT_ID { get; set; }
+        public int PRODUCTCATEGORY_ID { get; set; }
+    }
+
+    public class PartyGroupHdrMaster
+    {
+        [Key]
+        public int PARTYGROUPHDR_ID { get; set; }
+        public string PARTYGROUPNAME { get; set; }
+        public string STATUS { get; set; }
+    }
+
+    public class PartyGroupDtlMaster
+    {
+        [Key]
+        public int PARTYGROUPDTL_ID { get; set; }
+        public int PARTYGROUPHDR_ID { get; set; }
+        public int DEALER_ID { get; set; }
+    }
+
+    public class SAPDealerMaster
+    {
+    }
+
+    public class SAPDealerDiscountMaster
+    {
+    }
+
+    public class SAP_DAInfoMaster
+    {
+    }
+
+    public class Customer
+    {
+    }
+
+    public class DealerCreditTargetInfo
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace BusinessObject
+{
+    public class ReportMaster
+    {
+    }
+
+    public class DashboardMaster
+    {
+    }
+
+    public class AccountOutstandingMaster
+    {
+    }
+
+    public class AccountStatementMaster
+    {
+    }
+}

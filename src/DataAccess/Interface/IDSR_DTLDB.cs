@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using BusinessObject;
+
+namespace DataAccess.Interface
+{
+    public interface IDSR_DTLDB
+    {
+        void Insert(DSR_DTLMaster dsrdtlmaster);
+        void Update(DSR_DTLMaster dsrdtlmaster);
+        string UPDSiglesdr(DSR_DTLMaster dsrdtlmaster, int PLANID);
+        List<DSR_DTLMaster> GetAlldsr_dtllist();
+        DSR_DTLMaster GetPlandtlByPlanDtlId(int plandtlId);
+        List<DSR_DTLMaster> GetAlldsr_dtllist(string PLANCODE);
+        string insertdsrhdrdtl(DSR_HDRMaster dsrhdrMaster, List<DSR_DTLMaster> dsrdtlMasterList, int ationtype, int empId, string dsrType);
+        List<DSR_DTLMaster> Getdsr_dtllist(int PLANID, int USERID);
+        List<DSR_DTLMaster> Getdsr_dtllist(int PLANID);
+        string ApproveDSRDTL(List<DSR_DTLMaster> dsrDTLList, int userId, string mode);
+        DSR_DTLMaster GetById(int id);
+        DSR_DTLMaster GetdsrdtlByDsrDtlId_View(int DsrDtlId);
+    }
+}

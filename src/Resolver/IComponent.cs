@@ -1,0 +1,7 @@
+namespace Resolver
+{
+    public interface IComponent
+    {
+        void SetUp(IRegisterComponent registerComponent);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Resolver
+{
+    public interface IRegisterComponent
+    {
+        void RegisterType<TFrom, TTo>() where TTo : TFrom;
+    }
+}
