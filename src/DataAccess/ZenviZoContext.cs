@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text.RegularExpressions;
 using BusinessObject;
 using Microsoft.Data.Sqlite;
@@ -157,6 +159,42 @@ namespace DataAccess
             Update(entity);
             SaveChanges();
             ChangeTracker.Clear();
+        }
+
+        /// <summary>
+        /// The cities of the user's areas.
+        /// </summary>
+        public IQueryable<int> GetUserCityIds(int userId)
+        {
+            return UserAreaMaster.Where(a => a.USER_ID == userId).Select(a => a.CITY_ID);
+        }
+
+        /// <summary>
+        /// The cities of the areas named by comma-separated ids of one level:
+        /// 1 country, 2 zone, 3 state, 4 territory, 5 district, else city.
+        /// </summary>
+        public IQueryable<int> GetAreaCityIds(int? areaTypeId, string areaIds)
+        {
+            List<int> ids = (areaIds ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
+            var cities = from c in CityMaster
+                         join d in DistrictMaster on c.DISTRICT_ID equals d.DISTRICT_ID
+                         join s in StateMaster on d.STATE_ID equals s.STATE_ID
+                         select new { c.CITY_ID, c.DISTRICT_ID, d.STATE_ID, s.COUNTRY_ID };
+            switch (areaTypeId)
+            {
+                case 1:
+                    return cities.Where(c => ids.Contains(c.COUNTRY_ID)).Select(c => c.CITY_ID);
+                case 2:
+                    return cities.Where(c => ZoneStateMaster.Any(z => ids.Contains(z.ZONE_ID) && z.STATE_ID == c.STATE_ID)).Select(c => c.CITY_ID);
+                case 3:
+                    return cities.Where(c => ids.Contains(c.STATE_ID)).Select(c => c.CITY_ID);
+                case 4:
+                    return cities.Where(c => TerritoryDistrictMaster.Any(t => ids.Contains(t.TERRITORY_ID) && t.DISTRICT_ID == c.DISTRICT_ID)).Select(c => c.CITY_ID);
+                case 5:
+                    return cities.Where(c => ids.Contains(c.DISTRICT_ID)).Select(c => c.CITY_ID);
+                default:
+                    return cities.Where(c => ids.Contains(c.CITY_ID)).Select(c => c.CITY_ID);
+            }
         }
 
         /// <summary>
