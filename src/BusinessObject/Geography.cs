@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace BusinessObject
 {
@@ -17,6 +19,10 @@ namespace BusinessObject
         public string ZONENAME { get; set; }
         public int COUNTRY_ID { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public string COUNTRYNAME { get; set; }
+        [NotMapped]
+        public List<int> STATE_IDS { get; set; }
     }
 
     public class ZoneStateMaster
@@ -35,6 +41,8 @@ namespace BusinessObject
         public string STATECODE { get; set; }
         public int COUNTRY_ID { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public string COUNTRYNAME { get; set; }
     }
 
     public class DistrictMaster
@@ -44,6 +52,8 @@ namespace BusinessObject
         public string DISTRICTNAME { get; set; }
         public int STATE_ID { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public string STATENAME { get; set; }
     }
 
     public class CityClassMaster
@@ -62,6 +72,10 @@ namespace BusinessObject
         public int DISTRICT_ID { get; set; }
         public int? CITYCLASS_ID { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public string DISTRICTNAME { get; set; }
+        [NotMapped]
+        public string STATENAME { get; set; }
     }
 
     public class PinMaster
@@ -71,6 +85,8 @@ namespace BusinessObject
         public string PINCODE { get; set; }
         public int CITY_ID { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public string CITYNAME { get; set; }
     }
 
     public class TerritoryMaster
@@ -80,6 +96,10 @@ namespace BusinessObject
         public string TERRITORYNAME { get; set; }
         public int STATE_ID { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public string STATENAME { get; set; }
+        [NotMapped]
+        public List<int> DISTRICT_IDS { get; set; }
     }
 
     public class TerritoryDistrictMaster

@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace BusinessObject
 {
@@ -35,6 +36,8 @@ namespace BusinessObject
         public string CATEGORYCODE { get; set; }
         public int SEGMENT_ID { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public string SEGMENTNAME { get; set; }
     }
 
     public class ProductDivisionMaster

@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,32 +11,32 @@ namespace DataAccess.Entities
 
         public List<AccountMaster> GetAllAccount()
         {
-            throw new NotImplementedException();
+            return _context.AccountMaster.OrderBy(a => a.ACCOUNTNAME).ToList();
         }
 
         public bool IsAccountNameAllow(string accountName, int accountId)
         {
-            throw new NotImplementedException();
+            return !_context.AccountMaster.Any(a => a.ACCOUNTNAME == accountName && a.ACCOUNT_ID != accountId);
         }
 
         public List<AccountMaster> GetAllAccountByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.AccountMaster.Where(a => a.STATUS == status).OrderBy(a => a.ACCOUNTNAME).ToList();
         }
 
         public void AddAccount(AccountMaster AccountMaster)
         {
-            throw new NotImplementedException();
+            _context.Save(AccountMaster);
         }
 
         public void UpdateAccount(AccountMaster AccountMaster)
         {
-            throw new NotImplementedException();
+            _context.Save(AccountMaster);
         }
 
         public AccountMaster GetByAccountId(int AccountId)
         {
-            throw new NotImplementedException();
+            return _context.AccountMaster.FirstOrDefault(a => a.ACCOUNT_ID == AccountId);
         }
     }
 }

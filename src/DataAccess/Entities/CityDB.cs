@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,82 +11,93 @@ namespace DataAccess.Entities
 
         public void Insert(CityMaster citymaster)
         {
-            throw new NotImplementedException();
+            _context.Save(citymaster);
         }
 
         public void Update(CityMaster citymaster)
         {
-            throw new NotImplementedException();
+            _context.Save(citymaster);
         }
 
         public List<CityMaster> GetAllCity()
         {
-            throw new NotImplementedException();
+            return _context.CityMaster.OrderBy(c => c.CITYNAME).ToList();
         }
 
         public List<CityMaster> GetCityList()
         {
-            throw new NotImplementedException();
+            var rows = (from c in _context.CityMaster
+                        join d in _context.DistrictMaster on c.DISTRICT_ID equals d.DISTRICT_ID
+                        join s in _context.StateMaster on d.STATE_ID equals s.STATE_ID
+                        orderby c.CITYNAME
+                        select new { c, d.DISTRICTNAME, s.STATENAME }).ToList();
+            rows.ForEach(r => { r.c.DISTRICTNAME = r.DISTRICTNAME; r.c.STATENAME = r.STATENAME; });
+            return rows.ConvertAll(r => r.c);
         }
 
         public CityMaster GetByCityId(int city_id)
         {
-            throw new NotImplementedException();
+            return _context.CityMaster.FirstOrDefault(c => c.CITY_ID == city_id);
         }
 
         public bool IsCityNameAllow(string cityName, int cityId)
         {
-            throw new NotImplementedException();
+            return !_context.CityMaster.Any(c => c.CITYNAME == cityName && c.CITY_ID != cityId);
         }
 
         public List<CityMaster> GetAllCityByDistrictId(int districtId)
         {
-            throw new NotImplementedException();
+            return _context.CityMaster.Where(c => c.DISTRICT_ID == districtId).OrderBy(c => c.CITYNAME).ToList();
         }
 
         public List<CityMaster> GetAllCityByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.CityMaster.Where(c => c.STATUS == status).OrderBy(c => c.CITYNAME).ToList();
         }
 
         public List<CityMaster> GetAllCityByCountryId(int CountryId)
         {
-            throw new NotImplementedException();
+            return GetAllCityIn(_context.GetAreaCityIds(1, CountryId.ToString()));
         }
 
         public List<CityMaster> GetAllCityByZoneId(int id)
         {
-            throw new NotImplementedException();
+            return GetAllCityIn(_context.GetAreaCityIds(2, id.ToString()));
         }
 
         public List<CityMaster> GetAllCityByStateId(int id)
         {
-            throw new NotImplementedException();
+            return GetAllCityIn(_context.GetAreaCityIds(3, id.ToString()));
         }
 
         public List<CityMaster> GetAllCityByTerritoryId(int id)
         {
-            throw new NotImplementedException();
+            return GetAllCityIn(_context.GetAreaCityIds(4, id.ToString()));
         }
 
         public List<CityMaster> GetAllCityByUserId(int UserId)
         {
-            throw new NotImplementedException();
+            return GetAllCityIn(_context.GetUserCityIds(UserId));
+        }
+
+        List<CityMaster> GetAllCityIn(IQueryable<int> cityIds)
+        {
+            return _context.CityMaster.Where(c => cityIds.Contains(c.CITY_ID)).OrderBy(c => c.CITYNAME).ToList();
         }
 
         public CityMaster GetCityByDealerId(int dealerId)
         {
-            throw new NotImplementedException();
+            return _context.CityMaster.FirstOrDefault(c => _context.DealerMaster.Any(d => d.DEALER_ID == dealerId && d.CITY_ID == c.CITY_ID));
         }
 
         public List<CityClassMaster> GetAllCityClassByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.CityClassMaster.Where(c => c.STATUS == status).OrderBy(c => c.CITYCLASSNAME).ToList();
         }
 
         public bool IsProspectCodeExist(string code)
         {
-            throw new NotImplementedException();
+            return _context.ProspectMaster.Any(p => p.PROSPECTCODE == code);
         }
     }
 }

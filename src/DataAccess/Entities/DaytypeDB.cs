@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,27 +11,27 @@ namespace DataAccess.Entities
 
         public void Insert(DaytypeMaster daytypemaster)
         {
-            throw new NotImplementedException();
+            _context.Save(daytypemaster);
         }
 
         public void Update(DaytypeMaster daytypemaster)
         {
-            throw new NotImplementedException();
+            _context.Save(daytypemaster);
         }
 
         public List<DaytypeMaster> GetAllGetBydaytype()
         {
-            throw new NotImplementedException();
+            return _context.DaytypeMaster.OrderBy(d => d.DAYTYPENAME).ToList();
         }
 
         public DaytypeMaster GetBydaytypeId(int daytype_id)
         {
-            throw new NotImplementedException();
+            return _context.DaytypeMaster.FirstOrDefault(d => d.DAYTYPEID == daytype_id);
         }
 
         public List<MarketVisitTypeMaster> GetAllMarketVisitType()
         {
-            throw new NotImplementedException();
+            return _context.MarketVisitTypeMaster.OrderBy(m => m.MARKETVISITTYPENAME).ToList();
         }
     }
 }

@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,32 +11,32 @@ namespace DataAccess.Entities
 
         public void AddDepartment(DepartmentMaster department)
         {
-            throw new NotImplementedException();
+            _context.Save(department);
         }
 
         public void UpdateDepartment(DepartmentMaster dept)
         {
-            throw new NotImplementedException();
+            _context.Save(dept);
         }
 
         public DepartmentMaster GetByDepartmentId(int DepartmentId)
         {
-            throw new NotImplementedException();
+            return _context.DepartmentMaster.FirstOrDefault(d => d.DEPARTMENT_ID == DepartmentId);
         }
 
         public List<DepartmentMaster> GetAllDepartment()
         {
-            throw new NotImplementedException();
+            return _context.DepartmentMaster.OrderBy(d => d.DEPARTMENTNAME).ToList();
         }
 
         public bool IsDepartmentNameAllow(string departmentName, int departmentId)
         {
-            throw new NotImplementedException();
+            return !_context.DepartmentMaster.Any(d => d.DEPARTMENTNAME == departmentName && d.DEPARTMENT_ID != departmentId);
         }
 
         public List<DepartmentMaster> GetAllDepartmentByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.DepartmentMaster.Where(d => d.STATUS == status).OrderBy(d => d.DEPARTMENTNAME).ToList();
         }
     }
 }

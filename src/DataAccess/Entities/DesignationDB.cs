@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,37 +11,37 @@ namespace DataAccess.Entities
 
         public void AddDesignation(DesignationMaster designation)
         {
-            throw new NotImplementedException();
+            _context.Save(designation);
         }
 
         public void UpdateDesignation(DesignationMaster designation)
         {
-            throw new NotImplementedException();
+            _context.Save(designation);
         }
 
         public DesignationMaster GetByDesignationId(int DesignationId)
         {
-            throw new NotImplementedException();
+            return _context.DesignationMaster.FirstOrDefault(d => d.DESIGNATION_ID == DesignationId);
         }
 
         public List<DesignationMaster> GetAllDesignation()
         {
-            throw new NotImplementedException();
+            return _context.DesignationMaster.OrderBy(d => d.DESIGNATIONNAME).ToList();
         }
 
         public bool IsDesignationNameAllow(string designationName, int designationId)
         {
-            throw new NotImplementedException();
+            return !_context.DesignationMaster.Any(d => d.DESIGNATIONNAME == designationName && d.DESIGNATION_ID != designationId);
         }
 
         public List<DesignationMaster> GetAllDesignationByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.DesignationMaster.Where(d => d.STATUS == status).OrderBy(d => d.DESIGNATIONNAME).ToList();
         }
 
         public List<DesignationMaster> GetDesignationListByStatus(string status)
         {
-            throw new NotImplementedException();
+            return GetAllDesignationByStatus(status);
         }
     }
 }

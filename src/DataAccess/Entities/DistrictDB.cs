@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,52 +11,57 @@ namespace DataAccess.Entities
 
         public void Insert(DistrictMaster districtmaster)
         {
-            throw new NotImplementedException();
+            _context.Save(districtmaster);
         }
 
         public void Update(DistrictMaster districtmaster)
         {
-            throw new NotImplementedException();
+            _context.Save(districtmaster);
         }
 
         public List<DistrictMaster> GetAllDistrict()
         {
-            throw new NotImplementedException();
+            return _context.DistrictMaster.OrderBy(d => d.DISTRICTNAME).ToList();
         }
 
         public List<DistrictMaster> GetDistrictList()
         {
-            throw new NotImplementedException();
+            var rows = (from d in _context.DistrictMaster
+                        join s in _context.StateMaster on d.STATE_ID equals s.STATE_ID
+                        orderby d.DISTRICTNAME
+                        select new { d, s.STATENAME }).ToList();
+            rows.ForEach(r => r.d.STATENAME = r.STATENAME);
+            return rows.ConvertAll(r => r.d);
         }
 
         public DistrictMaster GetByDistrictId(int district_id)
         {
-            throw new NotImplementedException();
+            return _context.DistrictMaster.FirstOrDefault(d => d.DISTRICT_ID == district_id);
         }
 
         public bool IsDistrictNameAllow(string districtName, int districtId)
         {
-            throw new NotImplementedException();
+            return !_context.DistrictMaster.Any(d => d.DISTRICTNAME == districtName && d.DISTRICT_ID != districtId);
         }
 
         public List<DistrictMaster> GetAllDistrictByStateId(int stateId)
         {
-            throw new NotImplementedException();
+            return _context.DistrictMaster.Where(d => d.STATE_ID == stateId).OrderBy(d => d.DISTRICTNAME).ToList();
         }
 
         public List<DistrictMaster> GetAllDistrictByCountryId(int CountryId)
         {
-            throw new NotImplementedException();
+            return _context.DistrictMaster.Where(d => _context.StateMaster.Any(s => s.STATE_ID == d.STATE_ID && s.COUNTRY_ID == CountryId)).OrderBy(d => d.DISTRICTNAME).ToList();
         }
 
         public List<DistrictMaster> GetAllDistrictByTerritoryId(int TerritoryId)
         {
-            throw new NotImplementedException();
+            return _context.DistrictMaster.Where(d => _context.TerritoryDistrictMaster.Any(t => t.TERRITORY_ID == TerritoryId && t.DISTRICT_ID == d.DISTRICT_ID)).OrderBy(d => d.DISTRICTNAME).ToList();
         }
 
         public List<DistrictMaster> GetAllDistrictByZoneId(int ZoneId)
         {
-            throw new NotImplementedException();
+            return _context.DistrictMaster.Where(d => _context.ZoneStateMaster.Any(z => z.ZONE_ID == ZoneId && z.STATE_ID == d.STATE_ID)).OrderBy(d => d.DISTRICTNAME).ToList();
         }
     }
 }

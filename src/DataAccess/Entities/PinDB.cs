@@ -1,6 +1,5 @@
-using System;
-using System.Data;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataTables.Mvc;
 using DataAccess.Interface;
@@ -13,42 +12,57 @@ namespace DataAccess.Entities
 
         public void Insert(PinMaster pinmaster)
         {
-            throw new NotImplementedException();
+            _context.Save(pinmaster);
         }
 
         public void Update(PinMaster pinmaster)
         {
-            throw new NotImplementedException();
+            _context.Save(pinmaster);
         }
 
         public PinMaster GetByPinId(int pin_id)
         {
-            throw new NotImplementedException();
+            return _context.PinMaster.FirstOrDefault(p => p.PIN_ID == pin_id);
         }
 
         public List<PinMaster> GetAllPin()
         {
-            throw new NotImplementedException();
+            return _context.PinMaster.OrderBy(p => p.PINCODE).ToList();
         }
 
         public List<PinMaster> GetPinList()
         {
-            throw new NotImplementedException();
+            return WithCityName(_context.PinMaster);
         }
 
         public bool IsPinCodeAllow(string pinCode, int pinId)
         {
-            throw new NotImplementedException();
+            return !_context.PinMaster.Any(p => p.PINCODE == pinCode && p.PIN_ID != pinId);
         }
 
         public List<PinMaster> GetAllPinCodeByCityId(int cityId)
         {
-            throw new NotImplementedException();
+            return _context.PinMaster.Where(p => p.CITY_ID == cityId).OrderBy(p => p.PINCODE).ToList();
         }
 
         public List<PinMaster> GetAllPin_QuerableList(IDataTablesRequest requestModel, ref int filteredCount, ref int totalCount)
         {
-            throw new NotImplementedException();
+            string search = requestModel.Search?.Value ?? "";
+            IQueryable<PinMaster> pins = _context.PinMaster;
+            totalCount = pins.Count();
+            pins = pins.Where(p => p.PINCODE.Contains(search) || _context.CityMaster.Any(c => c.CITY_ID == p.CITY_ID && c.CITYNAME.Contains(search)));
+            filteredCount = pins.Count();
+            return WithCityName(pins.OrderBy(p => p.PINCODE).Skip(requestModel.Start).Take(requestModel.Length));
+        }
+
+        List<PinMaster> WithCityName(IQueryable<PinMaster> pins)
+        {
+            var rows = (from p in pins
+                        join c in _context.CityMaster on p.CITY_ID equals c.CITY_ID
+                        orderby p.PINCODE
+                        select new { p, c.CITYNAME }).ToList();
+            rows.ForEach(r => r.p.CITYNAME = r.CITYNAME);
+            return rows.ConvertAll(r => r.p);
         }
     }
 }

@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,12 +11,12 @@ namespace DataAccess.Entities
 
         public List<PlantMaster> GetAllPlantByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.PlantMaster.Where(p => p.STATUS == status).OrderBy(p => p.PLANTNAME).ToList();
         }
 
         public PlantMaster GetPlantById(int PlantId)
         {
-            throw new NotImplementedException();
+            return _context.PlantMaster.FirstOrDefault(p => p.PLANT_ID == PlantId);
         }
     }
 }

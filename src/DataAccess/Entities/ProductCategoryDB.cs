@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,32 +11,37 @@ namespace DataAccess.Entities
 
         public void AddProductCategory(ProductCategoryMaster productcategory)
         {
-            throw new NotImplementedException();
+            _context.Save(productcategory);
         }
 
         public void UpdateProductCategory(ProductCategoryMaster productcategory)
         {
-            throw new NotImplementedException();
+            _context.Save(productcategory);
         }
 
         public ProductCategoryMaster GetByProductCategoryId(int ProductCategoryId)
         {
-            throw new NotImplementedException();
+            return _context.ProductCategoryMaster.FirstOrDefault(p => p.PRODUCTCATEGORY_ID == ProductCategoryId);
         }
 
         public List<ProductCategoryMaster> GetProductCategoryBySegmentId(int segmentId)
         {
-            throw new NotImplementedException();
+            return _context.ProductCategoryMaster.Where(p => p.SEGMENT_ID == segmentId).OrderBy(p => p.PRODUCTCATEGORYNAME).ToList();
         }
 
         public List<ProductCategoryMaster> GetAllProductCategoryList()
         {
-            throw new NotImplementedException();
+            var rows = (from p in _context.ProductCategoryMaster
+                        join s in _context.SegmentMaster on p.SEGMENT_ID equals s.SEGMENT_ID
+                        orderby p.PRODUCTCATEGORYNAME
+                        select new { p, s.SEGMENTNAME }).ToList();
+            rows.ForEach(r => r.p.SEGMENTNAME = r.SEGMENTNAME);
+            return rows.ConvertAll(r => r.p);
         }
 
         public List<ProductCategoryMaster> GetAllProductCategoryByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.ProductCategoryMaster.Where(p => p.STATUS == status).OrderBy(p => p.PRODUCTCATEGORYNAME).ToList();
         }
     }
 }

@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,27 +11,27 @@ namespace DataAccess.Entities
 
         public void AddProductDivision(ProductDivisionMaster productdivision)
         {
-            throw new NotImplementedException();
+            _context.Save(productdivision);
         }
 
         public void UpdateProductDivision(ProductDivisionMaster productdivision)
         {
-            throw new NotImplementedException();
+            _context.Save(productdivision);
         }
 
         public ProductDivisionMaster GetByProductDivisionId(int ProductDivisionId)
         {
-            throw new NotImplementedException();
+            return _context.ProductDivisionMaster.FirstOrDefault(p => p.PRODUCTDIVISION_ID == ProductDivisionId);
         }
 
         public List<ProductDivisionMaster> GetAllProductDivisionList()
         {
-            throw new NotImplementedException();
+            return _context.ProductDivisionMaster.OrderBy(p => p.PRODUCTDIVISIONNAME).ToList();
         }
 
         public List<ProductDivisionMaster> GetAllProductDivisionByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.ProductDivisionMaster.Where(p => p.STATUS == status).OrderBy(p => p.PRODUCTDIVISIONNAME).ToList();
         }
     }
 }

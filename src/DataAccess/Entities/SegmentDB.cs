@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,32 +11,39 @@ namespace DataAccess.Entities
 
         public void AddSegment(SegmentMaster segment)
         {
-            throw new NotImplementedException();
+            _context.Save(segment);
         }
 
         public void UpdateSegment(SegmentMaster seg)
         {
-            throw new NotImplementedException();
+            _context.Save(seg);
         }
 
         public SegmentMaster GetBySegmentId(int SegmentId)
         {
-            throw new NotImplementedException();
+            return _context.SegmentMaster.FirstOrDefault(s => s.SEGMENT_ID == SegmentId);
         }
 
         public List<SegmentMaster> GetAllSegmentList()
         {
-            throw new NotImplementedException();
+            return _context.SegmentMaster.OrderBy(s => s.SEGMENTNAME).ToList();
         }
 
         public List<SegmentMaster> GetAllSegmentByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.SegmentMaster.Where(s => s.STATUS == status).OrderBy(s => s.SEGMENTNAME).ToList();
         }
 
         public List<MainSegmentMaster> GetAllSegmentByStatus_DMS(string status, int plantId)
         {
-            throw new NotImplementedException();
+            IQueryable<int> segmentIds = from p in _context.PartMaster
+                                         join f in _context.PartFamilyMaster on p.PARTFAMILY_ID equals f.PARTFAMILY_ID
+                                         join s in _context.SubCategoryMaster on f.SUBCATEGORY_ID equals s.SUBCATEGORY_ID
+                                         join c in _context.ProductCategoryMaster on s.PRODUCTCATEGORY_ID equals c.PRODUCTCATEGORY_ID
+                                         where p.PLANT_ID == plantId
+                                         select c.SEGMENT_ID;
+            return _context.SegmentMaster.Where(s => s.STATUS == status && segmentIds.Contains(s.SEGMENT_ID)).OrderBy(s => s.SEGMENTNAME)
+                .Select(s => new MainSegmentMaster { MAINSEGMENT_ID = s.SEGMENT_ID, MAINSEGMENTNAME = s.SEGMENTNAME, STATUS = s.STATUS }).ToList();
         }
     }
 }

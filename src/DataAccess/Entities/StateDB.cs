@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,42 +11,47 @@ namespace DataAccess.Entities
 
         public void Insert(StateMaster statemaster)
         {
-            throw new NotImplementedException();
+            _context.Save(statemaster);
         }
 
         public void Update(StateMaster statemaster)
         {
-            throw new NotImplementedException();
+            _context.Save(statemaster);
         }
 
         public StateMaster GetByStateId(int state_id)
         {
-            throw new NotImplementedException();
+            return _context.StateMaster.FirstOrDefault(s => s.STATE_ID == state_id);
         }
 
         public List<StateMaster> GetAllState()
         {
-            throw new NotImplementedException();
+            return _context.StateMaster.OrderBy(s => s.STATENAME).ToList();
         }
 
         public List<StateMaster> GetStateList()
         {
-            throw new NotImplementedException();
+            var rows = (from s in _context.StateMaster
+                        join c in _context.CountryMaster on s.COUNTRY_ID equals c.COUNTRY_ID
+                        orderby s.STATENAME
+                        select new { s, c.COUNTRYNAME }).ToList();
+            rows.ForEach(r => r.s.COUNTRYNAME = r.COUNTRYNAME);
+            return rows.ConvertAll(r => r.s);
         }
 
         public bool IsStateNameAllow(string stateName, int stateId)
         {
-            throw new NotImplementedException();
+            return !_context.StateMaster.Any(s => s.STATENAME == stateName && s.STATE_ID != stateId);
         }
 
         public List<StateMaster> GetAllStateByCountryId(int countryId)
         {
-            throw new NotImplementedException();
+            return _context.StateMaster.Where(s => s.COUNTRY_ID == countryId).OrderBy(s => s.STATENAME).ToList();
         }
 
         public List<StateMaster> GetAllStateByZoneId(int ZoneId)
         {
-            throw new NotImplementedException();
+            return _context.StateMaster.Where(s => _context.ZoneStateMaster.Any(z => z.ZONE_ID == ZoneId && z.STATE_ID == s.STATE_ID)).OrderBy(s => s.STATENAME).ToList();
         }
     }
 }

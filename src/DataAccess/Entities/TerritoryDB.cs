@@ -1,7 +1,8 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,52 +12,65 @@ namespace DataAccess.Entities
 
         public void Insert(TerritoryMaster territorymaster)
         {
-            throw new NotImplementedException();
+            Update(territorymaster);
         }
 
         public void Update(TerritoryMaster territorymaster)
         {
-            throw new NotImplementedException();
+            _context.Save(territorymaster);
+            if (territorymaster.DISTRICT_IDS != null)
+            {
+                _context.TerritoryDistrictMaster.Where(t => t.TERRITORY_ID == territorymaster.TERRITORY_ID).ExecuteDelete();
+                foreach (int districtId in territorymaster.DISTRICT_IDS)
+                {
+                    _context.Save(new TerritoryDistrictMaster { TERRITORY_ID = territorymaster.TERRITORY_ID, DISTRICT_ID = districtId });
+                }
+            }
         }
 
         public TerritoryMaster GetByTerritoryId(int territory_id)
         {
-            throw new NotImplementedException();
+            return _context.TerritoryMaster.FirstOrDefault(t => t.TERRITORY_ID == territory_id);
         }
 
         public List<TerritoryDistrictMaster> GetTerritoryDistrictByTerritoryId(int TerritoryId)
         {
-            throw new NotImplementedException();
+            return _context.TerritoryDistrictMaster.Where(t => t.TERRITORY_ID == TerritoryId).ToList();
         }
 
         public List<TerritoryMaster> GetAllTerritory()
         {
-            throw new NotImplementedException();
+            return _context.TerritoryMaster.OrderBy(t => t.TERRITORYNAME).ToList();
         }
 
         public List<TerritoryMaster> GetTerritoryList()
         {
-            throw new NotImplementedException();
+            var rows = (from t in _context.TerritoryMaster
+                        join s in _context.StateMaster on t.STATE_ID equals s.STATE_ID
+                        orderby t.TERRITORYNAME
+                        select new { t, s.STATENAME }).ToList();
+            rows.ForEach(r => r.t.STATENAME = r.STATENAME);
+            return rows.ConvertAll(r => r.t);
         }
 
         public bool IsTerritoryNameAllow(string territoryName, int territoryId)
         {
-            throw new NotImplementedException();
+            return !_context.TerritoryMaster.Any(t => t.TERRITORYNAME == territoryName && t.TERRITORY_ID != territoryId);
         }
 
         public List<TerritoryMaster> GetAllTerritoryByStateId(int stateId)
         {
-            throw new NotImplementedException();
+            return _context.TerritoryMaster.Where(t => t.STATE_ID == stateId).OrderBy(t => t.TERRITORYNAME).ToList();
         }
 
         public List<TerritoryMaster> GetAllTerritoryByCountryId(int CountryId)
         {
-            throw new NotImplementedException();
+            return _context.TerritoryMaster.Where(t => _context.StateMaster.Any(s => s.STATE_ID == t.STATE_ID && s.COUNTRY_ID == CountryId)).OrderBy(t => t.TERRITORYNAME).ToList();
         }
 
         public List<DistrictMaster> GetDistrictByCountryIdNotInExistingTerritory(int stateId)
         {
-            throw new NotImplementedException();
+            return _context.DistrictMaster.Where(d => d.STATE_ID == stateId && !_context.TerritoryDistrictMaster.Any(t => t.DISTRICT_ID == d.DISTRICT_ID)).OrderBy(d => d.DISTRICTNAME).ToList();
         }
     }
 }

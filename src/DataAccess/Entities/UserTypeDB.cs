@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -11,17 +11,17 @@ namespace DataAccess.Entities
 
         public void AddUserType(UserTypeMaster usertypemaster)
         {
-            throw new NotImplementedException();
+            _context.Save(usertypemaster);
         }
 
         public List<UserTypeMaster> GetAllUserType()
         {
-            throw new NotImplementedException();
+            return _context.UserTypeMaster.OrderBy(u => u.USERTYPENAME).ToList();
         }
 
         public List<UserTypeMaster> GetAllUserTypeByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.UserTypeMaster.Where(u => u.STATUS == status).OrderBy(u => u.USERTYPENAME).ToList();
         }
     }
 }

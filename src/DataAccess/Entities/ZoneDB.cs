@@ -1,7 +1,8 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,42 +12,55 @@ namespace DataAccess.Entities
 
         public void Insert(ZoneMaster zonemaster)
         {
-            throw new NotImplementedException();
+            Update(zonemaster);
         }
 
         public void Update(ZoneMaster zonemaster)
         {
-            throw new NotImplementedException();
+            _context.Save(zonemaster);
+            if (zonemaster.STATE_IDS != null)
+            {
+                _context.ZoneStateMaster.Where(z => z.ZONE_ID == zonemaster.ZONE_ID).ExecuteDelete();
+                foreach (int stateId in zonemaster.STATE_IDS)
+                {
+                    _context.Save(new ZoneStateMaster { ZONE_ID = zonemaster.ZONE_ID, STATE_ID = stateId });
+                }
+            }
         }
 
         public ZoneMaster GetByZoneId(int zone_id)
         {
-            throw new NotImplementedException();
+            return _context.ZoneMaster.FirstOrDefault(z => z.ZONE_ID == zone_id);
         }
 
         public List<ZoneMaster> GetZoneList()
         {
-            throw new NotImplementedException();
+            var rows = (from z in _context.ZoneMaster
+                        join c in _context.CountryMaster on z.COUNTRY_ID equals c.COUNTRY_ID
+                        orderby z.ZONENAME
+                        select new { z, c.COUNTRYNAME }).ToList();
+            rows.ForEach(r => r.z.COUNTRYNAME = r.COUNTRYNAME);
+            return rows.ConvertAll(r => r.z);
         }
 
         public bool IsZoneNameAllow(string zoneName, int zoneId, int countryID)
         {
-            throw new NotImplementedException();
+            return !_context.ZoneMaster.Any(z => z.ZONENAME == zoneName && z.COUNTRY_ID == countryID && z.ZONE_ID != zoneId);
         }
 
         public List<ZoneStateMaster> getZoneStatesByZonId(int zone_id)
         {
-            throw new NotImplementedException();
+            return _context.ZoneStateMaster.Where(z => z.ZONE_ID == zone_id).ToList();
         }
 
         public List<ZoneMaster> GetAllZoneByCountryId(int CountryId)
         {
-            throw new NotImplementedException();
+            return _context.ZoneMaster.Where(z => z.COUNTRY_ID == CountryId).OrderBy(z => z.ZONENAME).ToList();
         }
 
         public List<StateMaster> GetStateByCountryIdNotInExistingZone(int CountryId)
         {
-            throw new NotImplementedException();
+            return _context.StateMaster.Where(s => s.COUNTRY_ID == CountryId && !_context.ZoneStateMaster.Any(z => z.STATE_ID == s.STATE_ID)).OrderBy(s => s.STATENAME).ToList();
         }
     }
 }
