@@ -3,6 +3,7 @@ using System.Linq;
 using BusinessObject;
 using DataTables.Mvc;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -47,10 +48,10 @@ namespace DataAccess.Entities
 
         public List<PinMaster> GetAllPin_QuerableList(IDataTablesRequest requestModel, ref int filteredCount, ref int totalCount)
         {
-            string search = requestModel.Search?.Value ?? "";
+            string search = "%" + requestModel.Search?.Value + "%";
             IQueryable<PinMaster> pins = _context.PinMaster;
             totalCount = pins.Count();
-            pins = pins.Where(p => p.PINCODE.Contains(search) || _context.CityMaster.Any(c => c.CITY_ID == p.CITY_ID && c.CITYNAME.Contains(search)));
+            pins = pins.Where(p => EF.Functions.Like(p.PINCODE, search) || _context.CityMaster.Any(c => c.CITY_ID == p.CITY_ID && EF.Functions.Like(c.CITYNAME, search)));
             filteredCount = pins.Count();
             return WithCityName(pins.OrderBy(p => p.PINCODE).Skip(requestModel.Start).Take(requestModel.Length));
         }
