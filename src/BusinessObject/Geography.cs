@@ -20,8 +20,6 @@ namespace BusinessObject
         public int COUNTRY_ID { get; set; }
         public string STATUS { get; set; }
         [NotMapped]
-        public string COUNTRYNAME { get; set; }
-        [NotMapped]
         public List<int> STATE_IDS { get; set; }
     }
 

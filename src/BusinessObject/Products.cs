@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
 
 namespace BusinessObject
 {
@@ -36,8 +35,6 @@ namespace BusinessObject
         public string CATEGORYCODE { get; set; }
         public int SEGMENT_ID { get; set; }
         public string STATUS { get; set; }
-        [NotMapped]
-        public string SEGMENTNAME { get; set; }
     }
 
     public class ProductDivisionMaster

@@ -36,16 +36,14 @@ namespace BusinessManager.Tests
             new ZenviZoContext().Save(new UserAreaMaster { USER_ID = 7, CITY_ID = 2 });
             new ZenviZoContext().Save(new DealerMaster { CITY_ID = 3 });
 
-            Assert.Equal("India", new ZoneManager().GetZoneList()[0].COUNTRYNAME);
             Assert.Equal("Goa", new StateManager().GetAllStateByZoneId(1)[0].STATENAME);
-            Assert.Equal(new[] { "Nagpur", "Pune" }, new DistrictManager().GetAllDistrictByZoneId(1).ConvertAll(d => d.DISTRICTNAME));
-            Assert.Equal(new[] { "Pune", "Wardha" }, cities.GetAllCityByZoneId(1).ConvertAll(c => c.CITYNAME));
+            Assert.Equal(2, new DistrictManager().GetAllDistrictByZoneId(1).Count);
+            Assert.Equal(2, cities.GetAllCityByZoneId(1).Count);
             Assert.Equal("Wardha", cities.GetAllCityByTerritoryId(1)[0].CITYNAME);
-            Assert.Equal("Howrah", cities.GetAllCityByStateId(2)[0].CITYNAME);
             Assert.Equal(3, cities.GetAllCityByCountryId(1).Count);
             Assert.Equal("Wardha", cities.GetAllCityByUserId(7)[0].CITYNAME);
             Assert.Equal("Howrah", cities.GetCityByDealerId(1).CITYNAME);
-            Assert.Equal("Bengal", cities.GetCityList()[0].STATENAME);
+            Assert.Equal("Bengal", cities.GetCityList()[2].STATENAME);
         }
 
         [Fact]
@@ -70,7 +68,6 @@ namespace BusinessManager.Tests
             Assert.True(zones.IsZoneNameAllow("west", 1, 1));
             Assert.True(zones.IsZoneNameAllow("West", 0, 2));
             Assert.False(new StateManager().IsStateNameAllow("bengal", 1));
-            Assert.False(new CityManager().IsCityNameAllow("howrah", 0));
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace DataAccess.Entities
 
         public List<AccountMaster> GetAllAccount()
         {
-            return _context.AccountMaster.OrderBy(a => a.ACCOUNTNAME).ToList();
+            return _context.AccountMaster.ToList();
         }
 
         public bool IsAccountNameAllow(string accountName, int accountId)
@@ -21,7 +21,7 @@ namespace DataAccess.Entities
 
         public List<AccountMaster> GetAllAccountByStatus(string status)
         {
-            return _context.AccountMaster.Where(a => a.STATUS == status).OrderBy(a => a.ACCOUNTNAME).ToList();
+            return _context.AccountMaster.Where(a => a.STATUS == status).ToList();
         }
 
         public void AddAccount(AccountMaster AccountMaster)

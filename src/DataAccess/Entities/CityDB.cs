@@ -21,7 +21,7 @@ namespace DataAccess.Entities
 
         public List<CityMaster> GetAllCity()
         {
-            return _context.CityMaster.OrderBy(c => c.CITYNAME).ToList();
+            return _context.CityMaster.ToList();
         }
 
         public List<CityMaster> GetCityList()
@@ -29,7 +29,6 @@ namespace DataAccess.Entities
             var rows = (from c in _context.CityMaster
                         join d in _context.DistrictMaster on c.DISTRICT_ID equals d.DISTRICT_ID
                         join s in _context.StateMaster on d.STATE_ID equals s.STATE_ID
-                        orderby c.CITYNAME
                         select new { c, d.DISTRICTNAME, s.STATENAME }).ToList();
             rows.ForEach(r => { r.c.DISTRICTNAME = r.DISTRICTNAME; r.c.STATENAME = r.STATENAME; });
             return rows.ConvertAll(r => r.c);
@@ -47,12 +46,12 @@ namespace DataAccess.Entities
 
         public List<CityMaster> GetAllCityByDistrictId(int districtId)
         {
-            return _context.CityMaster.Where(c => c.DISTRICT_ID == districtId).OrderBy(c => c.CITYNAME).ToList();
+            return _context.CityMaster.Where(c => c.DISTRICT_ID == districtId).ToList();
         }
 
         public List<CityMaster> GetAllCityByStatus(string status)
         {
-            return _context.CityMaster.Where(c => c.STATUS == status).OrderBy(c => c.CITYNAME).ToList();
+            return _context.CityMaster.Where(c => c.STATUS == status).ToList();
         }
 
         public List<CityMaster> GetAllCityByCountryId(int CountryId)
@@ -82,7 +81,7 @@ namespace DataAccess.Entities
 
         List<CityMaster> GetAllCityIn(IQueryable<int> cityIds)
         {
-            return _context.CityMaster.Where(c => cityIds.Contains(c.CITY_ID)).OrderBy(c => c.CITYNAME).ToList();
+            return _context.CityMaster.Where(c => cityIds.Contains(c.CITY_ID)).ToList();
         }
 
         public CityMaster GetCityByDealerId(int dealerId)
@@ -92,7 +91,7 @@ namespace DataAccess.Entities
 
         public List<CityClassMaster> GetAllCityClassByStatus(string status)
         {
-            return _context.CityClassMaster.Where(c => c.STATUS == status).OrderBy(c => c.CITYCLASSNAME).ToList();
+            return _context.CityClassMaster.Where(c => c.STATUS == status).ToList();
         }
 
         public bool IsProspectCodeExist(string code)

@@ -21,7 +21,7 @@ namespace DataAccess.Entities
 
         public List<DaytypeMaster> GetAllGetBydaytype()
         {
-            return _context.DaytypeMaster.OrderBy(d => d.DAYTYPENAME).ToList();
+            return _context.DaytypeMaster.ToList();
         }
 
         public DaytypeMaster GetBydaytypeId(int daytype_id)
@@ -31,7 +31,7 @@ namespace DataAccess.Entities
 
         public List<MarketVisitTypeMaster> GetAllMarketVisitType()
         {
-            return _context.MarketVisitTypeMaster.OrderBy(m => m.MARKETVISITTYPENAME).ToList();
+            return _context.MarketVisitTypeMaster.ToList();
         }
     }
 }

@@ -26,7 +26,7 @@ namespace DataAccess.Entities
 
         public List<DepartmentMaster> GetAllDepartment()
         {
-            return _context.DepartmentMaster.OrderBy(d => d.DEPARTMENTNAME).ToList();
+            return _context.DepartmentMaster.ToList();
         }
 
         public bool IsDepartmentNameAllow(string departmentName, int departmentId)
@@ -36,7 +36,7 @@ namespace DataAccess.Entities
 
         public List<DepartmentMaster> GetAllDepartmentByStatus(string status)
         {
-            return _context.DepartmentMaster.Where(d => d.STATUS == status).OrderBy(d => d.DEPARTMENTNAME).ToList();
+            return _context.DepartmentMaster.Where(d => d.STATUS == status).ToList();
         }
     }
 }

@@ -26,7 +26,7 @@ namespace DataAccess.Entities
 
         public List<DesignationMaster> GetAllDesignation()
         {
-            return _context.DesignationMaster.OrderBy(d => d.DESIGNATIONNAME).ToList();
+            return _context.DesignationMaster.ToList();
         }
 
         public bool IsDesignationNameAllow(string designationName, int designationId)
@@ -36,7 +36,7 @@ namespace DataAccess.Entities
 
         public List<DesignationMaster> GetAllDesignationByStatus(string status)
         {
-            return _context.DesignationMaster.Where(d => d.STATUS == status).OrderBy(d => d.DESIGNATIONNAME).ToList();
+            return _context.DesignationMaster.Where(d => d.STATUS == status).ToList();
         }
 
         public List<DesignationMaster> GetDesignationListByStatus(string status)

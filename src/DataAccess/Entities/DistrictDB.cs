@@ -21,14 +21,13 @@ namespace DataAccess.Entities
 
         public List<DistrictMaster> GetAllDistrict()
         {
-            return _context.DistrictMaster.OrderBy(d => d.DISTRICTNAME).ToList();
+            return _context.DistrictMaster.ToList();
         }
 
         public List<DistrictMaster> GetDistrictList()
         {
             var rows = (from d in _context.DistrictMaster
                         join s in _context.StateMaster on d.STATE_ID equals s.STATE_ID
-                        orderby d.DISTRICTNAME
                         select new { d, s.STATENAME }).ToList();
             rows.ForEach(r => r.d.STATENAME = r.STATENAME);
             return rows.ConvertAll(r => r.d);
@@ -46,22 +45,22 @@ namespace DataAccess.Entities
 
         public List<DistrictMaster> GetAllDistrictByStateId(int stateId)
         {
-            return _context.DistrictMaster.Where(d => d.STATE_ID == stateId).OrderBy(d => d.DISTRICTNAME).ToList();
+            return _context.DistrictMaster.Where(d => d.STATE_ID == stateId).ToList();
         }
 
         public List<DistrictMaster> GetAllDistrictByCountryId(int CountryId)
         {
-            return _context.DistrictMaster.Where(d => _context.StateMaster.Any(s => s.STATE_ID == d.STATE_ID && s.COUNTRY_ID == CountryId)).OrderBy(d => d.DISTRICTNAME).ToList();
+            return _context.DistrictMaster.Where(d => _context.StateMaster.Any(s => s.STATE_ID == d.STATE_ID && s.COUNTRY_ID == CountryId)).ToList();
         }
 
         public List<DistrictMaster> GetAllDistrictByTerritoryId(int TerritoryId)
         {
-            return _context.DistrictMaster.Where(d => _context.TerritoryDistrictMaster.Any(t => t.TERRITORY_ID == TerritoryId && t.DISTRICT_ID == d.DISTRICT_ID)).OrderBy(d => d.DISTRICTNAME).ToList();
+            return _context.DistrictMaster.Where(d => _context.TerritoryDistrictMaster.Any(t => t.TERRITORY_ID == TerritoryId && t.DISTRICT_ID == d.DISTRICT_ID)).ToList();
         }
 
         public List<DistrictMaster> GetAllDistrictByZoneId(int ZoneId)
         {
-            return _context.DistrictMaster.Where(d => _context.ZoneStateMaster.Any(z => z.ZONE_ID == ZoneId && z.STATE_ID == d.STATE_ID)).OrderBy(d => d.DISTRICTNAME).ToList();
+            return _context.DistrictMaster.Where(d => _context.ZoneStateMaster.Any(z => z.ZONE_ID == ZoneId && z.STATE_ID == d.STATE_ID)).ToList();
         }
     }
 }

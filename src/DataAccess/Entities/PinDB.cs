@@ -28,7 +28,7 @@ namespace DataAccess.Entities
 
         public List<PinMaster> GetAllPin()
         {
-            return _context.PinMaster.OrderBy(p => p.PINCODE).ToList();
+            return _context.PinMaster.ToList();
         }
 
         public List<PinMaster> GetPinList()
@@ -43,7 +43,7 @@ namespace DataAccess.Entities
 
         public List<PinMaster> GetAllPinCodeByCityId(int cityId)
         {
-            return _context.PinMaster.Where(p => p.CITY_ID == cityId).OrderBy(p => p.PINCODE).ToList();
+            return _context.PinMaster.Where(p => p.CITY_ID == cityId).ToList();
         }
 
         public List<PinMaster> GetAllPin_QuerableList(IDataTablesRequest requestModel, ref int filteredCount, ref int totalCount)
@@ -60,7 +60,6 @@ namespace DataAccess.Entities
         {
             var rows = (from p in pins
                         join c in _context.CityMaster on p.CITY_ID equals c.CITY_ID
-                        orderby p.PINCODE
                         select new { p, c.CITYNAME }).ToList();
             rows.ForEach(r => r.p.CITYNAME = r.CITYNAME);
             return rows.ConvertAll(r => r.p);

@@ -11,7 +11,7 @@ namespace DataAccess.Entities
 
         public List<PlantMaster> GetAllPlantByStatus(string status)
         {
-            return _context.PlantMaster.Where(p => p.STATUS == status).OrderBy(p => p.PLANTNAME).ToList();
+            return _context.PlantMaster.Where(p => p.STATUS == status).ToList();
         }
 
         public PlantMaster GetPlantById(int PlantId)

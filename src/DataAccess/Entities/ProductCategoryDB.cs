@@ -26,22 +26,17 @@ namespace DataAccess.Entities
 
         public List<ProductCategoryMaster> GetProductCategoryBySegmentId(int segmentId)
         {
-            return _context.ProductCategoryMaster.Where(p => p.SEGMENT_ID == segmentId).OrderBy(p => p.PRODUCTCATEGORYNAME).ToList();
+            return _context.ProductCategoryMaster.Where(p => p.SEGMENT_ID == segmentId).ToList();
         }
 
         public List<ProductCategoryMaster> GetAllProductCategoryList()
         {
-            var rows = (from p in _context.ProductCategoryMaster
-                        join s in _context.SegmentMaster on p.SEGMENT_ID equals s.SEGMENT_ID
-                        orderby p.PRODUCTCATEGORYNAME
-                        select new { p, s.SEGMENTNAME }).ToList();
-            rows.ForEach(r => r.p.SEGMENTNAME = r.SEGMENTNAME);
-            return rows.ConvertAll(r => r.p);
+            return _context.ProductCategoryMaster.ToList();
         }
 
         public List<ProductCategoryMaster> GetAllProductCategoryByStatus(string status)
         {
-            return _context.ProductCategoryMaster.Where(p => p.STATUS == status).OrderBy(p => p.PRODUCTCATEGORYNAME).ToList();
+            return _context.ProductCategoryMaster.Where(p => p.STATUS == status).ToList();
         }
     }
 }

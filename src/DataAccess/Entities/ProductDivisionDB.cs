@@ -26,12 +26,12 @@ namespace DataAccess.Entities
 
         public List<ProductDivisionMaster> GetAllProductDivisionList()
         {
-            return _context.ProductDivisionMaster.OrderBy(p => p.PRODUCTDIVISIONNAME).ToList();
+            return _context.ProductDivisionMaster.ToList();
         }
 
         public List<ProductDivisionMaster> GetAllProductDivisionByStatus(string status)
         {
-            return _context.ProductDivisionMaster.Where(p => p.STATUS == status).OrderBy(p => p.PRODUCTDIVISIONNAME).ToList();
+            return _context.ProductDivisionMaster.Where(p => p.STATUS == status).ToList();
         }
     }
 }

@@ -26,23 +26,23 @@ namespace DataAccess.Entities
 
         public List<SegmentMaster> GetAllSegmentList()
         {
-            return _context.SegmentMaster.OrderBy(s => s.SEGMENTNAME).ToList();
+            return _context.SegmentMaster.ToList();
         }
 
         public List<SegmentMaster> GetAllSegmentByStatus(string status)
         {
-            return _context.SegmentMaster.Where(s => s.STATUS == status).OrderBy(s => s.SEGMENTNAME).ToList();
+            return _context.SegmentMaster.Where(s => s.STATUS == status).ToList();
         }
 
         public List<MainSegmentMaster> GetAllSegmentByStatus_DMS(string status, int plantId)
         {
-            IQueryable<int> segmentIds = from p in _context.PartMaster
-                                         join f in _context.PartFamilyMaster on p.PARTFAMILY_ID equals f.PARTFAMILY_ID
-                                         join s in _context.SubCategoryMaster on f.SUBCATEGORY_ID equals s.SUBCATEGORY_ID
-                                         join c in _context.ProductCategoryMaster on s.PRODUCTCATEGORY_ID equals c.PRODUCTCATEGORY_ID
-                                         where p.PLANT_ID == plantId
-                                         select c.SEGMENT_ID;
-            return _context.SegmentMaster.Where(s => s.STATUS == status && segmentIds.Contains(s.SEGMENT_ID)).OrderBy(s => s.SEGMENTNAME)
+            var segmentIds = from p in _context.PartMaster
+                             join f in _context.PartFamilyMaster on p.PARTFAMILY_ID equals f.PARTFAMILY_ID
+                             join s in _context.SubCategoryMaster on f.SUBCATEGORY_ID equals s.SUBCATEGORY_ID
+                             join c in _context.ProductCategoryMaster on s.PRODUCTCATEGORY_ID equals c.PRODUCTCATEGORY_ID
+                             where p.PLANT_ID == plantId
+                             select c.SEGMENT_ID;
+            return _context.SegmentMaster.Where(s => s.STATUS == status && segmentIds.Contains(s.SEGMENT_ID))
                 .Select(s => new MainSegmentMaster { MAINSEGMENT_ID = s.SEGMENT_ID, MAINSEGMENTNAME = s.SEGMENTNAME, STATUS = s.STATUS }).ToList();
         }
     }

@@ -26,14 +26,13 @@ namespace DataAccess.Entities
 
         public List<StateMaster> GetAllState()
         {
-            return _context.StateMaster.OrderBy(s => s.STATENAME).ToList();
+            return _context.StateMaster.ToList();
         }
 
         public List<StateMaster> GetStateList()
         {
             var rows = (from s in _context.StateMaster
                         join c in _context.CountryMaster on s.COUNTRY_ID equals c.COUNTRY_ID
-                        orderby s.STATENAME
                         select new { s, c.COUNTRYNAME }).ToList();
             rows.ForEach(r => r.s.COUNTRYNAME = r.COUNTRYNAME);
             return rows.ConvertAll(r => r.s);
@@ -46,12 +45,12 @@ namespace DataAccess.Entities
 
         public List<StateMaster> GetAllStateByCountryId(int countryId)
         {
-            return _context.StateMaster.Where(s => s.COUNTRY_ID == countryId).OrderBy(s => s.STATENAME).ToList();
+            return _context.StateMaster.Where(s => s.COUNTRY_ID == countryId).ToList();
         }
 
         public List<StateMaster> GetAllStateByZoneId(int ZoneId)
         {
-            return _context.StateMaster.Where(s => _context.ZoneStateMaster.Any(z => z.ZONE_ID == ZoneId && z.STATE_ID == s.STATE_ID)).OrderBy(s => s.STATENAME).ToList();
+            return _context.StateMaster.Where(s => _context.ZoneStateMaster.Any(z => z.ZONE_ID == ZoneId && z.STATE_ID == s.STATE_ID)).ToList();
         }
     }
 }

@@ -40,14 +40,13 @@ namespace DataAccess.Entities
 
         public List<TerritoryMaster> GetAllTerritory()
         {
-            return _context.TerritoryMaster.OrderBy(t => t.TERRITORYNAME).ToList();
+            return _context.TerritoryMaster.ToList();
         }
 
         public List<TerritoryMaster> GetTerritoryList()
         {
             var rows = (from t in _context.TerritoryMaster
                         join s in _context.StateMaster on t.STATE_ID equals s.STATE_ID
-                        orderby t.TERRITORYNAME
                         select new { t, s.STATENAME }).ToList();
             rows.ForEach(r => r.t.STATENAME = r.STATENAME);
             return rows.ConvertAll(r => r.t);
@@ -60,17 +59,17 @@ namespace DataAccess.Entities
 
         public List<TerritoryMaster> GetAllTerritoryByStateId(int stateId)
         {
-            return _context.TerritoryMaster.Where(t => t.STATE_ID == stateId).OrderBy(t => t.TERRITORYNAME).ToList();
+            return _context.TerritoryMaster.Where(t => t.STATE_ID == stateId).ToList();
         }
 
         public List<TerritoryMaster> GetAllTerritoryByCountryId(int CountryId)
         {
-            return _context.TerritoryMaster.Where(t => _context.StateMaster.Any(s => s.STATE_ID == t.STATE_ID && s.COUNTRY_ID == CountryId)).OrderBy(t => t.TERRITORYNAME).ToList();
+            return _context.TerritoryMaster.Where(t => _context.StateMaster.Any(s => s.STATE_ID == t.STATE_ID && s.COUNTRY_ID == CountryId)).ToList();
         }
 
         public List<DistrictMaster> GetDistrictByCountryIdNotInExistingTerritory(int stateId)
         {
-            return _context.DistrictMaster.Where(d => d.STATE_ID == stateId && !_context.TerritoryDistrictMaster.Any(t => t.DISTRICT_ID == d.DISTRICT_ID)).OrderBy(d => d.DISTRICTNAME).ToList();
+            return _context.DistrictMaster.Where(d => d.STATE_ID == stateId && !_context.TerritoryDistrictMaster.Any(t => t.DISTRICT_ID == d.DISTRICT_ID)).ToList();
         }
     }
 }

@@ -16,12 +16,12 @@ namespace DataAccess.Entities
 
         public List<UserTypeMaster> GetAllUserType()
         {
-            return _context.UserTypeMaster.OrderBy(u => u.USERTYPENAME).ToList();
+            return _context.UserTypeMaster.ToList();
         }
 
         public List<UserTypeMaster> GetAllUserTypeByStatus(string status)
         {
-            return _context.UserTypeMaster.Where(u => u.STATUS == status).OrderBy(u => u.USERTYPENAME).ToList();
+            return _context.UserTypeMaster.Where(u => u.STATUS == status).ToList();
         }
     }
 }

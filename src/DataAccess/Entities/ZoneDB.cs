@@ -35,12 +35,7 @@ namespace DataAccess.Entities
 
         public List<ZoneMaster> GetZoneList()
         {
-            var rows = (from z in _context.ZoneMaster
-                        join c in _context.CountryMaster on z.COUNTRY_ID equals c.COUNTRY_ID
-                        orderby z.ZONENAME
-                        select new { z, c.COUNTRYNAME }).ToList();
-            rows.ForEach(r => r.z.COUNTRYNAME = r.COUNTRYNAME);
-            return rows.ConvertAll(r => r.z);
+            return _context.ZoneMaster.ToList();
         }
 
         public bool IsZoneNameAllow(string zoneName, int zoneId, int countryID)
@@ -55,12 +50,12 @@ namespace DataAccess.Entities
 
         public List<ZoneMaster> GetAllZoneByCountryId(int CountryId)
         {
-            return _context.ZoneMaster.Where(z => z.COUNTRY_ID == CountryId).OrderBy(z => z.ZONENAME).ToList();
+            return _context.ZoneMaster.Where(z => z.COUNTRY_ID == CountryId).ToList();
         }
 
         public List<StateMaster> GetStateByCountryIdNotInExistingZone(int CountryId)
         {
-            return _context.StateMaster.Where(s => s.COUNTRY_ID == CountryId && !_context.ZoneStateMaster.Any(z => z.STATE_ID == s.STATE_ID)).OrderBy(s => s.STATENAME).ToList();
+            return _context.StateMaster.Where(s => s.COUNTRY_ID == CountryId && !_context.ZoneStateMaster.Any(z => z.STATE_ID == s.STATE_ID)).ToList();
         }
     }
 }
