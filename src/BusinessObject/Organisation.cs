@@ -169,6 +169,8 @@ namespace BusinessObject
 
     public class Common_UserArea
     {
+        public int ID { get; set; }
+        public string NAME { get; set; }
     }
 
     public class VisitCountMaster

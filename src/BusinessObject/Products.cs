@@ -103,6 +103,8 @@ namespace BusinessObject
         public int? VEHICLETYPE_ID { get; set; }
         public decimal? MRP { get; set; }
         public string STATUS { get; set; }
+        public decimal? STOCK { get; set; }
+        public decimal? PRICESUPPORT { get; set; }
     }
 
     public class ItemGroupMaster
@@ -111,6 +113,7 @@ namespace BusinessObject
         public int ITEMGROUP_ID { get; set; }
         public string ITEMGROUPNAME { get; set; }
         public string STATUS { get; set; }
+        public int? PLANT_ID { get; set; }
     }
 
     public class ItemGroupDetailMaster
@@ -119,5 +122,9 @@ namespace BusinessObject
         public int ITEMGROUPDETAIL_ID { get; set; }
         public int ITEMGROUP_ID { get; set; }
         public int PART_ID { get; set; }
+        public int? PRODUCTCATEGORY_ID { get; set; }
+        public int? SUBCATEGORY_ID { get; set; }
+        public int? PARTFAMILY_ID { get; set; }
+        public int QUANTITY { get; set; }
     }
 }

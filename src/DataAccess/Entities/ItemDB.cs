@@ -1,9 +1,11 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Collections.Generic;
 using BusinessObject;
 using DataTables.Mvc;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -13,67 +15,111 @@ namespace DataAccess.Entities
 
         public void UpdateItem(PartMaster item)
         {
-            throw new NotImplementedException();
+            _context.Save(item);
         }
 
         public PartMaster GetByItemId(int ItemId)
         {
-            throw new NotImplementedException();
+            return _context.PartMaster.FirstOrDefault(p => p.PART_ID == ItemId);
         }
 
         public OemMaster GetOemById(int OemId)
         {
-            throw new NotImplementedException();
+            return _context.OemMaster.FirstOrDefault(o => o.OEM_ID == OemId);
         }
 
         public UmoMaster GetUmoById(int UmoId)
         {
-            throw new NotImplementedException();
+            return _context.UmoMaster.FirstOrDefault(u => u.UMO_ID == UmoId);
         }
 
         public VehicleTypeMaster GetVehicleTypeById(int VehicleTypeId)
         {
-            throw new NotImplementedException();
+            return _context.VehicleTypeMaster.FirstOrDefault(v => v.VEHICLETYPE_ID == VehicleTypeId);
         }
 
         public List<PartMaster> GetAllItem()
         {
-            throw new NotImplementedException();
+            return _context.PartMaster.OrderBy(p => p.PARTNAME).ToList();
         }
 
         public List<PartMaster> GetAllItemByPlantId(int plantId)
         {
-            throw new NotImplementedException();
+            return _context.PartMaster.Where(p => p.PLANT_ID == plantId).OrderBy(p => p.PARTNAME).ToList();
         }
 
+        /// <summary>
+        /// Columns: PARTNUMBER, PARTNAME, PLANTCODE, PARTFAMILYNAME, UMONAME, MRP.
+        /// </summary>
         public string insertSAPart(DataTable parttable)
         {
-            throw new NotImplementedException();
+            int added = 0;
+            List<string> refused = new List<string>();
+            foreach (DataRow row in parttable.Rows)
+            {
+                string number = row["PARTNUMBER"].ToString(), plant = row["PLANTCODE"].ToString(), family = row["PARTFAMILYNAME"].ToString(), unit = row["UMONAME"].ToString();
+                int? plantId = _context.PlantMaster.Where(p => p.PLANTCODE == plant).Select(p => (int?)p.PLANT_ID).FirstOrDefault();
+                if (plantId == null)
+                {
+                    refused.Add(number);
+                    continue;
+                }
+                PartMaster part = _context.PartMaster.FirstOrDefault(p => p.PARTNUMBER == number && p.PLANT_ID == plantId) ?? new PartMaster { PARTNUMBER = number, PLANT_ID = plantId.Value, STATUS = "A" };
+                added += part.PART_ID == 0 ? 1 : 0;
+                part.PARTNAME = row["PARTNAME"].ToString();
+                part.PARTFAMILY_ID = _context.PartFamilyMaster.Where(f => f.PARTFAMILYNAME == family).Select(f => (int?)f.PARTFAMILY_ID).FirstOrDefault();
+                part.UMO_ID = _context.UmoMaster.Where(u => u.UMONAME == unit).Select(u => (int?)u.UMO_ID).FirstOrDefault();
+                part.MRP = Convert.ToDecimal(row["MRP"]);
+                _context.Save(part);
+            }
+            return added + " added, " + (parttable.Rows.Count - added - refused.Count) + " updated" + (refused.Count > 0 ? ", unknown plant for " + string.Join(", ", refused) : "");
         }
 
+        /// <summary>
+        /// Columns: PARTNUMBER, PLANTCODE, STOCK.
+        /// </summary>
         public void updateStock(DataTable Stocktbl)
         {
-            throw new NotImplementedException();
+            foreach (DataRow row in Stocktbl.Rows)
+            {
+                string number = row["PARTNUMBER"].ToString(), plant = row["PLANTCODE"].ToString();
+                decimal stock = Convert.ToDecimal(row["STOCK"]);
+                _context.PartMaster.Where(p => p.PARTNUMBER == number && _context.PlantMaster.Any(l => l.PLANT_ID == p.PLANT_ID && l.PLANTCODE == plant))
+                    .ExecuteUpdate(s => s.SetProperty(p => p.STOCK, stock));
+            }
         }
 
         public List<PartMaster> GetAllPart_QuerableList(IDataTablesRequest requestModel, int PlantId, ref int filteredCount, ref int totalCount)
         {
-            throw new NotImplementedException();
+            IQueryable<PartMaster> parts = _context.PartMaster.Where(p => p.PLANT_ID == PlantId);
+            totalCount = parts.Count();
+            string search = "%" + requestModel.Search?.Value + "%";
+            parts = parts.Where(p => EF.Functions.Like(p.PARTNUMBER, search) || EF.Functions.Like(p.PARTNAME, search));
+            filteredCount = parts.Count();
+            return parts.OrderBy(p => p.PARTNUMBER).Skip(requestModel.Start).Take(requestModel.Length).ToList();
         }
 
         public DataSet GetItemByPlantId(int plantId)
         {
-            throw new NotImplementedException();
+            return _context.GetDataSet("SELECT PART_ID, PARTNUMBER, PARTNAME, MRP FROM PartMaster WHERE PLANT_ID = @p0 ORDER BY PARTNUMBER", plantId);
         }
 
+        /// <summary>
+        /// Columns: PARTNUMBER, MRP.
+        /// </summary>
         public void UpdateItemByExcel(DataTable populatedtabel, int userId)
         {
-            throw new NotImplementedException();
+            foreach (DataRow row in populatedtabel.Rows)
+            {
+                string number = row["PARTNUMBER"].ToString();
+                decimal mrp = Convert.ToDecimal(row["MRP"]);
+                _context.PartMaster.Where(p => p.PARTNUMBER == number).ExecuteUpdate(s => s.SetProperty(p => p.MRP, mrp));
+            }
         }
 
         public void ResetpriceSupport()
         {
-            throw new NotImplementedException();
+            _context.PartMaster.ExecuteUpdate(s => s.SetProperty(p => p.PRICESUPPORT, (decimal?)null));
         }
     }
 }
