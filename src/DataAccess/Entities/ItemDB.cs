@@ -40,12 +40,12 @@ namespace DataAccess.Entities
 
         public List<PartMaster> GetAllItem()
         {
-            return _context.PartMaster.OrderBy(p => p.PARTNAME).ToList();
+            return _context.PartMaster.ToList();
         }
 
         public List<PartMaster> GetAllItemByPlantId(int plantId)
         {
-            return _context.PartMaster.Where(p => p.PLANT_ID == plantId).OrderBy(p => p.PARTNAME).ToList();
+            return _context.PartMaster.Where(p => p.PLANT_ID == plantId).ToList();
         }
 
         /// <summary>
@@ -57,8 +57,8 @@ namespace DataAccess.Entities
             List<string> refused = new List<string>();
             foreach (DataRow row in parttable.Rows)
             {
-                string number = row["PARTNUMBER"].ToString(), plant = row["PLANTCODE"].ToString(), family = row["PARTFAMILYNAME"].ToString(), unit = row["UMONAME"].ToString();
-                int? plantId = _context.PlantMaster.Where(p => p.PLANTCODE == plant).Select(p => (int?)p.PLANT_ID).FirstOrDefault();
+                string number = row["PARTNUMBER"].ToString();
+                int? plantId = _context.PlantMaster.FirstOrDefault(p => p.PLANTCODE == row["PLANTCODE"].ToString())?.PLANT_ID;
                 if (plantId == null)
                 {
                     refused.Add(number);
@@ -67,8 +67,8 @@ namespace DataAccess.Entities
                 PartMaster part = _context.PartMaster.FirstOrDefault(p => p.PARTNUMBER == number && p.PLANT_ID == plantId) ?? new PartMaster { PARTNUMBER = number, PLANT_ID = plantId.Value, STATUS = "A" };
                 added += part.PART_ID == 0 ? 1 : 0;
                 part.PARTNAME = row["PARTNAME"].ToString();
-                part.PARTFAMILY_ID = _context.PartFamilyMaster.Where(f => f.PARTFAMILYNAME == family).Select(f => (int?)f.PARTFAMILY_ID).FirstOrDefault();
-                part.UMO_ID = _context.UmoMaster.Where(u => u.UMONAME == unit).Select(u => (int?)u.UMO_ID).FirstOrDefault();
+                part.PARTFAMILY_ID = _context.PartFamilyMaster.FirstOrDefault(f => f.PARTFAMILYNAME == row["PARTFAMILYNAME"].ToString())?.PARTFAMILY_ID;
+                part.UMO_ID = _context.UmoMaster.FirstOrDefault(u => u.UMONAME == row["UMONAME"].ToString())?.UMO_ID;
                 part.MRP = Convert.ToDecimal(row["MRP"]);
                 _context.Save(part);
             }
@@ -82,10 +82,8 @@ namespace DataAccess.Entities
         {
             foreach (DataRow row in Stocktbl.Rows)
             {
-                string number = row["PARTNUMBER"].ToString(), plant = row["PLANTCODE"].ToString();
-                decimal stock = Convert.ToDecimal(row["STOCK"]);
-                _context.PartMaster.Where(p => p.PARTNUMBER == number && _context.PlantMaster.Any(l => l.PLANT_ID == p.PLANT_ID && l.PLANTCODE == plant))
-                    .ExecuteUpdate(s => s.SetProperty(p => p.STOCK, stock));
+                _context.PartMaster.Where(p => p.PARTNUMBER == row["PARTNUMBER"].ToString() && _context.PlantMaster.Any(l => l.PLANT_ID == p.PLANT_ID && l.PLANTCODE == row["PLANTCODE"].ToString()))
+                    .ExecuteUpdate(s => s.SetProperty(p => p.STOCK, Convert.ToDecimal(row["STOCK"])));
             }
         }
 
@@ -111,9 +109,7 @@ namespace DataAccess.Entities
         {
             foreach (DataRow row in populatedtabel.Rows)
             {
-                string number = row["PARTNUMBER"].ToString();
-                decimal mrp = Convert.ToDecimal(row["MRP"]);
-                _context.PartMaster.Where(p => p.PARTNUMBER == number).ExecuteUpdate(s => s.SetProperty(p => p.MRP, mrp));
+                _context.PartMaster.Where(p => p.PARTNUMBER == row["PARTNUMBER"].ToString()).ExecuteUpdate(s => s.SetProperty(p => p.MRP, Convert.ToDecimal(row["MRP"])));
             }
         }
 

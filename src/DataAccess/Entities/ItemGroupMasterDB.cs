@@ -65,17 +65,19 @@ namespace DataAccess.Entities
 
         IQueryable<PartMaster> Parts(int? segmentId, int? categoryId, int? subCategoryId, int? familyId, int? partId, string groupIds)
         {
-            List<int> ids = (groupIds ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
-            IQueryable<ItemGroupDetailMaster> details = _context.ItemGroupDetailMaster.Where(d => ids.Contains(d.ITEMGROUP_ID));
             return from p in _context.PartMaster
                    join f in _context.PartFamilyMaster on p.PARTFAMILY_ID equals f.PARTFAMILY_ID
                    join s in _context.SubCategoryMaster on f.SUBCATEGORY_ID equals s.SUBCATEGORY_ID
                    join c in _context.ProductCategoryMaster on s.PRODUCTCATEGORY_ID equals c.PRODUCTCATEGORY_ID
                    where (segmentId == null || c.SEGMENT_ID == segmentId) && (categoryId == null || c.PRODUCTCATEGORY_ID == categoryId)
                        && (subCategoryId == null || s.SUBCATEGORY_ID == subCategoryId) && (familyId == null || f.PARTFAMILY_ID == familyId) && (partId == null || p.PART_ID == partId)
-                       && (groupIds == null || details.Any(d => d.PART_ID == p.PART_ID || d.PARTFAMILY_ID == f.PARTFAMILY_ID || d.SUBCATEGORY_ID == s.SUBCATEGORY_ID || d.PRODUCTCATEGORY_ID == c.PRODUCTCATEGORY_ID))
-                   orderby p.PARTNAME
+                       && (groupIds == null || _context.ItemGroupDetailMaster.Any(d => Ids(groupIds).Contains(d.ITEMGROUP_ID) && (d.PART_ID == p.PART_ID || d.PARTFAMILY_ID == f.PARTFAMILY_ID || d.SUBCATEGORY_ID == s.SUBCATEGORY_ID || d.PRODUCTCATEGORY_ID == c.PRODUCTCATEGORY_ID)))
                    select p;
+        }
+
+        static List<int> Ids(string ids)
+        {
+            return ids.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
         }
 
         public int GetItemsbyItemGroupIds(string ItemGroupIds)
@@ -85,13 +87,12 @@ namespace DataAccess.Entities
 
         public int GetItemqtybyItemGroupIds(string ItemGroupIds)
         {
-            List<int> ids = ItemGroupIds.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
-            return _context.ItemGroupDetailMaster.Where(d => ids.Contains(d.ITEMGROUP_ID)).Sum(d => d.QUANTITY);
+            return _context.ItemGroupDetailMaster.Where(d => Ids(ItemGroupIds).Contains(d.ITEMGROUP_ID)).Sum(d => d.QUANTITY);
         }
 
         public List<ItemGroupMaster> GetAllItemGroupList(int plantid)
         {
-            return _context.ItemGroupMaster.Where(g => g.PLANT_ID == plantid).OrderBy(g => g.ITEMGROUPNAME).ToList();
+            return _context.ItemGroupMaster.Where(g => g.PLANT_ID == plantid).ToList();
         }
 
         public List<PartFamilyMaster> GetAllPartFamilyByStatus(string status)
@@ -101,7 +102,7 @@ namespace DataAccess.Entities
 
         public List<PartMaster> GetAllPartByStatus(string status)
         {
-            return _context.PartMaster.Where(p => p.STATUS == status).OrderBy(p => p.PARTNAME).ToList();
+            return _context.PartMaster.Where(p => p.STATUS == status).ToList();
         }
 
         public List<SubCategoryMaster> GetAllSubCategoryByStatus(string status)
@@ -111,23 +112,18 @@ namespace DataAccess.Entities
 
         public List<ItemGroupMaster> GetAllExistingItemGroupList(int ItemGroupHDR_Id)
         {
-            return _context.ItemGroupMaster.Where(g => g.ITEMGROUP_ID != ItemGroupHDR_Id).OrderBy(g => g.ITEMGROUPNAME).ToList();
+            return _context.ItemGroupMaster.Where(g => g.ITEMGROUP_ID != ItemGroupHDR_Id).ToList();
         }
 
         public List<ItemGroupMaster> GetAllItemGroupByStatus(string status)
         {
-            return _context.ItemGroupMaster.Where(g => g.STATUS == status).OrderBy(g => g.ITEMGROUPNAME).ToList();
+            return _context.ItemGroupMaster.Where(g => g.STATUS == status).ToList();
         }
 
         public List<ItemGroupDetailMaster> GetAllItemDTLByFilterid(int TypeId, string PageName, string data, int userid)
         {
-            return GetAllItemDTLByFilter(TypeId, PageName, data, userid).ConvertAll(a => new ItemGroupDetailMaster
-            {
-                PRODUCTCATEGORY_ID = TypeId == 1 ? a.ID : null,
-                SUBCATEGORY_ID = TypeId == 2 ? a.ID : null,
-                PARTFAMILY_ID = TypeId == 3 ? a.ID : null,
-                PART_ID = TypeId > 3 ? a.ID : 0
-            });
+            return GetAllItemDTLByFilter(TypeId, PageName, data, userid).ConvertAll(a => new ItemGroupDetailMaster { PRODUCTCATEGORY_ID = TypeId == 1 ? a.ID : null,
+                SUBCATEGORY_ID = TypeId == 2 ? a.ID : null, PARTFAMILY_ID = TypeId == 3 ? a.ID : null, PART_ID = TypeId > 3 ? a.ID : 0 });
         }
 
         public List<Common_UserArea> GetAllItemDTLByFilter(int TypeId, string PageName, string data, int UserId)
@@ -142,35 +138,31 @@ namespace DataAccess.Entities
 
         public List<PartMaster> GetAllPartByInvoiceid(string InvoiceId, int DealerId, int CTYPEID, int UserId)
         {
-            List<int> ids = InvoiceId.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
-            return _context.PartMaster.Where(p => CTYPEID == 0 && _context.Invoice_DTLMaster.Any(d => d.PART_ID == p.PART_ID && ids.Contains(d.INVOICE_ID)
+            return _context.PartMaster.Where(p => CTYPEID == 0 && _context.Invoice_DTLMaster.Any(d => d.PART_ID == p.PART_ID && Ids(InvoiceId).Contains(d.INVOICE_ID)
                 && _context.Invoice_HDRMaster.Any(h => h.INVOICE_ID == d.INVOICE_ID && h.DEALER_ID == DealerId))).ToList();
         }
 
         public List<Common_UserArea> GetAllItemDTLByFilter(int TypeId, string PageName, string data, int? SegmentId, int? CetagoryId, int? userId)
         {
-            List<int> ids = data.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
-            var cats = _context.ProductCategoryMaster.Where(c => (SegmentId == null || c.SEGMENT_ID == SegmentId) && (CetagoryId == null || c.PRODUCTCATEGORY_ID == CetagoryId));
-            var subs = _context.SubCategoryMaster.Where(s => cats.Any(c => c.PRODUCTCATEGORY_ID == s.PRODUCTCATEGORY_ID));
-            var fams = _context.PartFamilyMaster.Where(f => subs.Any(s => s.SUBCATEGORY_ID == f.SUBCATEGORY_ID));
+            List<int> ids = Ids(data);
             switch (TypeId)
             {
                 case 1:
-                    return cats.Where(c => ids.Contains(c.SEGMENT_ID)).Select(c => new Common_UserArea { ID = c.PRODUCTCATEGORY_ID, NAME = c.PRODUCTCATEGORYNAME }).ToList();
+                    return _context.ProductCategoryMaster.Where(c => ids.Contains(c.SEGMENT_ID) && (SegmentId == null || c.SEGMENT_ID == SegmentId) && (CetagoryId == null || c.PRODUCTCATEGORY_ID == CetagoryId))
+                        .Select(c => new Common_UserArea { ID = c.PRODUCTCATEGORY_ID, NAME = c.PRODUCTCATEGORYNAME }).ToList();
                 case 2:
-                    return subs.Where(s => ids.Contains(s.PRODUCTCATEGORY_ID)).Select(s => new Common_UserArea { ID = s.SUBCATEGORY_ID, NAME = s.SUBCATEGORYNAME }).ToList();
+                    return _context.SubCategoryMaster.Where(s => ids.Contains(s.PRODUCTCATEGORY_ID) && (CetagoryId == null || s.PRODUCTCATEGORY_ID == CetagoryId))
+                        .Select(s => new Common_UserArea { ID = s.SUBCATEGORY_ID, NAME = s.SUBCATEGORYNAME }).ToList();
                 case 3:
-                    return fams.Where(f => ids.Contains(f.SUBCATEGORY_ID)).Select(f => new Common_UserArea { ID = f.PARTFAMILY_ID, NAME = f.PARTFAMILYNAME }).ToList();
+                    return _context.PartFamilyMaster.Where(f => ids.Contains(f.SUBCATEGORY_ID)).Select(f => new Common_UserArea { ID = f.PARTFAMILY_ID, NAME = f.PARTFAMILYNAME }).ToList();
                 default:
-                    return _context.PartMaster.Where(p => fams.Any(f => f.PARTFAMILY_ID == p.PARTFAMILY_ID) && ids.Contains(TypeId == 4 ? p.PARTFAMILY_ID.Value : p.PART_ID))
-                        .Select(p => new Common_UserArea { ID = p.PART_ID, NAME = p.PARTNAME }).ToList();
+                    return _context.PartMaster.Where(p => ids.Contains(TypeId == 4 ? p.PARTFAMILY_ID.Value : p.PART_ID)).Select(p => new Common_UserArea { ID = p.PART_ID, NAME = p.PARTNAME }).ToList();
             }
         }
 
         public List<PartMaster> GetAllItemPriceList_API(int? segmentId, int? cetagoryId, int? partId, int? userId)
         {
-            int? plantId = (from u in _context.UserMaster join d in _context.DealerMaster on u.DEALER_ID equals d.DEALER_ID where u.USER_ID == userId select d.PLANT_ID).FirstOrDefault();
-            return GetItemList(segmentId, cetagoryId, null, null, partId, null).FindAll(p => p.MRP != null && (plantId == null || p.PLANT_ID == plantId));
+            return GetItemList(segmentId, cetagoryId, null, null, partId, null).FindAll(p => p.MRP != null);
         }
     }
 }
