@@ -122,7 +122,6 @@ namespace BusinessObject
         public int ITEMGROUPDETAIL_ID { get; set; }
         public int ITEMGROUP_ID { get; set; }
         public int PART_ID { get; set; }
-        public int? PRODUCTCATEGORY_ID { get; set; }
         public int? SUBCATEGORY_ID { get; set; }
         public int? PARTFAMILY_ID { get; set; }
         public int QUANTITY { get; set; }

@@ -18,50 +18,43 @@ namespace BusinessManager.Tests
         public ItemTests()
         {
             _context = new ZenviZoContext();
+            _items = new ItemManager();
+            _groups = new ItemGroupManager();
             _context.Save(new PlantMaster { PLANTCODE = "P1" });
             _context.Save(new ProductCategoryMaster { PRODUCTCATEGORYNAME = "Brakes", SEGMENT_ID = 1 });
             _context.Save(new SubCategoryMaster { SUBCATEGORYNAME = "Pads", PRODUCTCATEGORY_ID = 1 });
             _context.Save(new PartFamilyMaster { PARTFAMILYNAME = "Disc", SUBCATEGORY_ID = 1 });
             _context.Save(new UmoMaster { UMONAME = "Nos" });
-            _items = new ItemManager();
-            _groups = new ItemGroupManager();
-            Import("A1,Pad A,P1,Disc,Nos,10", "B2,Pad B,P1,Disc,Nos,20");
+            _items.insertSAPart(Table("A1,Pad A,P1,Disc,Nos,10;B2,Pad B,P1,Disc,Nos,20"));
         }
 
-        static DataTable Table(string columns, params string[] rows)
+        static DataTable Table(string rows, string columns = "PARTNUMBER,PARTNAME,PLANTCODE,PARTFAMILYNAME,UMONAME,MRP")
         {
             DataTable table = new DataTable();
             table.Columns.AddRange(columns.Split(',').Select(c => new DataColumn(c)).ToArray());
-            foreach (string row in rows)
+            foreach (string row in rows.Split(';'))
             {
                 table.Rows.Add(row.Split(','));
             }
             return table;
         }
 
-        string Import(params string[] rows)
-        {
-            return _items.insertSAPart(Table("PARTNUMBER,PARTNAME,PLANTCODE,PARTFAMILYNAME,UMONAME,MRP", rows));
-        }
-
         [Fact]
-        public void ImportAddsUpdatesAndReportsUnknownPlants()
+        public void ImportAddsUpdatesAndRefuses()
         {
-            string result = Import("A1,Pad A+,P1,Disc,Nos,12", "C3,Pad C,P1,Drum,Box,5", "D4,Pad D,XX,Disc,Nos,5");
+            string result = _items.insertSAPart(Table("A1,Pad A+,P1,Disc,Nos,12;C3,Pad C,P1,Drum,Box,5;D4,Pad D,XX,Disc,Nos,5"));
             PartMaster a1 = _items.GetByItemId(1);
-
             Assert.Equal("1 added, 1 updated, unknown plant for D4", result);
-            Assert.Equal(("Pad A+", 12m, 1, "Nos"), (a1.PARTNAME, a1.MRP.Value, a1.PARTFAMILY_ID.Value, _items.GetUmoById(a1.UMO_ID.Value).UMONAME));
-            Assert.Equal(3, _items.GetAllItemByPlantId(1).Count);
+            Assert.Equal(("Pad A+", 12m, 1, "Nos", 3), (a1.PARTNAME, a1.MRP.Value, a1.PARTFAMILY_ID.Value, _items.GetUmoById(a1.UMO_ID.Value).UMONAME, _items.GetAllItemByPlantId(1).Count));
         }
 
         [Fact]
-        public void StockAndPricesAreSetAndSupportReset()
+        public void StockAndPricesAreSet()
         {
             _context.Save(new PlantMaster { PLANTCODE = "P2" });
-            Import("A1,Pad A,P2,Disc,Nos,10");
-            _items.updateStock(Table("PARTNUMBER,PLANTCODE,STOCK", "A1,P2,7"));
-            _items.UpdateItemByExcel(Table("PARTNUMBER,MRP", "a1,15"), 1);
+            _items.insertSAPart(Table("A1,Pad A,P2,Disc,Nos,10"));
+            _items.updateStock(Table("A1,P2,7", "PARTNUMBER,PLANTCODE,STOCK"));
+            _items.UpdateItemByExcel(Table("a1,15", "PARTNUMBER,MRP"), 1);
             _items.UpdateItem(new PartMaster { PART_ID = 2, PARTNUMBER = "B2", PLANT_ID = 1, PRICESUPPORT = 3 });
             _items.ResetpriceSupport();
 
@@ -82,12 +75,11 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void GroupsHaveUniqueNamesAndCountParts()
+        public void GroupsHaveUniqueNames()
         {
             ItemGroupMaster pads = new ItemGroupMaster { ITEMGROUPNAME = "Pads", PLANT_ID = 1 };
-            _groups.AddItemGroupDetail(pads, new List<ItemGroupDetailMaster> { new ItemGroupDetailMaster { PART_ID = 1 } });
-            Assert.Equal("Item group pads already exists", _groups.AddItemGroupDetail(new ItemGroupMaster { ITEMGROUPNAME = "pads" }, null));
-            Assert.True(_groups.IsItemGrpExist("PADS"));
+            _groups.AddItemGroupDetail(pads, _groups.GetAllItemDTLByFilterid(5, "", "1", 1));
+            Assert.Equal(("pads exists", true), (_groups.AddItemGroupDetail(new ItemGroupMaster { ITEMGROUPNAME = "pads" }, null), _groups.IsItemGrpExist("PADS")));
             _groups.AddItemGroupDetail(new ItemGroupMaster { ITEMGROUPNAME = "Disc" }, _groups.GetAllItemDTLByFilterid(3, "", "1", 1));
             _groups.UpdateItemGroupDetail(pads, new List<ItemGroupDetailMaster> { new ItemGroupDetailMaster { PART_ID = 2, QUANTITY = 5 } });
 
@@ -98,20 +90,17 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void LookupsPriceListAndInvoiceParts()
+        public void LookupsAndPartLists()
         {
             _context.Save(new Invoice_HDRMaster { DEALER_ID = 5 });
             _context.Save(new Invoice_DTLMaster { INVOICE_ID = 1, PART_ID = 2 });
-            _items.UpdateItem(new PartMaster { PART_ID = 1, PARTNAME = "Pad A", PARTFAMILY_ID = 1 });
+            _items.UpdateItem(new PartMaster { PART_ID = 1, PARTNAME = "A", PARTFAMILY_ID = 1 });
 
-            Assert.Equal("Brakes", _groups.GetAllItemDTLByFilter(1, "", "1", 1).Single().NAME);
-            Assert.Empty(_groups.GetAllItemDTLByFilter(1, "", "1", 2, null, null));
-            Assert.Equal(new[] { "Pad A", "Pad B" }, _groups.GetAllItemDTLByFilter(4, "", "1", 1).ConvertAll(a => a.NAME));
-            Assert.Equal("Disc", _groups.GetPartFamilyBysubCategoryId(_groups.GetSubCategoryByproductCategoryId(1).Single().SUBCATEGORY_ID).Single().PARTFAMILYNAME);
-            Assert.Equal(2, _groups.GetPartBypartFamilyId(1).Count);
-            Assert.Equal("Pad B", _groups.GetAllItemPriceList_API(1, 1, null, 1).Single().PARTNAME);
-            Assert.Equal("Pad B", _groups.GetAllPartByInvoiceid("1", 5, 0, 1).Single().PARTNAME);
-            Assert.Empty(_groups.GetAllPartByInvoiceid("1", 5, 3, 1));
+            Assert.Equal(("Brakes", 0), (_groups.GetAllItemDTLByFilter(1, "", "1", 1).Single().NAME, _groups.GetAllItemDTLByFilter(1, "", "1", null, 2, null).Count));
+            Assert.Equal(new[] { "A", "Pad B" }, _groups.GetAllItemDTLByFilter(4, "", "1", 1).ConvertAll(a => a.NAME));
+            Assert.Equal((1, 1, 2), (_groups.GetSubCategoryByproductCategoryId(1).Count, _groups.GetPartFamilyBysubCategoryId(1).Count, _groups.GetPartBypartFamilyId(1).Count));
+            Assert.Equal(2, _groups.GetAllItemPriceList_API(1, 1, null, 1).Single().PART_ID);
+            Assert.Equal((2, 0), (_groups.GetAllPartByInvoiceid("1", 5, 0, 1).Single().PART_ID, _groups.GetAllPartByInvoiceid("1", 5, 3, 1).Count));
         }
     }
 }

@@ -54,7 +54,7 @@ namespace DataAccess.Entities
         public string insertSAPart(DataTable parttable)
         {
             int added = 0;
-            List<string> refused = new List<string>();
+            var refused = new List<string>();
             foreach (DataRow row in parttable.Rows)
             {
                 string number = row["PARTNUMBER"].ToString();
@@ -89,7 +89,7 @@ namespace DataAccess.Entities
 
         public List<PartMaster> GetAllPart_QuerableList(IDataTablesRequest requestModel, int PlantId, ref int filteredCount, ref int totalCount)
         {
-            IQueryable<PartMaster> parts = _context.PartMaster.Where(p => p.PLANT_ID == PlantId);
+            var parts = _context.PartMaster.Where(p => p.PLANT_ID == PlantId);
             totalCount = parts.Count();
             string search = "%" + requestModel.Search?.Value + "%";
             parts = parts.Where(p => EF.Functions.Like(p.PARTNUMBER, search) || EF.Functions.Like(p.PARTNAME, search));
@@ -99,7 +99,7 @@ namespace DataAccess.Entities
 
         public DataSet GetItemByPlantId(int plantId)
         {
-            return _context.GetDataSet("SELECT PART_ID, PARTNUMBER, PARTNAME, MRP FROM PartMaster WHERE PLANT_ID = @p0 ORDER BY PARTNUMBER", plantId);
+            return _context.GetDataSet("SELECT PARTNUMBER, PARTNAME, MRP FROM PartMaster WHERE PLANT_ID = @p0", plantId);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace DataAccess.Entities
         {
             if (_context.ItemGroupMaster.Any(g => g.ITEMGROUPNAME == master.ITEMGROUPNAME && g.ITEMGROUP_ID != master.ITEMGROUP_ID))
             {
-                return "Item group " + master.ITEMGROUPNAME + " already exists";
+                return master.ITEMGROUPNAME + " exists";
             }
             _context.Save(master);
             _context.ItemGroupDetailMaster.Where(d => d.ITEMGROUP_ID == master.ITEMGROUP_ID).ExecuteDelete();
@@ -25,7 +25,7 @@ namespace DataAccess.Entities
                 detail.ITEMGROUP_ID = master.ITEMGROUP_ID;
                 _context.Save(detail);
             }
-            return "Item group " + master.ITEMGROUPNAME + " saved";
+            return master.ITEMGROUPNAME + " saved";
         }
 
         public string UpdateItemGroupDetail(ItemGroupMaster master, List<ItemGroupDetailMaster> itemGroupDetail)
@@ -60,19 +60,14 @@ namespace DataAccess.Entities
 
         public List<PartMaster> GetItemList(int? SegmentId, int? ProductCategoryId, int? SubCategoryId, int? PartFamilyId, int? PartId, int? GroupId)
         {
-            return Parts(SegmentId, ProductCategoryId, SubCategoryId, PartFamilyId, PartId, GroupId?.ToString()).ToList();
-        }
-
-        IQueryable<PartMaster> Parts(int? segmentId, int? categoryId, int? subCategoryId, int? familyId, int? partId, string groupIds)
-        {
-            return from p in _context.PartMaster
-                   join f in _context.PartFamilyMaster on p.PARTFAMILY_ID equals f.PARTFAMILY_ID
-                   join s in _context.SubCategoryMaster on f.SUBCATEGORY_ID equals s.SUBCATEGORY_ID
-                   join c in _context.ProductCategoryMaster on s.PRODUCTCATEGORY_ID equals c.PRODUCTCATEGORY_ID
-                   where (segmentId == null || c.SEGMENT_ID == segmentId) && (categoryId == null || c.PRODUCTCATEGORY_ID == categoryId)
-                       && (subCategoryId == null || s.SUBCATEGORY_ID == subCategoryId) && (familyId == null || f.PARTFAMILY_ID == familyId) && (partId == null || p.PART_ID == partId)
-                       && (groupIds == null || _context.ItemGroupDetailMaster.Any(d => Ids(groupIds).Contains(d.ITEMGROUP_ID) && (d.PART_ID == p.PART_ID || d.PARTFAMILY_ID == f.PARTFAMILY_ID || d.SUBCATEGORY_ID == s.SUBCATEGORY_ID || d.PRODUCTCATEGORY_ID == c.PRODUCTCATEGORY_ID)))
-                   select p;
+            return (from p in _context.PartMaster
+                    join f in _context.PartFamilyMaster on p.PARTFAMILY_ID equals f.PARTFAMILY_ID
+                    join s in _context.SubCategoryMaster on f.SUBCATEGORY_ID equals s.SUBCATEGORY_ID
+                    join c in _context.ProductCategoryMaster on s.PRODUCTCATEGORY_ID equals c.PRODUCTCATEGORY_ID
+                    where (SegmentId == null || c.SEGMENT_ID == SegmentId) && (ProductCategoryId == null || c.PRODUCTCATEGORY_ID == ProductCategoryId)
+                        && (SubCategoryId == null || s.SUBCATEGORY_ID == SubCategoryId) && (PartFamilyId == null || f.PARTFAMILY_ID == PartFamilyId) && (PartId == null || p.PART_ID == PartId)
+                        && (GroupId == null || _context.ItemGroupDetailMaster.Any(d => d.ITEMGROUP_ID == GroupId && (d.PART_ID == p.PART_ID || d.PARTFAMILY_ID == f.PARTFAMILY_ID || d.SUBCATEGORY_ID == s.SUBCATEGORY_ID)))
+                    select p).ToList();
         }
 
         static List<int> Ids(string ids)
@@ -82,7 +77,7 @@ namespace DataAccess.Entities
 
         public int GetItemsbyItemGroupIds(string ItemGroupIds)
         {
-            return Parts(null, null, null, null, null, ItemGroupIds ?? "").Count();
+            return Ids(ItemGroupIds).Sum(id => GetItemList(null, null, null, null, null, id).Count);
         }
 
         public int GetItemqtybyItemGroupIds(string ItemGroupIds)
@@ -122,8 +117,7 @@ namespace DataAccess.Entities
 
         public List<ItemGroupDetailMaster> GetAllItemDTLByFilterid(int TypeId, string PageName, string data, int userid)
         {
-            return GetAllItemDTLByFilter(TypeId, PageName, data, userid).ConvertAll(a => new ItemGroupDetailMaster { PRODUCTCATEGORY_ID = TypeId == 1 ? a.ID : null,
-                SUBCATEGORY_ID = TypeId == 2 ? a.ID : null, PARTFAMILY_ID = TypeId == 3 ? a.ID : null, PART_ID = TypeId > 3 ? a.ID : 0 });
+            return GetAllItemDTLByFilter(TypeId, PageName, data, userid).ConvertAll(a => new ItemGroupDetailMaster { SUBCATEGORY_ID = TypeId == 2 ? a.ID : null, PARTFAMILY_ID = TypeId == 3 ? a.ID : null, PART_ID = TypeId > 3 ? a.ID : 0 });
         }
 
         public List<Common_UserArea> GetAllItemDTLByFilter(int TypeId, string PageName, string data, int UserId)
@@ -148,11 +142,10 @@ namespace DataAccess.Entities
             switch (TypeId)
             {
                 case 1:
-                    return _context.ProductCategoryMaster.Where(c => ids.Contains(c.SEGMENT_ID) && (SegmentId == null || c.SEGMENT_ID == SegmentId) && (CetagoryId == null || c.PRODUCTCATEGORY_ID == CetagoryId))
+                    return _context.ProductCategoryMaster.Where(c => ids.Contains(c.SEGMENT_ID) && (CetagoryId == null || c.PRODUCTCATEGORY_ID == CetagoryId))
                         .Select(c => new Common_UserArea { ID = c.PRODUCTCATEGORY_ID, NAME = c.PRODUCTCATEGORYNAME }).ToList();
                 case 2:
-                    return _context.SubCategoryMaster.Where(s => ids.Contains(s.PRODUCTCATEGORY_ID) && (CetagoryId == null || s.PRODUCTCATEGORY_ID == CetagoryId))
-                        .Select(s => new Common_UserArea { ID = s.SUBCATEGORY_ID, NAME = s.SUBCATEGORYNAME }).ToList();
+                    return _context.SubCategoryMaster.Where(s => ids.Contains(s.PRODUCTCATEGORY_ID)).Select(s => new Common_UserArea { ID = s.SUBCATEGORY_ID, NAME = s.SUBCATEGORYNAME }).ToList();
                 case 3:
                     return _context.PartFamilyMaster.Where(f => ids.Contains(f.SUBCATEGORY_ID)).Select(f => new Common_UserArea { ID = f.PARTFAMILY_ID, NAME = f.PARTFAMILYNAME }).ToList();
                 default:
