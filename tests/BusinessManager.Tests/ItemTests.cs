@@ -55,19 +55,19 @@ namespace BusinessManager.Tests
             _items.insertSAPart(Table("A1,Pad A,P2,Disc,Nos,10"));
             _items.updateStock(Table("A1,P2,7", "PARTNUMBER,PLANTCODE,STOCK"));
             _items.UpdateItemByExcel(Table("a1,15", "PARTNUMBER,MRP"), 1);
-            _items.UpdateItem(new PartMaster { PART_ID = 2, PARTNUMBER = "B2", PLANT_ID = 1, PRICESUPPORT = 3 });
+            _items.UpdateItem(new PartMaster { PART_ID = 2, PRICESUPPORT = 3 });
             _items.ResetpriceSupport();
 
             Assert.Equal((null, 7m, 15m, null), (_items.GetByItemId(1).STOCK, _items.GetByItemId(3).STOCK, _items.GetByItemId(3).MRP, _items.GetByItemId(2).PRICESUPPORT));
             DataTable sheet = _items.GetItemByPlantId(1).Tables[0];
-            Assert.Equal((2, 15.0, 2), (sheet.Rows.Count, sheet.Rows[0].Field<double>("MRP"), _groups.GetAllPartByStatus("A").Count));
+            Assert.Equal((1, 15.0, 2), (sheet.Rows.Count, sheet.Rows[0].Field<double>("MRP"), _groups.GetAllPartByStatus("A").Count));
         }
 
         [Fact]
         public void PartsArePagedAndSearched()
         {
             int filtered = 0, total = 0;
-            DefaultDataTablesRequest request = new DefaultDataTablesRequest { Start = 1, Length = 1, Search = new Search { Value = "pad" } };
+            var request = new DefaultDataTablesRequest { Start = 1, Length = 1, Search = new Search { Value = "pad" } };
             Assert.Equal("B2", _items.GetAllPart_QuerableList(request, 1, ref filtered, ref total).Single().PARTNUMBER);
             Assert.Equal((2, 2), (filtered, total));
             request.Search.Value = "a1";
@@ -77,7 +77,7 @@ namespace BusinessManager.Tests
         [Fact]
         public void GroupsHaveUniqueNames()
         {
-            ItemGroupMaster pads = new ItemGroupMaster { ITEMGROUPNAME = "Pads", PLANT_ID = 1 };
+            var pads = new ItemGroupMaster { ITEMGROUPNAME = "Pads", PLANT_ID = 1 };
             _groups.AddItemGroupDetail(pads, _groups.GetAllItemDTLByFilterid(5, "", "1", 1));
             Assert.Equal(("pads exists", true), (_groups.AddItemGroupDetail(new ItemGroupMaster { ITEMGROUPNAME = "pads" }, null), _groups.IsItemGrpExist("PADS")));
             _groups.AddItemGroupDetail(new ItemGroupMaster { ITEMGROUPNAME = "Disc" }, _groups.GetAllItemDTLByFilterid(3, "", "1", 1));
