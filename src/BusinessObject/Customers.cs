@@ -120,6 +120,12 @@ namespace BusinessObject
 
     public class SAP_DAInfoMaster
     {
+        [Key]
+        public int DAINFO_ID { get; set; }
+        public string MATERIALNUMBER { get; set; }
+        public string CUSTOMERNUMBER { get; set; }
+        public string INVOICENUMBER { get; set; }
+        public string DANUMBER { get; set; }
     }
 
     public class Customer

@@ -12,6 +12,9 @@ namespace BusinessObject
         public DateTime? INVOICEDATE { get; set; }
         public int DEALER_ID { get; set; }
         public decimal? INVOICEAMOUNT { get; set; }
+        public DateTime? SYNCDATE { get; set; }
+        [NotMapped]
+        public decimal? PENDINGAMOUNT { get; set; }
     }
 
     public class Invoice_DTLMaster
@@ -55,6 +58,7 @@ namespace BusinessObject
         public string DEALERCODE { get; set; }
         [NotMapped]
         public string EMPCODE { get; set; }
+        public int? EMP_ID { get; set; }
     }
 
     public class CollectionDtlMaster
@@ -112,6 +116,11 @@ namespace BusinessObject
         public DateTime? INVOICEDATE { get; set; }
         public string GR_RRNO { get; set; }
         public DateTime? GRRRDATE { get; set; }
+        public DateTime? CLAIMDATE { get; set; }
+        public string REMARKS { get; set; }
+        public int? SAP_STATUS { get; set; }
+        public string SAP_DOC_NOTE { get; set; }
+        public string ATTACHMENTPATH { get; set; }
     }
 
     public class ClaimDtlMaster
@@ -134,6 +143,12 @@ namespace BusinessObject
 
     public class SAPInvoiceDetailMaster
     {
+        public string INVOICENUMBER { get; set; }
+        public DateTime? INVOICEDATE { get; set; }
+        public string CUSTOMERCODE { get; set; }
+        public string MATERIALNUMBER { get; set; }
+        public decimal QUANTITY { get; set; }
+        public decimal? AMOUNT { get; set; }
     }
 
     public class SAPRejectionOrderDetailMaster
@@ -175,5 +190,28 @@ namespace BusinessObject
     {
         [Key]
         public int FNC_ID { get; set; }
+    }
+
+    public class StgInvoiceMaster : SAPInvoiceDetailMaster
+    {
+        [Key]
+        public int STGINVOICE_ID { get; set; }
+    }
+
+    public class StgPartMaster
+    {
+        [Key]
+        public int STGPART_ID { get; set; }
+        public string PARTNUMBER { get; set; }
+        public string PARTNAME { get; set; }
+        public string PLANTCODE { get; set; }
+    }
+
+    public class StgDealerMaster
+    {
+        [Key]
+        public int STGDEALER_ID { get; set; }
+        public string DEALERCODE { get; set; }
+        public string DEALERNAME { get; set; }
     }
 }

@@ -139,6 +139,12 @@ namespace DataAccess
         public DbSet<POS_Bill_HdrMaster> POS_Bill_HdrMaster { get; set; }
         public DbSet<POS_Bill_DtlMaster> POS_Bill_DtlMaster { get; set; }
         public DbSet<POSBillApprovalHdr> POSBillApprovalHdr { get; set; }
+        public DbSet<SAP_DAInfoMaster> SAP_DAInfoMaster { get; set; }
+        public DbSet<AccountStatementMaster> AccountStatementMaster { get; set; }
+        public DbSet<AccountOutstandingMaster> AccountOutstandingMaster { get; set; }
+        public DbSet<StgInvoiceMaster> StgInvoiceMaster { get; set; }
+        public DbSet<StgPartMaster> StgPartMaster { get; set; }
+        public DbSet<StgDealerMaster> StgDealerMaster { get; set; }
 
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {

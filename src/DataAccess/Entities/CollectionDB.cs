@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,82 +13,126 @@ namespace DataAccess.Entities
 
         public List<CollectionMaster> GetAllCollectionByUserId(int userId, DateTime? fromDate,DateTime? toDate, string category)
         {
-            throw new NotImplementedException();
+            bool anyStatus = !int.TryParse(category, out int status);
+            DateTime? until = toDate?.Date.AddDays(1);
+            IQueryable<int> cities = _context.GetUserCityIds(userId);
+            return _context.CollectionMaster.Where(c => _context.DealerMaster.Any(d => d.DEALER_ID == c.DEALER_ID && cities.Contains(d.CITY_ID ?? 0))
+                && (fromDate == null || c.COLLECTIONDATE >= fromDate) && (until == null || c.COLLECTIONDATE < until) && (anyStatus || c.COLLECTIONSTATUS == status)).ToList();
         }
 
         public CollectionMaster GetCollectionByCollectionId(int CollectionId)
         {
-            throw new NotImplementedException();
+            return _context.CollectionMaster.FirstOrDefault(c => c.COLLECTIONID == CollectionId);
         }
 
         public List<CollectionDtlMaster> GetCollectionDtlByCollectionId(int CollectionId)
         {
-            throw new NotImplementedException();
+            return _context.CollectionDtlMaster.Where(d => d.COLLECTIONID == CollectionId).ToList();
         }
 
         public string insertCollection(CollectionMaster model, List<CollectionDtlMaster> collectionDtlModel, string ActionName, int User_Id)
         {
-            throw new NotImplementedException();
+            model.COLLECTIONSTATUS = ActionName?.ToUpper() switch { "APPROVE" => 2, "SUBMIT" => 1, _ => 0 };
+            model.CREATEDBY ??= model.MODIFIEDBY = User_Id.ToString();
+            model.CREATEDDATE ??= model.MODIFIEDDATE = DateTime.Now;
+            _context.Save(model);
+            model.COLLECTIONCODE = "COL" + model.COLLECTIONID.ToString("D6");
+            _context.Save(model);
+            _context.CollectionDtlMaster.Where(d => d.COLLECTIONID == model.COLLECTIONID).ExecuteDelete();
+            foreach (CollectionDtlMaster line in collectionDtlModel)
+            {
+                line.COLLECTIONDTL_ID = 0;
+                line.COLLECTIONID = model.COLLECTIONID;
+                _context.Save(line);
+            }
+            return model.COLLECTIONCODE;
         }
 
         public List<CollectionMaster> GetPendinCollectionFromSAP()
         {
-            throw new NotImplementedException();
+            return _context.CollectionMaster.Where(c => c.COLLECTIONSTATUS == 2 && c.SAP_STATUS != 1).ToList();
         }
 
         public CollectionMaster GetSavedCollectionByDealerId(int dealerId)
         {
-            throw new NotImplementedException();
+            return _context.CollectionMaster.FirstOrDefault(c => c.DEALER_ID == dealerId && c.COLLECTIONSTATUS == 0);
         }
 
         public CollectionMaster GetCollectionForSAPByCollectionId(int collectionId)
         {
-            throw new NotImplementedException();
+            CollectionMaster collection = GetCollectionByCollectionId(collectionId);
+            if (collection != null)
+            {
+                collection.DEALERCODE = _context.DealerMaster.Where(d => d.DEALER_ID == collection.DEALER_ID).Select(d => d.DEALERCODE).FirstOrDefault();
+                collection.EMPCODE = _context.EmployeeMaster.Where(e => e.EMP_ID == collection.EMP_ID).Select(e => e.EMPCODE).FirstOrDefault();
+            }
+            return collection;
         }
 
         public void UpdateHDR(CollectionMaster collectionMaster)
         {
-            throw new NotImplementedException();
+            _context.Save(collectionMaster);
         }
 
         public void InsertStgtoDmsPART()
         {
-            throw new NotImplementedException();
+            foreach (StgPartMaster row in _context.StgPartMaster.ToList())
+            {
+                PartMaster part = _context.PartMaster.FirstOrDefault(p => p.PARTNUMBER == row.PARTNUMBER) ?? new PartMaster { PARTNUMBER = row.PARTNUMBER };
+                part.PARTNAME = row.PARTNAME;
+                part.PLANT_ID = _context.PlantMaster.Where(p => p.PLANTCODE == row.PLANTCODE).Select(p => p.PLANT_ID).FirstOrDefault();
+                _context.Save(part);
+            }
+            _context.StgPartMaster.ExecuteDelete();
         }
 
         public void InsertStgtoDmsDEALER()
         {
-            throw new NotImplementedException();
+            foreach (StgDealerMaster row in _context.StgDealerMaster.ToList())
+            {
+                DealerMaster dealer = _context.DealerMaster.FirstOrDefault(d => d.DEALERCODE == row.DEALERCODE) ?? new DealerMaster { DEALERCODE = row.DEALERCODE };
+                dealer.DEALERNAME = row.DEALERNAME;
+                _context.Save(dealer);
+            }
+            _context.StgDealerMaster.ExecuteDelete();
         }
 
         public void InsertStgtoDmsINVOICE()
         {
-            throw new NotImplementedException();
+            new InvoiceDB().mergeInvoice(_context.StgInvoiceMaster.ToList<SAPInvoiceDetailMaster>());
+            _context.StgInvoiceMaster.ExecuteDelete();
         }
 
         public List<DepositTypeMaster> GetAllDepositType()
         {
-            throw new NotImplementedException();
+            return _context.DepositTypeMaster.ToList();
         }
 
         public List<PaymentModeMaster> GetAllPaymentMode()
         {
-            throw new NotImplementedException();
+            return _context.PaymentModeMaster.ToList();
         }
 
         public List<Invoice_HDRMaster> GetAllInvoiceByDealerId(int DealerId)
         {
-            throw new NotImplementedException();
+            return new InvoiceDB().GetAllInvoiceByDealerId(DealerId);
         }
 
         public List<CollectionDtlMaster> GetLineItemCollectionInfoInvoiceId(int DealerId)
         {
-            throw new NotImplementedException();
+            return (from d in _context.CollectionDtlMaster
+                    join c in _context.CollectionMaster on d.COLLECTIONID equals c.COLLECTIONID
+                    where c.DEALER_ID == DealerId && c.COLLECTIONSTATUS > 0
+                    group d by new { d.INVOICE_ID, d.INVOICENUMBER } into g
+                    select new CollectionDtlMaster { INVOICE_ID = g.Key.INVOICE_ID, INVOICENUMBER = g.Key.INVOICENUMBER, RECIVEDAMOUNT = g.Sum(x => x.RECIVEDAMOUNT ?? 0), CASHDISCOUNT = g.Sum(x => x.CASHDISCOUNT ?? 0) }).ToList();
         }
 
         public List<Invoice_HDRMaster> GetAllPendingAmountInvoiceByDealerId(int DealerId)
         {
-            throw new NotImplementedException();
+            List<CollectionDtlMaster> collected = GetLineItemCollectionInfoInvoiceId(DealerId);
+            List<Invoice_HDRMaster> invoices = GetAllInvoiceByDealerId(DealerId);
+            invoices.ForEach(i => i.PENDINGAMOUNT = i.INVOICEAMOUNT - collected.Where(c => c.INVOICE_ID == i.INVOICE_ID).Sum(c => c.RECIVEDAMOUNT + c.CASHDISCOUNT));
+            return invoices.FindAll(i => i.PENDINGAMOUNT > 0);
         }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,92 +13,121 @@ namespace DataAccess.Entities
 
         public void insertSAPError(SAP_ErrorMaster model)
         {
-            throw new NotImplementedException();
+            _context.Save(model);
         }
 
         public Invoice_HDRMaster GetByInvoiceId(int invoiceId)
         {
-            throw new NotImplementedException();
+            return _context.Invoice_HDRMaster.FirstOrDefault(i => i.INVOICE_ID == invoiceId);
         }
 
         public string insertInvoice(List<SAPInvoiceDetailMaster> invoiceDetailMasterList, DateTime syncDate)
         {
-            throw new NotImplementedException();
+            mergeInvoice(invoiceDetailMasterList);
+            List<string> numbers = invoiceDetailMasterList.Select(r => r.INVOICENUMBER).ToList();
+            return _context.Invoice_HDRMaster.Where(i => numbers.Contains(i.INVOICENUMBER)).ExecuteUpdate(s => s.SetProperty(i => i.SYNCDATE, syncDate)) + " invoices synced";
         }
 
         public string insertDAInfo(SAP_DAInfoMaster SAPDAInfoMaster)
         {
-            throw new NotImplementedException();
+            _context.Save(SAPDAInfoMaster);
+            return "Saved";
         }
 
         public void mergeDAInfo(List<SAP_DAInfoMaster> SAPDAInfoMasterList)
         {
-            throw new NotImplementedException();
+            foreach (SAP_DAInfoMaster row in SAPDAInfoMasterList)
+            {
+                row.DAINFO_ID = getDAInfoByParameter(row.MATERIALNUMBER, row.CUSTOMERNUMBER, row.INVOICENUMBER)?.DAINFO_ID ?? 0;
+                insertDAInfo(row);
+            }
         }
 
         public SAP_DAInfoMaster getDAInfoByParameter(string MaterialNumber, string CustomerNumber, string InvoiceNumber)
         {
-            throw new NotImplementedException();
+            return _context.SAP_DAInfoMaster.FirstOrDefault(d => d.MATERIALNUMBER == MaterialNumber && d.CUSTOMERNUMBER == CustomerNumber && d.INVOICENUMBER == InvoiceNumber);
         }
 
         public string oldinsertInvoice(List<SAPInvoiceDetailMaster> invoiceDetailMasterList, DateTime syncDate)
         {
-            throw new NotImplementedException();
+            return insertInvoice(invoiceDetailMasterList, syncDate);
         }
 
         public AccountStatementMaster getAccInfoByParameter(string CustomerNumber, string AccountDocNo)
         {
-            throw new NotImplementedException();
+            return _context.AccountStatementMaster.FirstOrDefault(a => a.CUSTOMERNUMBER == CustomerNumber && a.ACCOUNTDOCNO == AccountDocNo);
         }
 
         public void mergeAccountStatementInfo(List<AccountStatementMaster> SAPAccInfoMasterList)
         {
-            throw new NotImplementedException();
+            foreach (AccountStatementMaster row in SAPAccInfoMasterList)
+            {
+                row.ACCOUNTSTATEMENT_ID = getAccInfoByParameter(row.CUSTOMERNUMBER, row.ACCOUNTDOCNO)?.ACCOUNTSTATEMENT_ID ?? 0;
+                InsertAccountInfo(row);
+            }
         }
 
         public DateTime? getAccountStatementSyncDate()
         {
-            throw new NotImplementedException();
+            return _context.AccountStatementMaster.Max(a => a.POSTINGDATE);
         }
 
         public void mergeInvoice(List<SAPInvoiceDetailMaster> InvoiceDetailMaster)
         {
-            throw new NotImplementedException();
+            foreach (IGrouping<string, SAPInvoiceDetailMaster> rows in InvoiceDetailMaster.GroupBy(r => r.INVOICENUMBER))
+            {
+                DealerMaster dealer = _context.DealerMaster.FirstOrDefault(d => d.DEALERCODE == rows.First().CUSTOMERCODE);
+                if (dealer != null)
+                {
+                    Invoice_HDRMaster invoice = _context.Invoice_HDRMaster.FirstOrDefault(i => i.INVOICENUMBER == rows.Key) ?? new Invoice_HDRMaster { INVOICENUMBER = rows.Key };
+                    invoice.INVOICEDATE = rows.First().INVOICEDATE;
+                    invoice.DEALER_ID = dealer.DEALER_ID;
+                    invoice.INVOICEAMOUNT = rows.Sum(r => r.AMOUNT);
+                    _context.Save(invoice);
+                    _context.Invoice_DTLMaster.Where(d => d.INVOICE_ID == invoice.INVOICE_ID).ExecuteDelete();
+                    _context.AddRange(rows.SelectMany(r => _context.PartMaster.Where(p => p.PARTNUMBER == r.MATERIALNUMBER).Take(1)
+                        .Select(p => new Invoice_DTLMaster { INVOICE_ID = invoice.INVOICE_ID, PART_ID = p.PART_ID, QUANTITY = r.QUANTITY, AMOUNT = r.AMOUNT })).ToList());
+                    _context.SaveChanges();
+                }
+            }
         }
 
         public void InsertAccountInfo(AccountStatementMaster account)
         {
-            throw new NotImplementedException();
+            _context.Save(account);
         }
 
         public void InsertAccountOutstandingInfo(List<AccountOutstandingMaster> AccountOutstandingList)
         {
-            throw new NotImplementedException();
+            List<string> customers = AccountOutstandingList.Select(a => a.CUSTOMERNUMBER).ToList();
+            _context.AccountOutstandingMaster.Where(a => customers.Contains(a.CUSTOMERNUMBER)).ExecuteDelete();
+            _context.AddRange(AccountOutstandingList);
+            _context.SaveChanges();
         }
 
         public List<Invoice_HDRMaster> GetAllInvoiceByDealerId(int dealerId)
         {
-            throw new NotImplementedException();
+            return _context.Invoice_HDRMaster.Where(i => i.DEALER_ID == dealerId).OrderByDescending(i => i.INVOICEDATE).ToList();
         }
 
         public SAP_DAInfoMaster GetLastDAInfoDetail()
         {
-            throw new NotImplementedException();
+            return _context.SAP_DAInfoMaster.OrderByDescending(d => d.DAINFO_ID).FirstOrDefault();
         }
 
         public Invoice_HDRMaster GetLastInvoiceDetail()
         {
-            throw new NotImplementedException();
+            return _context.Invoice_HDRMaster.OrderByDescending(i => i.SYNCDATE).FirstOrDefault();
         }
 
         public Invoice_HDRMaster oldGetLastInvoiceDetail()
         {
-            throw new NotImplementedException();
+            return GetLastInvoiceDetail();
         }
 
         public Invoice_DTLMaster GetQtyByInvcId(int PartId, int InvoiceId)
         {
-            throw new NotImplementedException();
+            return _context.Invoice_DTLMaster.FirstOrDefault(d => d.PART_ID == PartId && d.INVOICE_ID == InvoiceId);
         }
     }
 }
