@@ -13,8 +13,6 @@ namespace BusinessObject
         public int DEALER_ID { get; set; }
         public decimal? INVOICEAMOUNT { get; set; }
         public DateTime? SYNCDATE { get; set; }
-        [NotMapped]
-        public decimal? PENDINGAMOUNT { get; set; }
     }
 
     public class Invoice_DTLMaster

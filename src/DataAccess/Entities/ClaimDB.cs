@@ -36,19 +36,18 @@ namespace DataAccess.Entities
 
         public string insertClaim(ClaimHdrMaster claimHdrMaster, List<ClaimDtlMaster> claimDtlMasterList, string remarks)
         {
-            claimHdrMaster.REMARKS = remarks;
-            claimHdrMaster.CLAIMDATE ??= DateTime.Now;
-            _context.Save(claimHdrMaster);
-            claimHdrMaster.CLAIMNO = "CLM" + claimHdrMaster.CLAIM_ID.ToString("D6");
-            _context.Save(claimHdrMaster);
-            _context.ClaimDtlMaster.Where(d => d.CLAIM_ID == claimHdrMaster.CLAIM_ID).ExecuteDelete();
+            ClaimHdrMaster claim = claimHdrMaster;
+            claim.REMARKS = remarks;
+            claim.CLAIMDATE ??= DateTime.Now;
+            _context.Save(claim);
+            claim.CLAIMNO = "CLM" + claim.CLAIM_ID.ToString("D6");
+            _context.Save(claim);
             foreach (ClaimDtlMaster line in claimDtlMasterList)
             {
-                line.CLAIMDTL_ID = 0;
-                line.CLAIM_ID = claimHdrMaster.CLAIM_ID;
+                line.CLAIM_ID = claim.CLAIM_ID;
                 _context.Save(line);
             }
-            return claimHdrMaster.CLAIMNO;
+            return claim.CLAIMNO;
         }
 
         public ClaimHdrMaster getClaimhdrByClaimId(int claimId)
@@ -99,12 +98,10 @@ namespace DataAccess.Entities
                 return "Claim reason name already exists";
             }
             _context.Save(master);
-            _context.ClaimReasonSubcategoryMaster.Where(s => s.CLAIMREASON_ID == master.CLAIMREASON_ID).ExecuteDelete();
-            foreach (ClaimReasonSubcategoryMaster subCategory in claimReasonSubcategoryMasterList)
+            foreach (ClaimReasonSubcategoryMaster s in claimReasonSubcategoryMasterList)
             {
-                subCategory.CLAIMREASONSUBCATEGORY_ID = 0;
-                subCategory.CLAIMREASON_ID = master.CLAIMREASON_ID;
-                _context.Save(subCategory);
+                s.CLAIMREASON_ID = master.CLAIMREASON_ID;
+                _context.Save(s);
             }
             return "Saved";
         }
@@ -121,8 +118,7 @@ namespace DataAccess.Entities
 
         public List<ClaimReasonMaster> GetAllClaimReasonByPart(int partId)
         {
-            IQueryable<int> families = _context.PartMaster.Where(p => p.PART_ID == partId).Select(p => p.PARTFAMILY_ID ?? 0);
-            IQueryable<int> subCategories = _context.PartFamilyMaster.Where(f => families.Contains(f.PARTFAMILY_ID)).Select(f => f.SUBCATEGORY_ID);
+            IQueryable<int> subCategories = _context.PartFamilyMaster.Where(f => _context.PartMaster.Any(p => p.PART_ID == partId && p.PARTFAMILY_ID == f.PARTFAMILY_ID)).Select(f => f.SUBCATEGORY_ID);
             return _context.ClaimReasonMaster.Where(r => _context.ClaimReasonSubcategoryMaster.Any(s => s.CLAIMREASON_ID == r.CLAIMREASON_ID && subCategories.Contains(s.SUBCATEGORY_ID))).ToList();
         }
 
@@ -146,8 +142,8 @@ namespace DataAccess.Entities
         {
             IQueryable<int> cities = string.IsNullOrEmpty(AreaId) ? _context.GetUserCityIds(UserId) : _context.GetAreaCityIds(UserAreaTypeId, AreaId);
             IQueryable<int> categories = string.Equals(DataFor, "Dealer", StringComparison.OrdinalIgnoreCase)
-                ? from c in _context.DealerProductCategoryMaster join d in _context.DealerMaster on c.DEALER_ID equals d.DEALER_ID where cities.Contains(d.CITY_ID ?? 0) select c.PRODUCTCATEGORY_ID
-                : from c in _context.ProspectProductCategoryMaster join p in _context.ProspectMaster on c.PROSPECT_ID equals p.PROSPECT_ID where cities.Contains(p.CITY_ID ?? 0) select c.PRODUCTCATEGORY_ID;
+                ? _context.DealerProductCategoryMaster.Where(c => _context.DealerMaster.Any(d => d.DEALER_ID == c.DEALER_ID && cities.Contains(d.CITY_ID ?? 0))).Select(c => c.PRODUCTCATEGORY_ID)
+                : _context.ProspectProductCategoryMaster.Where(c => _context.ProspectMaster.Any(p => p.PROSPECT_ID == c.PROSPECT_ID && cities.Contains(p.CITY_ID ?? 0))).Select(c => c.PRODUCTCATEGORY_ID);
             return _context.SubCategoryMaster.Where(s => categories.Contains(s.PRODUCTCATEGORY_ID)).ToList();
         }
 
@@ -166,12 +162,11 @@ namespace DataAccess.Entities
         /// </summary>
         public DataSet GetClaimDtlByPartTable(DataTable parttbl, int dealerid, int prospecttypeId, ref string ErrorMsg, string dataFor)
         {
-            List<string> numbers = parttbl.AsEnumerable().Select(r => r.Field<string>("PARTNUMBER")).ToList();
-            DataSet data = _context.GetDataSet(@"SELECT p.PART_ID, PARTNUMBER, PARTNAME, h.INVOICE_ID, INVOICENUMBER, MAX(INVOICEDATE) AS INVOICEDATE, QUANTITY
+            List<string> numbers = parttbl.AsEnumerable().Select(r => r.Field<string>("PARTNUMBER").ToUpper()).ToList();
+            DataSet data = _context.GetDataSet(@"SELECT p.PART_ID, PARTNUMBER, h.INVOICE_ID, INVOICENUMBER, MAX(INVOICEDATE) AS INVOICEDATE, QUANTITY
                 FROM json_each(@p0) JOIN PartMaster p ON PARTNUMBER = value JOIN Invoice_DTLMaster d ON d.PART_ID = p.PART_ID
                 JOIN Invoice_HDRMaster h ON h.INVOICE_ID = d.INVOICE_ID AND DEALER_ID = @p1 GROUP BY p.PART_ID", JsonSerializer.Serialize(numbers), prospecttypeId == 0 ? dealerid : 0);
-            List<string> found = data.Tables[0].AsEnumerable().Select(r => r.Field<string>("PARTNUMBER").ToUpper()).ToList();
-            ErrorMsg = string.Join(", ", numbers.Where(n => !found.Contains(n.ToUpper())));
+            ErrorMsg = string.Join(", ", numbers.Except(data.Tables[0].AsEnumerable().Select(r => r.Field<string>("PARTNUMBER").ToUpper())));
             return data;
         }
     }

@@ -33,15 +33,15 @@ namespace DataAccess.Entities
         public string insertCollection(CollectionMaster model, List<CollectionDtlMaster> collectionDtlModel, string ActionName, int User_Id)
         {
             model.COLLECTIONSTATUS = ActionName?.ToUpper() switch { "APPROVE" => 2, "SUBMIT" => 1, _ => 0 };
-            model.CREATEDBY ??= model.MODIFIEDBY = User_Id.ToString();
-            model.CREATEDDATE ??= model.MODIFIEDDATE = DateTime.Now;
+            model.MODIFIEDBY = User_Id.ToString();
+            model.MODIFIEDDATE = DateTime.Now;
+            model.CREATEDBY ??= model.MODIFIEDBY;
+            model.CREATEDDATE ??= model.MODIFIEDDATE;
             _context.Save(model);
             model.COLLECTIONCODE = "COL" + model.COLLECTIONID.ToString("D6");
             _context.Save(model);
-            _context.CollectionDtlMaster.Where(d => d.COLLECTIONID == model.COLLECTIONID).ExecuteDelete();
             foreach (CollectionDtlMaster line in collectionDtlModel)
             {
-                line.COLLECTIONDTL_ID = 0;
                 line.COLLECTIONID = model.COLLECTIONID;
                 _context.Save(line);
             }
@@ -60,13 +60,13 @@ namespace DataAccess.Entities
 
         public CollectionMaster GetCollectionForSAPByCollectionId(int collectionId)
         {
-            CollectionMaster collection = GetCollectionByCollectionId(collectionId);
-            if (collection != null)
+            CollectionMaster c = GetCollectionByCollectionId(collectionId);
+            if (c != null)
             {
-                collection.DEALERCODE = _context.DealerMaster.Where(d => d.DEALER_ID == collection.DEALER_ID).Select(d => d.DEALERCODE).FirstOrDefault();
-                collection.EMPCODE = _context.EmployeeMaster.Where(e => e.EMP_ID == collection.EMP_ID).Select(e => e.EMPCODE).FirstOrDefault();
+                c.DEALERCODE = _context.DealerMaster.Where(d => d.DEALER_ID == c.DEALER_ID).Select(d => d.DEALERCODE).FirstOrDefault();
+                c.EMPCODE = _context.EmployeeMaster.Where(e => e.EMP_ID == c.EMP_ID).Select(e => e.EMPCODE).FirstOrDefault();
             }
-            return collection;
+            return c;
         }
 
         public void UpdateHDR(CollectionMaster collectionMaster)
@@ -123,16 +123,14 @@ namespace DataAccess.Entities
             return (from d in _context.CollectionDtlMaster
                     join c in _context.CollectionMaster on d.COLLECTIONID equals c.COLLECTIONID
                     where c.DEALER_ID == DealerId && c.COLLECTIONSTATUS > 0
-                    group d by new { d.INVOICE_ID, d.INVOICENUMBER } into g
-                    select new CollectionDtlMaster { INVOICE_ID = g.Key.INVOICE_ID, INVOICENUMBER = g.Key.INVOICENUMBER, RECIVEDAMOUNT = g.Sum(x => x.RECIVEDAMOUNT ?? 0), CASHDISCOUNT = g.Sum(x => x.CASHDISCOUNT ?? 0) }).ToList();
+                    group d by d.INVOICE_ID into g
+                    select new CollectionDtlMaster { INVOICE_ID = g.Key, RECIVEDAMOUNT = g.Sum(x => x.RECIVEDAMOUNT ?? 0), CASHDISCOUNT = g.Sum(x => x.CASHDISCOUNT ?? 0) }).ToList();
         }
 
         public List<Invoice_HDRMaster> GetAllPendingAmountInvoiceByDealerId(int DealerId)
         {
             List<CollectionDtlMaster> collected = GetLineItemCollectionInfoInvoiceId(DealerId);
-            List<Invoice_HDRMaster> invoices = GetAllInvoiceByDealerId(DealerId);
-            invoices.ForEach(i => i.PENDINGAMOUNT = i.INVOICEAMOUNT - collected.Where(c => c.INVOICE_ID == i.INVOICE_ID).Sum(c => c.RECIVEDAMOUNT + c.CASHDISCOUNT));
-            return invoices.FindAll(i => i.PENDINGAMOUNT > 0);
+            return GetAllInvoiceByDealerId(DealerId).FindAll(i => i.INVOICEAMOUNT > collected.Where(c => c.INVOICE_ID == i.INVOICE_ID).Sum(c => c.RECIVEDAMOUNT + c.CASHDISCOUNT));
         }
     }
 }

@@ -74,7 +74,7 @@ namespace DataAccess.Entities
 
         public void mergeInvoice(List<SAPInvoiceDetailMaster> InvoiceDetailMaster)
         {
-            foreach (IGrouping<string, SAPInvoiceDetailMaster> rows in InvoiceDetailMaster.GroupBy(r => r.INVOICENUMBER))
+            foreach (var rows in InvoiceDetailMaster.GroupBy(r => r.INVOICENUMBER))
             {
                 DealerMaster dealer = _context.DealerMaster.FirstOrDefault(d => d.DEALERCODE == rows.First().CUSTOMERCODE);
                 if (dealer != null)
