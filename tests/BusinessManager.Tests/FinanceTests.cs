@@ -30,13 +30,12 @@ namespace BusinessManager.Tests
             manager.mergeInvoice(new List<SAPInvoiceDetailMaster> { row });
             Assert.Equal(5m, manager.GetByInvoiceId(1).INVOICEAMOUNT);
             Assert.Null(manager.GetQtyByInvcId(1, 1));
-
-            AccountStatementMaster account = new AccountStatementMaster { CUSTOMERNUMBER = "C", ACCOUNTDOCNO = "A" };
-            manager.mergeAccountStatementInfo(new List<AccountStatementMaster> { account });
-            manager.mergeAccountStatementInfo(new List<AccountStatementMaster> { new AccountStatementMaster { CUSTOMERNUMBER = "C", ACCOUNTDOCNO = "a", AMOUNT = 3 } });
-            Assert.Equal(3m, manager.getAccInfoByParameter("C", "A").AMOUNT);
-            manager.InsertAccountOutstandingInfo(new List<AccountOutstandingMaster> { new AccountOutstandingMaster { CUSTOMERNUMBER = "C" } });
-            manager.InsertAccountOutstandingInfo(new List<AccountOutstandingMaster> { new AccountOutstandingMaster { CUSTOMERNUMBER = "C" } });
+            for (int i = 0; i < 2; i++)
+            {
+                manager.mergeAccountStatementInfo(new List<AccountStatementMaster> { new AccountStatementMaster { CUSTOMERNUMBER = "C", ACCOUNTDOCNO = "A", AMOUNT = i } });
+                manager.InsertAccountOutstandingInfo(new List<AccountOutstandingMaster> { new AccountOutstandingMaster { CUSTOMERNUMBER = "C" } });
+            }
+            Assert.Equal(1m, manager.getAccInfoByParameter("C", "a").AMOUNT);
             Assert.Single(new ZenviZoContext().AccountOutstandingMaster);
         }
 
@@ -53,10 +52,9 @@ namespace BusinessManager.Tests
             Assert.Equal("COL000001", manager.insertCollection(collection, lines, "Save", 3));
             Assert.Equal(2, manager.GetAllPendingAmountInvoiceByDealerId(1).Count);
             Assert.Equal(1, manager.GetSavedCollectionByDealerId(1).COLLECTIONID);
-
             manager.insertCollection(collection, lines, "Approve", 3);
             Assert.Equal(1, manager.GetAllPendingAmountInvoiceByDealerId(1).Single().INVOICE_ID);
-            Assert.Single(manager.GetAllCollectionByUserId(3, null, null, "2"));
+            Assert.Single(manager.GetAllCollectionByUserId(3, null, DateTime.Today, "2"));
             Assert.Empty(manager.GetAllCollectionByUserId(4, null, null));
             Assert.Equal("", manager.PushCollectiontoSAP(1));
             Assert.Empty(manager.GetPendinCollectionFromSAP());
@@ -99,11 +97,9 @@ namespace BusinessManager.Tests
             string error = null;
             Assert.Equal("I1", manager.GetClaimDtlByPartTable(parts, 1, 0, ref error).Tables[0].Rows[0]["INVOICENUMBER"]);
             Assert.Equal("NUT", error);
-
             foreach (int dealer in new[] { 1, 2 })
             {
-                ClaimHdrMaster claim = new ClaimHdrMaster { DEALER_ID = dealer, CLAIMSTATUSID = 4, INVOICEDATE = DateTime.Today, GRRRDATE = DateTime.Today };
-                manager.insertClaim(claim, new List<ClaimDtlMaster> { new ClaimDtlMaster { PART_ID = 1 } }, "");
+                manager.insertClaim(new ClaimHdrMaster { DEALER_ID = dealer, CLAIMSTATUSID = 4, INVOICEDATE = DateTime.Today, GRRRDATE = DateTime.Today }, new List<ClaimDtlMaster> { new ClaimDtlMaster { PART_ID = 1 } }, "");
             }
             Assert.Equal("", manager.PushClaimtoSAP("CLM000001", 1));
             Assert.Equal("ERROR", manager.PushClaimtoSAP("CLM000002", 2));

@@ -15,7 +15,7 @@ namespace DataAccess.Entities
 
         public List<ClaimReasonMaster> GetAllClaimReason(string status)
         {
-            return _context.ClaimReasonMaster.Where(r => r.STATUS == status).OrderBy(r => r.CLAIMREASONNAME).ToList();
+            return _context.ClaimReasonMaster.Where(r => r.STATUS == status).ToList();
         }
 
         public ClaimReasonMaster GetClaimReasonBYId(int claimReasonId)

@@ -37,11 +37,14 @@ namespace DataAccess.Entities
             model.MODIFIEDDATE = DateTime.Now;
             model.CREATEDBY ??= model.MODIFIEDBY;
             model.CREATEDDATE ??= model.MODIFIEDDATE;
+            model.COLLECTIONDATE ??= model.MODIFIEDDATE;
             _context.Save(model);
             model.COLLECTIONCODE = "COL" + model.COLLECTIONID.ToString("D6");
             _context.Save(model);
+            _context.CollectionDtlMaster.Where(d => d.COLLECTIONID == model.COLLECTIONID).ExecuteDelete();
             foreach (CollectionDtlMaster line in collectionDtlModel)
             {
+                line.COLLECTIONDTL_ID = 0;
                 line.COLLECTIONID = model.COLLECTIONID;
                 _context.Save(line);
             }
