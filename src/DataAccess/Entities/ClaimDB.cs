@@ -36,18 +36,17 @@ namespace DataAccess.Entities
 
         public string insertClaim(ClaimHdrMaster claimHdrMaster, List<ClaimDtlMaster> claimDtlMasterList, string remarks)
         {
-            ClaimHdrMaster claim = claimHdrMaster;
-            claim.REMARKS = remarks;
-            claim.CLAIMDATE ??= DateTime.Now;
-            _context.Save(claim);
-            claim.CLAIMNO = "CLM" + claim.CLAIM_ID.ToString("D6");
-            _context.Save(claim);
+            claimHdrMaster.REMARKS = remarks;
+            claimHdrMaster.CLAIMDATE ??= DateTime.Now;
+            _context.Save(claimHdrMaster);
+            claimHdrMaster.CLAIMNO = "CLM" + claimHdrMaster.CLAIM_ID.ToString("D6");
+            _context.Save(claimHdrMaster);
             foreach (ClaimDtlMaster line in claimDtlMasterList)
             {
-                line.CLAIM_ID = claim.CLAIM_ID;
+                line.CLAIM_ID = claimHdrMaster.CLAIM_ID;
                 _context.Save(line);
             }
-            return claim.CLAIMNO;
+            return claimHdrMaster.CLAIMNO;
         }
 
         public ClaimHdrMaster getClaimhdrByClaimId(int claimId)
