@@ -169,11 +169,15 @@ namespace BusinessObject
     {
         [Key]
         public int APPROVALHDR_ID { get; set; }
+        public int FNC_ID { get; set; }
+        public int APPROVALLEVEL { get; set; }
+        public string FIELDROLE { get; set; }
     }
 
     public class ApprovalFNCMaster
     {
         [Key]
         public int FNC_ID { get; set; }
+        public string FNCNAME { get; set; }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace BusinessObject
 {
@@ -17,6 +19,7 @@ namespace BusinessObject
         public int? DEALER_ID { get; set; }
         public int? CREATEDBY { get; set; }
         public string STATUS { get; set; }
+        public string TOKEN { get; set; }
     }
 
     public class UserTypeMaster
@@ -43,6 +46,12 @@ namespace BusinessObject
         public int? PARENT_ID { get; set; }
         public string URL { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public bool ISVIEW { get; set; }
+        [NotMapped]
+        public bool ISADD { get; set; }
+        [NotMapped]
+        public bool ISEDIT { get; set; }
     }
 
     public class MenuPermissionMapMaster
@@ -142,6 +151,15 @@ namespace BusinessObject
         public int? DESIGNATION_ID { get; set; }
         public int? PLANT_ID { get; set; }
         public string STATUS { get; set; }
+        public string EMAIL { get; set; }
+        public string MOBILENO { get; set; }
+        public string BANKACNO { get; set; }
+        public string PFNO { get; set; }
+        public string PANNO { get; set; }
+        [NotMapped]
+        public string DEPARTMENTNAME { get; set; }
+        [NotMapped]
+        public string DESIGNATIONNAME { get; set; }
     }
 
     public class Employee_Address
@@ -157,21 +175,36 @@ namespace BusinessObject
     {
         [Key]
         public int FIELDROLEHIER_ID { get; set; }
+        public int FNC_ID { get; set; }
+        public string FIELDROLE { get; set; }
+        public int USER_ID { get; set; }
     }
 
     public class UserInfo
     {
+        public string USERCODE { get; set; }
+        public string USERTYPENAME { get; set; }
+        public string ROLENAME { get; set; }
+        public string EMPNAME { get; set; }
+        public string DEALERNAME { get; set; }
+        public List<OfficialInfo> AREAS { get; set; }
     }
 
     public class OfficialInfo
     {
+        public int CITY_ID { get; set; }
+        public string CITYNAME { get; set; }
     }
 
     public class Common_UserArea
     {
+        public int ID { get; set; }
+        public string NAME { get; set; }
     }
 
     public class VisitCountMaster
     {
+        public DateTime? VISITDATE { get; set; }
+        public int VISITCOUNT { get; set; }
     }
 }

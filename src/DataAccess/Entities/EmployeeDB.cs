@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,87 +13,106 @@ namespace DataAccess.Entities
 
         public void AddEmployee(EmployeeMaster employee, List<Employee_Address> addressList)
         {
-            throw new NotImplementedException();
+            _context.Save(employee);
+            _context.Employee_Address.Where(a => a.EMP_ID == employee.EMP_ID).ExecuteDelete();
+            foreach (Employee_Address address in addressList)
+            {
+                address.EMPADDRESS_ID = 0;
+                address.EMP_ID = employee.EMP_ID;
+                _context.Save(address);
+            }
         }
 
         public void UpdateEmployee(EmployeeMaster employee, List<Employee_Address> addressList)
         {
-            throw new NotImplementedException();
+            AddEmployee(employee, addressList);
         }
 
         public EmployeeMaster GetByEmployeeId(int EmployeeId)
         {
-            throw new NotImplementedException();
+            return _context.EmployeeMaster.FirstOrDefault(e => e.EMP_ID == EmployeeId);
         }
 
         public Employee_Address GetEmployeeAddressByEmpId(int EmployeeId)
         {
-            throw new NotImplementedException();
+            return _context.Employee_Address.FirstOrDefault(a => a.EMP_ID == EmployeeId);
         }
 
         public EmployeeMaster GetByEmailId(string EmailId)
         {
-            throw new NotImplementedException();
+            return _context.EmployeeMaster.FirstOrDefault(e => e.EMAIL == EmailId);
         }
 
         public EmployeeMaster GetEmpDtlByEmployeeId(int EmployeeId)
         {
-            throw new NotImplementedException();
+            EmployeeMaster employee = GetByEmployeeId(EmployeeId);
+            if (employee != null)
+            {
+                employee.DEPARTMENTNAME = _context.DepartmentMaster.Where(d => d.DEPARTMENT_ID == employee.DEPARTMENT_ID).Select(d => d.DEPARTMENTNAME).FirstOrDefault();
+                employee.DESIGNATIONNAME = _context.DesignationMaster.Where(d => d.DESIGNATION_ID == employee.DESIGNATION_ID).Select(d => d.DESIGNATIONNAME).FirstOrDefault();
+            }
+            return employee;
         }
 
         public List<EmployeeMaster> GetAllEmployeeList(int userId)
         {
-            throw new NotImplementedException();
+            return EmployeesOfCities(_context.GetUserCityIds(userId), null);
         }
 
         public List<EmployeeMaster> GetAllEmployee()
         {
-            throw new NotImplementedException();
+            return _context.EmployeeMaster.OrderBy(e => e.EMPNAME).ToList();
         }
 
         public List<EmployeeMaster> GetAllEmployeeByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.EmployeeMaster.Where(e => e.STATUS == status).OrderBy(e => e.EMPNAME).ToList();
         }
 
         public bool IsEmployeeNameAllow(string employeeCode, int employeeId)
         {
-            throw new NotImplementedException();
+            return !_context.EmployeeMaster.Any(e => e.EMPCODE == employeeCode && e.EMP_ID != employeeId);
         }
 
         public bool IsEmployeeMobileNumberAllow(string mobileNumber, int employeeId)
         {
-            throw new NotImplementedException();
+            return !_context.EmployeeMaster.Any(e => e.MOBILENO == mobileNumber && e.EMP_ID != employeeId);
         }
 
         public bool IsEmployeeEmailAllow(string email, int employeeId)
         {
-            throw new NotImplementedException();
+            return !_context.EmployeeMaster.Any(e => e.EMAIL == email && e.EMP_ID != employeeId);
         }
 
         public bool IsEmployeeBankACNoAllow(string bankAcNo, int employeeId)
         {
-            throw new NotImplementedException();
+            return !_context.EmployeeMaster.Any(e => e.BANKACNO == bankAcNo && e.EMP_ID != employeeId);
         }
 
         public bool IsEmployeePFNoAllow(string PFNo, int employeeId)
         {
-            throw new NotImplementedException();
+            return !_context.EmployeeMaster.Any(e => e.PFNO == PFNo && e.EMP_ID != employeeId);
         }
 
         public bool IsEmployeePANNoAllow(string PANNo, int employeeId)
         {
-            throw new NotImplementedException();
+            return !_context.EmployeeMaster.Any(e => e.PANNO == PANNo && e.EMP_ID != employeeId);
         }
 
         public List<EmployeeMaster> GetAllEmpDetailByDeptId(int DepertmentId)
         {
-            throw new NotImplementedException();
+            return _context.EmployeeMaster.Where(e => e.DEPARTMENT_ID == DepertmentId).OrderBy(e => e.EMPNAME).ToList();
         }
 
         public List<EmployeeMaster> GetAllEmployeeOfDealerArea(int criteriaid, string criteria, int? depId)
         {
-            throw new NotImplementedException();
+            int level = Array.IndexOf(new[] { "COUNTRY", "ZONE", "STATE", "TERRITORY", "DISTRICT" }, criteria.ToUpper()) + 1;
+            return EmployeesOfCities(_context.GetAreaCityIds(level, criteriaid.ToString()), depId);
+        }
+
+        List<EmployeeMaster> EmployeesOfCities(IQueryable<int> cities, int? depId)
+        {
+            return _context.EmployeeMaster.Where(e => (depId == null || e.DEPARTMENT_ID == depId) && _context.UserMaster.Any(u => u.EMP_ID == e.EMP_ID && _context.UserAreaMaster.Any(a => a.USER_ID == u.USER_ID && cities.Contains(a.CITY_ID)))).OrderBy(e => e.EMPNAME).ToList();
         }
     }
 }

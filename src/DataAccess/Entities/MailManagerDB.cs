@@ -1,7 +1,8 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,12 +12,13 @@ namespace DataAccess.Entities
 
         public List<SmsMailMaster> GetAllSmsMailByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.SmsMailMaster.Where(m => m.STATUS == status).ToList();
         }
 
         public void UpdateSentMailStatus(List<SmsMailMaster> smsMailMasters, string status)
         {
-            throw new NotImplementedException();
+            List<int> ids = smsMailMasters.Select(m => m.SMSMAIL_ID).ToList();
+            _context.SmsMailMaster.Where(m => ids.Contains(m.SMSMAIL_ID)).ExecuteUpdate(s => s.SetProperty(m => m.STATUS, status));
         }
     }
 }

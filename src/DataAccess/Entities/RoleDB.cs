@@ -1,7 +1,8 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,37 +12,46 @@ namespace DataAccess.Entities
 
         public void AddRole(RoleMaster roleMaster, List<MenuPermissionMapMaster> menupermissionlist)
         {
-            throw new NotImplementedException();
+            _context.Save(roleMaster);
+            _context.MenuPermissionMapMaster.Where(p => p.ROLE_ID == roleMaster.ROLE_ID && p.USER_ID == null).ExecuteDelete();
+            foreach (MenuPermissionMapMaster permission in menupermissionlist)
+            {
+                permission.MENUPERMISSION_ID = 0;
+                permission.ROLE_ID = roleMaster.ROLE_ID;
+                permission.USER_ID = null;
+                _context.Save(permission);
+            }
         }
 
         public void UpdateRole(RoleMaster role, List<MenuPermissionMapMaster> menupermissionlist)
         {
-            throw new NotImplementedException();
+            AddRole(role, menupermissionlist);
         }
 
         public void DeleteRole(RoleMaster role)
         {
-            throw new NotImplementedException();
+            _context.MenuPermissionMapMaster.Where(p => p.ROLE_ID == role.ROLE_ID && p.USER_ID == null).ExecuteDelete();
+            _context.RoleMaster.Where(r => r.ROLE_ID == role.ROLE_ID).ExecuteDelete();
         }
 
         public RoleMaster GetByRoleId(int roleId)
         {
-            throw new NotImplementedException();
+            return _context.RoleMaster.FirstOrDefault(r => r.ROLE_ID == roleId);
         }
 
         public List<RoleMaster> GetRoleList()
         {
-            throw new NotImplementedException();
+            return _context.RoleMaster.OrderBy(r => r.ROLENAME).ToList();
         }
 
         public List<RoleMaster> GetallActiveRole()
         {
-            throw new NotImplementedException();
+            return _context.RoleMaster.Where(r => r.STATUS == "A").OrderBy(r => r.ROLENAME).ToList();
         }
 
         public bool IsRoleNameAllow(string roleName, int roleId)
         {
-            throw new NotImplementedException();
+            return !_context.RoleMaster.Any(r => r.ROLENAME == roleName && r.ROLE_ID != roleId);
         }
     }
 }
