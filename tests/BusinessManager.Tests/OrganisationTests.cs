@@ -83,34 +83,28 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void RolesKeepTheirPermissionsUntilDeleted()
-        {
-            RoleManager roles = new RoleManager();
-            RoleMaster role = new RoleMaster { ROLENAME = "Sales", STATUS = "A" };
-            roles.AddRole(role, new List<MenuPermissionMapMaster> { new MenuPermissionMapMaster { MENU_ID = 1 } });
-            roles.AddRole(new RoleMaster { ROLENAME = "Audit" }, new List<MenuPermissionMapMaster>());
-            roles.UpdateRole(role, new List<MenuPermissionMapMaster> { new MenuPermissionMapMaster { MENU_ID = 2 } });
-            Assert.Equal(2, Assert.Single(_db.MenuPermissionMapMaster).MENU_ID);
-            Assert.Equal("Sales", Assert.Single(roles.GetallActiveRole()).ROLENAME);
-            Assert.False(roles.IsRoleNameAllow("audit", role.ROLE_ID));
-            roles.DeleteRole(role);
-            Assert.Equal("Audit", Assert.Single(roles.GetRoleList()).ROLENAME);
-            Assert.Empty(_db.MenuPermissionMapMaster);
-        }
-
-        [Fact]
         public void AUserOpensHisOwnActiveMenusElseHisRoles()
         {
             foreach (string status in new[] { "A", "A", "I" })
             {
                 _db.Save(new MenuMaster { STATUS = status });
             }
-            new RoleManager().AddRole(new RoleMaster(), new List<MenuPermissionMapMaster> { new MenuPermissionMapMaster { MENU_ID = 1, ISVIEW = true }, new MenuPermissionMapMaster { MENU_ID = 3, ISVIEW = true } });
+            RoleManager roles = new RoleManager();
+            RoleMaster role = new RoleMaster { ROLENAME = "Sales", STATUS = "A" };
+            roles.AddRole(role, new List<MenuPermissionMapMaster> { new MenuPermissionMapMaster { MENU_ID = 2, ISVIEW = true } });
+            roles.UpdateRole(role, new List<MenuPermissionMapMaster> { new MenuPermissionMapMaster { MENU_ID = 1, ISVIEW = true }, new MenuPermissionMapMaster { MENU_ID = 3, ISVIEW = true } });
+            roles.AddRole(new RoleMaster { ROLENAME = "Audit" }, new List<MenuPermissionMapMaster>());
             MenuManager menus = new MenuManager();
-            Assert.Equal(1, Assert.Single(menus.GetMenuListByUserId(User("ravi", roleId: 1))).MENU_ID);
+            int ravi = User("ravi", roleId: 1);
+            Assert.Equal(1, Assert.Single(menus.GetMenuListByUserId(ravi)).MENU_ID);
             int sita = User("sita", roleId: 1, menus: new MenuPermissionMapMaster { MENU_ID = 2, ISVIEW = true, ISEDIT = true });
             Assert.Equal(2, Assert.Single(menus.GetMenuListByUserId(sita)).MENU_ID);
             Assert.Equal(new[] { false, true }, menus.GetAllMenuListByUserId(sita).ConvertAll(m => m.ISEDIT));
+            Assert.Equal("Sales", Assert.Single(roles.GetallActiveRole()).ROLENAME);
+            Assert.False(roles.IsRoleNameAllow("audit", role.ROLE_ID));
+            roles.DeleteRole(role);
+            Assert.Equal("Audit", Assert.Single(roles.GetRoleList()).ROLENAME);
+            Assert.Empty(menus.GetMenuListByUserId(ravi));
         }
 
         [Fact]

@@ -106,7 +106,7 @@ namespace DataAccess.Entities
 
         public List<EmployeeMaster> GetAllEmployeeOfDealerArea(int criteriaid, string criteria, int? depId)
         {
-            int level = Array.IndexOf(new[] { "COUNTRY", "ZONE", "STATE", "TERRITORY", "DISTRICT" }, criteria.ToUpper()) + 1;
+            int level = Array.IndexOf(new[] { "COUNTRY", "ZONE", "STATE", "TERRITORY", "DISTRICT" }, criteria?.ToUpper()) + 1;
             return EmployeesOfCities(_context.GetAreaCityIds(level, criteriaid.ToString()), depId);
         }
 
