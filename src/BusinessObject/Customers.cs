@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace BusinessObject
 {
@@ -13,6 +16,9 @@ namespace BusinessObject
         public int? PLANT_ID { get; set; }
         public int? CITY_ID { get; set; }
         public string STATUS { get; set; }
+        public string DEALERTYPE { get; set; }
+        public int? RELATIONPARTY_ID { get; set; }
+        public DateTime? SYNCDATE { get; set; }
     }
 
     public class DealerAddressMaster
@@ -48,6 +54,7 @@ namespace BusinessObject
         public int DEALERTARGET_ID { get; set; }
         public int DEALER_ID { get; set; }
         public int YEAR { get; set; }
+        public decimal TARGETAMOUNT { get; set; }
     }
 
     public class CategoryDealerTargetMaster
@@ -56,6 +63,7 @@ namespace BusinessObject
         public int CATEGORYDEALERTARGET_ID { get; set; }
         public int DEALERTARGET_ID { get; set; }
         public int PRODUCTCATEGORY_ID { get; set; }
+        public decimal TARGETAMOUNT { get; set; }
     }
 
     public class ProspectTypeMaster
@@ -64,6 +72,7 @@ namespace BusinessObject
         public int PROSPECTTYPE_ID { get; set; }
         public string PROSPECTTYPENAME { get; set; }
         public string STATUS { get; set; }
+        public string PREFIX { get; set; }
     }
 
     public class ProspectMaster
@@ -100,6 +109,8 @@ namespace BusinessObject
         public int PARTYGROUPHDR_ID { get; set; }
         public string PARTYGROUPNAME { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public List<PartyGroupDtlMaster> PARTYGROUPDTLLIST { get; set; }
     }
 
     public class PartyGroupDtlMaster
@@ -108,14 +119,21 @@ namespace BusinessObject
         public int PARTYGROUPDTL_ID { get; set; }
         public int PARTYGROUPHDR_ID { get; set; }
         public int DEALER_ID { get; set; }
+        [NotMapped]
+        public string DEALERNAME { get; set; }
     }
 
     public class SAPDealerMaster
     {
+        public string DEALERCODE { get; set; }
+        public string DEALERNAME { get; set; }
+        public string EMAIL { get; set; }
     }
 
     public class SAPDealerDiscountMaster
     {
+        public string CATEGORYCODE { get; set; }
+        public decimal DISCOUNT { get; set; }
     }
 
     public class SAP_DAInfoMaster
@@ -124,9 +142,31 @@ namespace BusinessObject
 
     public class Customer
     {
+        public int CUSTOMER_ID { get; set; }
+        public int CUSTOMERTYPE_ID { get; set; }
+        public string CUSTOMERCODE { get; set; }
+        public string CUSTOMERNAME { get; set; }
+        public int? CITY_ID { get; set; }
     }
 
     public class DealerCreditTargetInfo
     {
+    }
+
+    public class DealerDiscountMaster
+    {
+        [Key]
+        public int DEALERDISCOUNT_ID { get; set; }
+        public int DEALER_ID { get; set; }
+        public string CATEGORYCODE { get; set; }
+        public decimal DISCOUNT { get; set; }
+    }
+
+    public class ProspectTypeUserTypeMaster
+    {
+        [Key]
+        public int PROSPECTTYPEUSERTYPE_ID { get; set; }
+        public int PROSPECTTYPE_ID { get; set; }
+        public int USERTYPE_ID { get; set; }
     }
 }

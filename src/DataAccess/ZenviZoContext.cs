@@ -139,6 +139,8 @@ namespace DataAccess
         public DbSet<POS_Bill_HdrMaster> POS_Bill_HdrMaster { get; set; }
         public DbSet<POS_Bill_DtlMaster> POS_Bill_DtlMaster { get; set; }
         public DbSet<POSBillApprovalHdr> POSBillApprovalHdr { get; set; }
+        public DbSet<DealerDiscountMaster> DealerDiscountMaster { get; set; }
+        public DbSet<ProspectTypeUserTypeMaster> ProspectTypeUserTypeMaster { get; set; }
 
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {

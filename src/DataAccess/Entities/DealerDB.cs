@@ -1,8 +1,10 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -12,182 +14,209 @@ namespace DataAccess.Entities
 
         public void UpdateDealer(DealerMaster dealer)
         {
-            throw new NotImplementedException();
+            _context.Save(dealer);
         }
 
         public DealerMaster GetByDealerId(int DealerId)
         {
-            throw new NotImplementedException();
+            return _context.DealerMaster.FirstOrDefault(d => d.DEALER_ID == DealerId);
         }
 
         public DealerMaster GetReleationPartyByDealerId(int DealerId)
         {
-            throw new NotImplementedException();
+            return _context.DealerMaster.FirstOrDefault(r => _context.DealerMaster.Any(d => d.DEALER_ID == DealerId && d.RELATIONPARTY_ID == r.DEALER_ID));
         }
 
         public List<DealerAddressMaster> GetDealerAddressByDealerId(int DealerId)
         {
-            throw new NotImplementedException();
+            return _context.DealerAddressMaster.Where(a => a.DEALER_ID == DealerId).ToList();
         }
 
         public List<DealerProductCategoryMaster> GetAllDealerProductByDealerId(int DealerId)
         {
-            throw new NotImplementedException();
+            return _context.DealerProductCategoryMaster.Where(p => p.DEALER_ID == DealerId).ToList();
         }
 
         public void AddDealerTarget(List<DealerTargetMaster> DealerTargetList)
         {
-            throw new NotImplementedException();
+            DealerTargetList.ForEach(_context.Save);
         }
 
         public DealerMaster GetByDealerEmailId(string DealerEmailId)
         {
-            throw new NotImplementedException();
+            return _context.DealerMaster.FirstOrDefault(d => d.EMAIL == DealerEmailId);
         }
 
         public DealerMaster GetDealerByDealerTargetId(int DealerTagetId)
         {
-            throw new NotImplementedException();
+            return _context.DealerMaster.FirstOrDefault(d => _context.DealerTargetMaster.Any(t => t.DEALERTARGET_ID == DealerTagetId && t.DEALER_ID == d.DEALER_ID));
         }
 
         public DealerTargetMaster GetByDealerTargetId(int DealerTargetId)
         {
-            throw new NotImplementedException();
+            return _context.DealerTargetMaster.FirstOrDefault(t => t.DEALERTARGET_ID == DealerTargetId);
         }
 
         public void AddCategoryDealertarget(List<CategoryDealerTargetMaster> CategoryDealerTargetList)
         {
-            throw new NotImplementedException();
+            CategoryDealerTargetList.ForEach(_context.Save);
         }
 
         public bool DeleteCategoryTarget(int DealerTargetId)
         {
-            throw new NotImplementedException();
+            return _context.CategoryDealerTargetMaster.Where(c => c.DEALERTARGET_ID == DealerTargetId).ExecuteDelete() > 0;
         }
 
         public List<DealerMaster> GetAllDealerList()
         {
-            throw new NotImplementedException();
+            return _context.DealerMaster.OrderBy(d => d.DEALERNAME).ToList();
         }
 
         public DataSet GetDealerDataset(int userId)
         {
-            throw new NotImplementedException();
+            string inArea = "CITY_ID IN (SELECT CITY_ID FROM UserAreaMaster WHERE USER_ID = @p0)";
+            return _context.GetDataSet("SELECT * FROM DealerMaster WHERE " + inArea + " ORDER BY DEALERNAME; SELECT * FROM DealerAddressMaster WHERE DEALER_ID IN (SELECT DEALER_ID FROM DealerMaster WHERE " + inArea + ")", userId);
         }
 
         public List<DealerMaster> GetAllDealer(int userId)
         {
-            throw new NotImplementedException();
+            return GetAllDealerOfUserAreasByUserID(userId, null);
         }
 
         public bool IsDealerNameAllow(string dealerName, int dealerId)
         {
-            throw new NotImplementedException();
+            return !_context.DealerMaster.Any(d => d.DEALERNAME == dealerName && d.DEALER_ID != dealerId);
         }
 
         public List<DealerMaster> GetAllDealerByStatus(int userId)
         {
-            throw new NotImplementedException();
+            return GetDealerOfUserAreasByUserID(userId, null);
         }
 
         public List<DealerCategoryMaster> GetAllDealerCategoryByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.DealerCategoryMaster.Where(c => c.STATUS == status).OrderBy(c => c.DEALERCATEGORYNAME).ToList();
         }
 
         public List<DealerAddressMaster> GetAllDealerAddressList()
         {
-            throw new NotImplementedException();
+            return _context.DealerAddressMaster.ToList();
         }
 
         public List<DealerProductCategoryMaster> GetAllDealerProductCategoryList()
         {
-            throw new NotImplementedException();
+            return _context.DealerProductCategoryMaster.ToList();
         }
 
         public List<DealerMaster> GetDealerByZoneId(int id)
         {
-            throw new NotImplementedException();
+            return GetFilteredDealersByGeography(null, id, null, null, null, null, null, null);
         }
 
         public List<DealerMaster> GetDealerByTerritoryId(int id)
         {
-            throw new NotImplementedException();
+            return GetFilteredDealersByGeography(null, null, id, null, null, null, null, null);
         }
 
         public List<DealerMaster> GetDealerByStateId(int id)
         {
-            throw new NotImplementedException();
+            return GetFilteredDealersByGeography(null, null, null, id, null, null, null, null);
         }
 
         public List<DealerMaster> GetDealerByDistrictId(int id)
         {
-            throw new NotImplementedException();
+            return GetFilteredDealersByGeography(null, null, null, null, id, null, null, null);
         }
 
         public List<DealerMaster> GetDealerByCityId(int id)
         {
-            throw new NotImplementedException();
+            return GetFilteredDealersByGeography(null, null, null, null, null, id, null, null);
         }
 
         public List<DealerMaster> GetDealerByDealerGrpId(int id)
         {
-            throw new NotImplementedException();
+            return GetFilteredDealersByGeography(null, null, null, null, null, null, null, id);
         }
 
         public List<DealerMaster> GetFilteredDealersByGeography(int? countryId, int? zoneId, int? territoryId, int? stateId, int? districtId, int? cityId, int? partyId, int? partyGrpHdrId)
         {
-            throw new NotImplementedException();
+            IQueryable<DealerMaster> dealers = _context.DealerMaster.Where(d => (partyId == null || d.DEALER_ID == partyId) && (partyGrpHdrId == null || _context.PartyGroupDtlMaster.Any(g => g.PARTYGROUPHDR_ID == partyGrpHdrId && g.DEALER_ID == d.DEALER_ID)));
+            int?[] areaIds = { countryId, zoneId, stateId, territoryId, districtId, cityId };
+            for (int level = 1; level <= areaIds.Length; level++)
+            {
+                if (areaIds[level - 1] != null)
+                {
+                    IQueryable<int> cityIds = _context.GetAreaCityIds(level, areaIds[level - 1].ToString());
+                    dealers = dealers.Where(d => cityIds.Contains((int)d.CITY_ID));
+                }
+            }
+            return dealers.OrderBy(d => d.DEALERNAME).ToList();
         }
 
         public List<DealerMaster> GetDealerOfUserAreasByUserID(int userId, string TYPE)
         {
-            throw new NotImplementedException();
+            return GetAllDealerOfUserAreasByUserID(userId, TYPE).FindAll(d => d.STATUS == "A");
         }
 
         public DealerAddressMaster GetDealerDafultAddressByDealerId(int dealerId)
         {
-            throw new NotImplementedException();
+            return _context.DealerAddressMaster.FirstOrDefault(a => a.DEALER_ID == dealerId && a.ISDEFAULT);
         }
 
         public List<DealerMaster> GetDealerByCityIds(string datafor, string cityids, int ProspectTypeId, int userId)
         {
-            throw new NotImplementedException();
+            return GetAPICustomerByCityIds(datafor, cityids, ProspectTypeId, userId).ConvertAll(c => new DealerMaster { DEALER_ID = c.CUSTOMER_ID, DEALERCODE = c.CUSTOMERCODE, DEALERNAME = c.CUSTOMERNAME, CITY_ID = c.CITY_ID });
         }
 
         public List<Customer> GetAPICustomerByCityIds(string datafor, string cityids, int ProspectTypeId, int userId)
         {
-            throw new NotImplementedException();
+            List<int> cityIds = cityids.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
+            if (string.Equals(datafor, "Dealer", StringComparison.OrdinalIgnoreCase))
+            {
+                return _context.DealerMaster.Where(d => cityIds.Contains((int)d.CITY_ID)).OrderBy(d => d.DEALERNAME).Select(d => new Customer { CUSTOMER_ID = d.DEALER_ID, CUSTOMERCODE = d.DEALERCODE, CUSTOMERNAME = d.DEALERNAME, CITY_ID = d.CITY_ID }).ToList();
+            }
+            return _context.ProspectMaster.Where(p => cityIds.Contains((int)p.CITY_ID) && (ProspectTypeId == 0 || p.PROSPECTTYPE_ID == ProspectTypeId)).OrderBy(p => p.PROSPECTNAME)
+                .Select(p => new Customer { CUSTOMER_ID = p.PROSPECT_ID, CUSTOMERTYPE_ID = p.PROSPECTTYPE_ID, CUSTOMERCODE = p.PROSPECTCODE, CUSTOMERNAME = p.PROSPECTNAME, CITY_ID = p.CITY_ID }).ToList();
         }
 
         public string insertSAPDealer(SAPDealerMaster sapDealerMaster, DateTime syncDate, List<SAPDealerDiscountMaster> SAPDealerDiscountList)
         {
-            throw new NotImplementedException();
+            DealerMaster dealer = _context.DealerMaster.FirstOrDefault(d => d.DEALERCODE == sapDealerMaster.DEALERCODE) ?? new DealerMaster { DEALERTYPE = "Dealer", STATUS = "A" };
+            string done = dealer.DEALER_ID == 0 ? "Inserted" : "Updated";
+            dealer.DEALERCODE = sapDealerMaster.DEALERCODE;
+            dealer.DEALERNAME = sapDealerMaster.DEALERNAME;
+            dealer.EMAIL = sapDealerMaster.EMAIL;
+            dealer.SYNCDATE = syncDate;
+            _context.Save(dealer);
+            _context.DealerDiscountMaster.Where(d => d.DEALER_ID == dealer.DEALER_ID).ExecuteDelete();
+            SAPDealerDiscountList.ForEach(s => _context.Save(new DealerDiscountMaster { DEALER_ID = dealer.DEALER_ID, CATEGORYCODE = s.CATEGORYCODE, DISCOUNT = s.DISCOUNT }));
+            return done;
         }
 
         public List<DealerTargetMaster> GetDealerTargetByDealerIdAndYear(int DealerId, int Year)
         {
-            throw new NotImplementedException();
+            return _context.DealerTargetMaster.Where(t => t.DEALER_ID == DealerId && t.YEAR == Year).ToList();
         }
 
         public List<CategoryDealerTargetMaster> CategoryWiseDealerTargetList(int DealerTargetId)
         {
-            throw new NotImplementedException();
+            return _context.CategoryDealerTargetMaster.Where(c => c.DEALERTARGET_ID == DealerTargetId).ToList();
         }
 
         public List<DealerMaster> GetAllTransporters(int plantId)
         {
-            throw new NotImplementedException();
+            return _context.DealerMaster.Where(d => d.PLANT_ID == plantId && d.DEALERTYPE == "Transporter").OrderBy(d => d.DEALERNAME).ToList();
         }
 
         public DealerMaster GetLastDealerDetail()
         {
-            throw new NotImplementedException();
+            return _context.DealerMaster.OrderByDescending(d => d.SYNCDATE).FirstOrDefault();
         }
 
         public List<DealerMaster> GetAllDealerOfUserAreasByUserID(int userId, string type)
         {
-            throw new NotImplementedException();
+            IQueryable<int> cityIds = _context.GetUserCityIds(userId);
+            return _context.DealerMaster.Where(d => cityIds.Contains((int)d.CITY_ID) && (string.IsNullOrEmpty(type) || d.DEALERTYPE == type)).OrderBy(d => d.DEALERNAME).ToList();
         }
     }
 }
