@@ -73,6 +73,7 @@ namespace BusinessObject
         public string PROSPECTTYPENAME { get; set; }
         public string STATUS { get; set; }
         public string PREFIX { get; set; }
+        public int? USERTYPE_ID { get; set; }
     }
 
     public class ProspectMaster
@@ -146,7 +147,6 @@ namespace BusinessObject
         public int CUSTOMERTYPE_ID { get; set; }
         public string CUSTOMERCODE { get; set; }
         public string CUSTOMERNAME { get; set; }
-        public int? CITY_ID { get; set; }
     }
 
     public class DealerCreditTargetInfo
@@ -160,13 +160,5 @@ namespace BusinessObject
         public int DEALER_ID { get; set; }
         public string CATEGORYCODE { get; set; }
         public decimal DISCOUNT { get; set; }
-    }
-
-    public class ProspectTypeUserTypeMaster
-    {
-        [Key]
-        public int PROSPECTTYPEUSERTYPE_ID { get; set; }
-        public int PROSPECTTYPE_ID { get; set; }
-        public int USERTYPE_ID { get; set; }
     }
 }

@@ -140,7 +140,6 @@ namespace DataAccess
         public DbSet<POS_Bill_DtlMaster> POS_Bill_DtlMaster { get; set; }
         public DbSet<POSBillApprovalHdr> POSBillApprovalHdr { get; set; }
         public DbSet<DealerDiscountMaster> DealerDiscountMaster { get; set; }
-        public DbSet<ProspectTypeUserTypeMaster> ProspectTypeUserTypeMaster { get; set; }
 
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {

@@ -24,7 +24,7 @@ namespace DataAccess.Entities
 
         public DealerMaster GetReleationPartyByDealerId(int DealerId)
         {
-            return _context.DealerMaster.FirstOrDefault(r => _context.DealerMaster.Any(d => d.DEALER_ID == DealerId && d.RELATIONPARTY_ID == r.DEALER_ID));
+            return GetByDealerId(GetByDealerId(DealerId)?.RELATIONPARTY_ID ?? 0);
         }
 
         public List<DealerAddressMaster> GetDealerAddressByDealerId(int DealerId)
@@ -49,7 +49,7 @@ namespace DataAccess.Entities
 
         public DealerMaster GetDealerByDealerTargetId(int DealerTagetId)
         {
-            return _context.DealerMaster.FirstOrDefault(d => _context.DealerTargetMaster.Any(t => t.DEALERTARGET_ID == DealerTagetId && t.DEALER_ID == d.DEALER_ID));
+            return GetByDealerId(GetByDealerTargetId(DealerTagetId)?.DEALER_ID ?? 0);
         }
 
         public DealerTargetMaster GetByDealerTargetId(int DealerTargetId)
@@ -75,7 +75,7 @@ namespace DataAccess.Entities
         public DataSet GetDealerDataset(int userId)
         {
             string inArea = "CITY_ID IN (SELECT CITY_ID FROM UserAreaMaster WHERE USER_ID = @p0)";
-            return _context.GetDataSet("SELECT * FROM DealerMaster WHERE " + inArea + " ORDER BY DEALERNAME; SELECT * FROM DealerAddressMaster WHERE DEALER_ID IN (SELECT DEALER_ID FROM DealerMaster WHERE " + inArea + ")", userId);
+            return _context.GetDataSet("SELECT * FROM DealerMaster WHERE " + inArea + "; SELECT * FROM DealerAddressMaster WHERE DEALER_ID IN (SELECT DEALER_ID FROM DealerMaster WHERE " + inArea + ")", userId);
         }
 
         public List<DealerMaster> GetAllDealer(int userId)
@@ -95,7 +95,7 @@ namespace DataAccess.Entities
 
         public List<DealerCategoryMaster> GetAllDealerCategoryByStatus(string status)
         {
-            return _context.DealerCategoryMaster.Where(c => c.STATUS == status).OrderBy(c => c.DEALERCATEGORYNAME).ToList();
+            return _context.DealerCategoryMaster.Where(c => c.STATUS == status).ToList();
         }
 
         public List<DealerAddressMaster> GetAllDealerAddressList()
@@ -142,11 +142,11 @@ namespace DataAccess.Entities
         {
             IQueryable<DealerMaster> dealers = _context.DealerMaster.Where(d => (partyId == null || d.DEALER_ID == partyId) && (partyGrpHdrId == null || _context.PartyGroupDtlMaster.Any(g => g.PARTYGROUPHDR_ID == partyGrpHdrId && g.DEALER_ID == d.DEALER_ID)));
             int?[] areaIds = { countryId, zoneId, stateId, territoryId, districtId, cityId };
-            for (int level = 1; level <= areaIds.Length; level++)
+            for (int i = 0; i < areaIds.Length; i++)
             {
-                if (areaIds[level - 1] != null)
+                if (areaIds[i] != null)
                 {
-                    IQueryable<int> cityIds = _context.GetAreaCityIds(level, areaIds[level - 1].ToString());
+                    IQueryable<int> cityIds = _context.GetAreaCityIds(i + 1, areaIds[i].ToString());
                     dealers = dealers.Where(d => cityIds.Contains((int)d.CITY_ID));
                 }
             }
@@ -165,7 +165,7 @@ namespace DataAccess.Entities
 
         public List<DealerMaster> GetDealerByCityIds(string datafor, string cityids, int ProspectTypeId, int userId)
         {
-            return GetAPICustomerByCityIds(datafor, cityids, ProspectTypeId, userId).ConvertAll(c => new DealerMaster { DEALER_ID = c.CUSTOMER_ID, DEALERCODE = c.CUSTOMERCODE, DEALERNAME = c.CUSTOMERNAME, CITY_ID = c.CITY_ID });
+            return GetAPICustomerByCityIds(datafor, cityids, ProspectTypeId, userId).ConvertAll(c => new DealerMaster { DEALER_ID = c.CUSTOMER_ID, DEALERCODE = c.CUSTOMERCODE, DEALERNAME = c.CUSTOMERNAME });
         }
 
         public List<Customer> GetAPICustomerByCityIds(string datafor, string cityids, int ProspectTypeId, int userId)
@@ -173,10 +173,10 @@ namespace DataAccess.Entities
             List<int> cityIds = cityids.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
             if (string.Equals(datafor, "Dealer", StringComparison.OrdinalIgnoreCase))
             {
-                return _context.DealerMaster.Where(d => cityIds.Contains((int)d.CITY_ID)).OrderBy(d => d.DEALERNAME).Select(d => new Customer { CUSTOMER_ID = d.DEALER_ID, CUSTOMERCODE = d.DEALERCODE, CUSTOMERNAME = d.DEALERNAME, CITY_ID = d.CITY_ID }).ToList();
+                return _context.DealerMaster.Where(d => cityIds.Contains((int)d.CITY_ID)).Select(d => new Customer { CUSTOMER_ID = d.DEALER_ID, CUSTOMERCODE = d.DEALERCODE, CUSTOMERNAME = d.DEALERNAME }).ToList();
             }
-            return _context.ProspectMaster.Where(p => cityIds.Contains((int)p.CITY_ID) && (ProspectTypeId == 0 || p.PROSPECTTYPE_ID == ProspectTypeId)).OrderBy(p => p.PROSPECTNAME)
-                .Select(p => new Customer { CUSTOMER_ID = p.PROSPECT_ID, CUSTOMERTYPE_ID = p.PROSPECTTYPE_ID, CUSTOMERCODE = p.PROSPECTCODE, CUSTOMERNAME = p.PROSPECTNAME, CITY_ID = p.CITY_ID }).ToList();
+            return _context.ProspectMaster.Where(p => cityIds.Contains((int)p.CITY_ID) && (ProspectTypeId == 0 || p.PROSPECTTYPE_ID == ProspectTypeId))
+                .Select(p => new Customer { CUSTOMER_ID = p.PROSPECT_ID, CUSTOMERTYPE_ID = p.PROSPECTTYPE_ID, CUSTOMERCODE = p.PROSPECTCODE, CUSTOMERNAME = p.PROSPECTNAME }).ToList();
         }
 
         public string insertSAPDealer(SAPDealerMaster sapDealerMaster, DateTime syncDate, List<SAPDealerDiscountMaster> SAPDealerDiscountList)
@@ -205,7 +205,7 @@ namespace DataAccess.Entities
 
         public List<DealerMaster> GetAllTransporters(int plantId)
         {
-            return _context.DealerMaster.Where(d => d.PLANT_ID == plantId && d.DEALERTYPE == "Transporter").OrderBy(d => d.DEALERNAME).ToList();
+            return _context.DealerMaster.Where(d => d.PLANT_ID == plantId && d.DEALERTYPE == "Transporter").ToList();
         }
 
         public DealerMaster GetLastDealerDetail()

@@ -12,7 +12,7 @@ namespace DataAccess.Entities
 
         public List<PartyGroupHdrMaster> GetAllPartyGroup()
         {
-            return _context.PartyGroupHdrMaster.Where(g => g.STATUS == "A").OrderBy(g => g.PARTYGROUPNAME).ToList();
+            return _context.PartyGroupHdrMaster.Where(g => g.STATUS == "A").ToList();
         }
 
         public string Insert(PartyGroupHdrMaster partyGroupHdrMaster)
@@ -24,16 +24,13 @@ namespace DataAccess.Entities
         {
             if (_context.PartyGroupHdrMaster.Any(g => g.PARTYGROUPNAME == partyGroupHdrMaster.PARTYGROUPNAME && g.PARTYGROUPHDR_ID != partyGroupHdrMaster.PARTYGROUPHDR_ID))
             {
-                return "Party group " + partyGroupHdrMaster.PARTYGROUPNAME + " already exists.";
+                return "Party group name already exists.";
             }
             _context.Save(partyGroupHdrMaster);
             if (partyGroupHdrMaster.PARTYGROUPDTLLIST != null)
             {
                 _context.PartyGroupDtlMaster.Where(d => d.PARTYGROUPHDR_ID == partyGroupHdrMaster.PARTYGROUPHDR_ID).ExecuteDelete();
-                foreach (PartyGroupDtlMaster party in partyGroupHdrMaster.PARTYGROUPDTLLIST)
-                {
-                    _context.Save(new PartyGroupDtlMaster { PARTYGROUPHDR_ID = partyGroupHdrMaster.PARTYGROUPHDR_ID, DEALER_ID = party.DEALER_ID });
-                }
+                partyGroupHdrMaster.PARTYGROUPDTLLIST.ForEach(p => _context.Save(new PartyGroupDtlMaster { PARTYGROUPHDR_ID = partyGroupHdrMaster.PARTYGROUPHDR_ID, DEALER_ID = p.DEALER_ID }));
             }
             return "Party group saved.";
         }
@@ -50,11 +47,7 @@ namespace DataAccess.Entities
 
         public List<PartyGroupDtlMaster> GetPartiesOfPartyGrp(int? GroupID, int? plantId)
         {
-            return (from p in _context.PartyGroupDtlMaster
-                    join d in _context.DealerMaster on p.DEALER_ID equals d.DEALER_ID
-                    where p.PARTYGROUPHDR_ID == GroupID && (plantId == null || d.PLANT_ID == plantId)
-                    orderby d.DEALERNAME
-                    select new PartyGroupDtlMaster { PARTYGROUPDTL_ID = p.PARTYGROUPDTL_ID, PARTYGROUPHDR_ID = p.PARTYGROUPHDR_ID, DEALER_ID = p.DEALER_ID, DEALERNAME = d.DEALERNAME }).ToList();
+            return new DealerDB().GetDealerByDealerGrpId(GroupID ?? 0).FindAll(d => plantId == null || d.PLANT_ID == plantId).ConvertAll(d => new PartyGroupDtlMaster { DEALER_ID = d.DEALER_ID, DEALERNAME = d.DEALERNAME });
         }
 
         public List<PartyGroupDtlMaster> GetAllDealerDTLAreaByFilterid(int TypeId, string PageName, string data, int userid)
@@ -70,13 +63,13 @@ namespace DataAccess.Entities
 
         public List<PartyGroupHdrMaster> GetAllExistingPartyGroupList(int PartyGrpHDR_ID)
         {
-            return _context.PartyGroupHdrMaster.Where(g => g.PARTYGROUPHDR_ID != PartyGrpHDR_ID).OrderBy(g => g.PARTYGROUPNAME).ToList();
+            return _context.PartyGroupHdrMaster.Where(g => g.PARTYGROUPHDR_ID != PartyGrpHDR_ID).ToList();
         }
 
         public List<PartyGroupDtlMaster> GetAllPartyDTLByFilterid(int TypeId, string PageName, string data, int userid)
         {
             IQueryable<int> cityIds = _context.GetAreaCityIds(TypeId, data);
-            return _context.DealerMaster.Where(d => cityIds.Contains((int)d.CITY_ID)).OrderBy(d => d.DEALERNAME).Select(d => new PartyGroupDtlMaster { DEALER_ID = d.DEALER_ID, DEALERNAME = d.DEALERNAME }).ToList();
+            return _context.DealerMaster.Where(d => cityIds.Contains((int)d.CITY_ID)).Select(d => new PartyGroupDtlMaster { DEALER_ID = d.DEALER_ID, DEALERNAME = d.DEALERNAME }).ToList();
         }
     }
 }

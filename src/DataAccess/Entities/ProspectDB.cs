@@ -21,18 +21,8 @@ namespace DataAccess.Entities
             _context.Save(prospect);
             _context.ProspectAddressMaster.Where(a => a.PROSPECT_ID == prospect.PROSPECT_ID).ExecuteDelete();
             _context.ProspectProductCategoryMaster.Where(p => p.PROSPECT_ID == prospect.PROSPECT_ID).ExecuteDelete();
-            foreach (ProspectAddressMaster address in prospectAddress)
-            {
-                address.PROSPECTADDRESS_ID = 0;
-                address.PROSPECT_ID = prospect.PROSPECT_ID;
-                _context.Save(address);
-            }
-            foreach (ProspectProductCategoryMaster product in ProspectProduct)
-            {
-                product.PROSPECTPRODUCTCATEGORY_ID = 0;
-                product.PROSPECT_ID = prospect.PROSPECT_ID;
-                _context.Save(product);
-            }
+            prospectAddress.ForEach(a => _context.Save(new ProspectAddressMaster { PROSPECT_ID = prospect.PROSPECT_ID, ADDRESS = a.ADDRESS, CITY_ID = a.CITY_ID }));
+            ProspectProduct.ForEach(p => _context.Save(new ProspectProductCategoryMaster { PROSPECT_ID = prospect.PROSPECT_ID, PRODUCTCATEGORY_ID = p.PRODUCTCATEGORY_ID }));
         }
 
         public ProspectMaster GetByProspectId(int ProspectId)
@@ -73,13 +63,12 @@ namespace DataAccess.Entities
 
         public List<ProspectTypeMaster> GetAllActiveProspectType()
         {
-            return _context.ProspectTypeMaster.Where(t => t.STATUS == "A").OrderBy(t => t.PROSPECTTYPENAME).ToList();
+            return _context.ProspectTypeMaster.Where(t => t.STATUS == "A").ToList();
         }
 
         public string GetNewProspectCode(int ProspectTypeId)
         {
-            ProspectTypeMaster type = _context.ProspectTypeMaster.First(t => t.PROSPECTTYPE_ID == ProspectTypeId);
-            return type.PREFIX + (_context.ProspectMaster.Count(p => p.PROSPECTTYPE_ID == ProspectTypeId) + 1).ToString("D6");
+            return _context.ProspectTypeMaster.First(t => t.PROSPECTTYPE_ID == ProspectTypeId).PREFIX + (_context.ProspectMaster.Count(p => p.PROSPECTTYPE_ID == ProspectTypeId) + 1).ToString("D6");
         }
 
         public List<ProspectAddressMaster> GetAllProspectAddressList()
@@ -99,23 +88,22 @@ namespace DataAccess.Entities
 
         public List<ProspectMaster> GetAllActiveProspectByProspectType(int prospectTypeId)
         {
-            return _context.ProspectMaster.Where(p => p.PROSPECTTYPE_ID == prospectTypeId && p.STATUS == "A").OrderBy(p => p.PROSPECTNAME).ToList();
+            return _context.ProspectMaster.Where(p => p.PROSPECTTYPE_ID == prospectTypeId && p.STATUS == "A").ToList();
         }
 
         public List<ProspectTypeMaster> GetAllProspectTypeByUserId(int UserId)
         {
-            IQueryable<int> userTypeIds = _context.UserMaster.Where(u => u.USER_ID == UserId).Select(u => u.USERTYPE_ID);
-            return _context.ProspectTypeMaster.Where(t => t.STATUS == "A" && _context.ProspectTypeUserTypeMaster.Any(m => m.PROSPECTTYPE_ID == t.PROSPECTTYPE_ID && userTypeIds.Contains(m.USERTYPE_ID))).OrderBy(t => t.PROSPECTTYPENAME).ToList();
+            return _context.ProspectTypeMaster.Where(t => t.STATUS == "A" && _context.UserMaster.Any(u => u.USER_ID == UserId && u.USERTYPE_ID == t.USERTYPE_ID)).ToList();
         }
 
         public List<ProspectMaster> GetAllProspectByProspectTypeandCityId(int prospectTypeId, int CityId)
         {
-            return _context.ProspectMaster.Where(p => p.PROSPECTTYPE_ID == prospectTypeId && p.CITY_ID == CityId).OrderBy(p => p.PROSPECTNAME).ToList();
+            return _context.ProspectMaster.Where(p => p.PROSPECTTYPE_ID == prospectTypeId && p.CITY_ID == CityId).ToList();
         }
 
         public List<ProspectMaster> GetCustomerByCityIds(string datafor, string cityids, int ProspectTypeId, int userId)
         {
-            return new DealerDB().GetAPICustomerByCityIds(datafor, cityids, ProspectTypeId, userId).ConvertAll(c => new ProspectMaster { PROSPECT_ID = c.CUSTOMER_ID, PROSPECTTYPE_ID = c.CUSTOMERTYPE_ID, PROSPECTCODE = c.CUSTOMERCODE, PROSPECTNAME = c.CUSTOMERNAME, CITY_ID = c.CITY_ID });
+            return new DealerDB().GetAPICustomerByCityIds(datafor, cityids, ProspectTypeId, userId).ConvertAll(c => new ProspectMaster { PROSPECT_ID = c.CUSTOMER_ID, PROSPECTTYPE_ID = c.CUSTOMERTYPE_ID, PROSPECTCODE = c.CUSTOMERCODE, PROSPECTNAME = c.CUSTOMERNAME });
         }
     }
 }
