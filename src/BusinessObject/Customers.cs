@@ -54,7 +54,6 @@ namespace BusinessObject
         public int DEALERTARGET_ID { get; set; }
         public int DEALER_ID { get; set; }
         public int YEAR { get; set; }
-        public decimal TARGETAMOUNT { get; set; }
     }
 
     public class CategoryDealerTargetMaster
@@ -63,7 +62,6 @@ namespace BusinessObject
         public int CATEGORYDEALERTARGET_ID { get; set; }
         public int DEALERTARGET_ID { get; set; }
         public int PRODUCTCATEGORY_ID { get; set; }
-        public decimal TARGETAMOUNT { get; set; }
     }
 
     public class ProspectTypeMaster

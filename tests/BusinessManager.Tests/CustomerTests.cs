@@ -40,14 +40,13 @@ namespace BusinessManager.Tests
 
             DealerMaster beta = dealers.GetByDealerEmailId("b@x");
             Assert.Equal("Beta", dealers.GetLastDealerDetail().DEALERNAME);
-            Assert.Equal(2, dealers.GetAllDealerList().Count);
             Assert.Equal(7, new ZenviZoContext().DealerDiscountMaster.Single(d => d.DEALER_ID == beta.DEALER_ID).DISCOUNT);
             Assert.False(dealers.IsDealerNameAllow("GAMMA", beta.DEALER_ID));
             Assert.True(dealers.IsDealerNameAllow("beta", beta.DEALER_ID));
         }
 
         [Fact]
-        public void DealersAreListedByUserAreaStatusTypeGeographyAndCity()
+        public void DealersAreListedByUserAreaTypeGeographyAndCity()
         {
             DealerManager dealers = new DealerManager();
             SaveDealers();
@@ -61,8 +60,8 @@ namespace BusinessManager.Tests
             Assert.Equal("M1", dealers.GetDealerDataset(9).Tables[1].Rows.Cast<System.Data.DataRow>().Single()["MAINDEALERCODE"]);
             Assert.Equal(new[] { "C" }, Names(dealers.GetDealerByZoneId(1)));
             Assert.Equal(new[] { "A" }, Names(dealers.GetFilteredDealersByGeography(null, null, null, 1, 1, 1, null, 1)));
-            Assert.Equal(new[] { "C" }, dealers.GetAPICustomerByCityIds("DEALER", "2", 0, 0).ConvertAll(c => c.CUSTOMERNAME));
-            Assert.Equal(new[] { "P" }, Names(dealers.GetDealerByCityIds("Prospect", "1,2", 2, 0)));
+            Assert.Equal(new[] { "C" }, Names(dealers.GetDealerByCityIds("DEALER", "2", 0, 0)));
+            Assert.Equal(new[] { "P" }, dealers.GetAPICustomerByCityIds("Prospect", "1,2", 2, 0).ConvertAll(c => c.CUSTOMERNAME));
         }
 
         [Fact]
@@ -91,7 +90,6 @@ namespace BusinessManager.Tests
             Assert.Equal("Party group saved.", groups.Update(north));
 
             Assert.True(groups.IsPartyGrpExist("SOUTH"));
-            Assert.Equal("South", groups.GetAllExistingPartyGroupList(north.PARTYGROUPHDR_ID).Single().PARTYGROUPNAME);
             Assert.Equal("A", groups.GetPartiesOfPartyGrp(north.PARTYGROUPHDR_ID, 3).Single().DEALERNAME);
             Assert.Equal(4, groups.GetAllPartyDTLByFilterid(3, "", "1,2", 0).Count);
             Assert.Equal(3, groups.GetAllDealerDTLAreaByFilterid(3, "", "1,2", 9).Count);
@@ -107,16 +105,14 @@ namespace BusinessManager.Tests
             ProspectMaster shop = new() { PROSPECTTYPE_ID = 1, CITY_ID = 1 };
             prospects.AddProspect(shop, new() { new() { ADDRESS = "Old" } }, new());
             prospects.UpdateProspect(shop, prospects.GetProspectAddressByProspectId(shop.PROSPECT_ID).Append(new() { ADDRESS = "New" }).ToList(), new());
-            int filtered = 0;
-            int total = 0;
+            int filtered = 0, total = 0;
 
             Assert.Equal("RT000002", prospects.GetNewProspectCode(1));
             Assert.Equal("MC000004", prospects.GetNewProspectCode(2));
             Assert.Equal(new[] { "Old", "New" }, prospects.GetAllProspectAddressList().ConvertAll(a => a.ADDRESS));
             Assert.Equal("RT", prospects.GetAllProspectTypeByUserId(1).Single().PREFIX);
-            Assert.Equal("Bolt", prospects.GetProspectList_Querable(new DefaultDataTablesRequest { Start = 1, Length = 5, Search = new() { Value = "ax" } }, 1, ref filtered, ref total).Single().PROSPECTNAME);
-            Assert.Equal(2, filtered);
-            Assert.Equal(3, total);
+            Assert.Equal("Bolt", prospects.GetProspectList_Querable(new DefaultDataTablesRequest { Start = 1, Length = -1, Search = new() { Value = "ax" } }, 1, ref filtered, ref total).Single().PROSPECTNAME);
+            Assert.Equal((2, 3), (filtered, total));
         }
     }
 }

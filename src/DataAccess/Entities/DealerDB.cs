@@ -170,8 +170,8 @@ namespace DataAccess.Entities
 
         public List<Customer> GetAPICustomerByCityIds(string datafor, string cityids, int ProspectTypeId, int userId)
         {
-            List<int> cityIds = cityids.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
-            if (string.Equals(datafor, "Dealer", StringComparison.OrdinalIgnoreCase))
+            IQueryable<int> cityIds = _context.GetAreaCityIds(6, cityids);
+            if ("Dealer".Equals(datafor, StringComparison.OrdinalIgnoreCase))
             {
                 return _context.DealerMaster.Where(d => cityIds.Contains((int)d.CITY_ID)).Select(d => new Customer { CUSTOMER_ID = d.DEALER_ID, CUSTOMERCODE = d.DEALERCODE, CUSTOMERNAME = d.DEALERNAME }).ToList();
             }

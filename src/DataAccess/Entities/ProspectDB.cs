@@ -68,7 +68,7 @@ namespace DataAccess.Entities
 
         public string GetNewProspectCode(int ProspectTypeId)
         {
-            return _context.ProspectTypeMaster.First(t => t.PROSPECTTYPE_ID == ProspectTypeId).PREFIX + (_context.ProspectMaster.Count(p => p.PROSPECTTYPE_ID == ProspectTypeId) + 1).ToString("D6");
+            return _context.ProspectTypeMaster.FirstOrDefault(t => t.PROSPECTTYPE_ID == ProspectTypeId)?.PREFIX + (_context.ProspectMaster.Count(p => p.PROSPECTTYPE_ID == ProspectTypeId) + 1).ToString("D6");
         }
 
         public List<ProspectAddressMaster> GetAllProspectAddressList()
