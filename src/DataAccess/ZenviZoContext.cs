@@ -145,6 +145,7 @@ namespace DataAccess
         public DbSet<StgInvoiceMaster> StgInvoiceMaster { get; set; }
         public DbSet<StgPartMaster> StgPartMaster { get; set; }
         public DbSet<StgDealerMaster> StgDealerMaster { get; set; }
+        public DbSet<DealerDiscountMaster> DealerDiscountMaster { get; set; }
 
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
