@@ -13,6 +13,7 @@ namespace BusinessObject
         public int? PLANT_ID { get; set; }
         public int? CITY_ID { get; set; }
         public string STATUS { get; set; }
+        public decimal? CREDITLIMIT { get; set; }
     }
 
     public class DealerAddressMaster
@@ -48,6 +49,7 @@ namespace BusinessObject
         public int DEALERTARGET_ID { get; set; }
         public int DEALER_ID { get; set; }
         public int YEAR { get; set; }
+        public decimal? TARGETAMOUNT { get; set; }
     }
 
     public class CategoryDealerTargetMaster
@@ -128,5 +130,9 @@ namespace BusinessObject
 
     public class DealerCreditTargetInfo
     {
+        public decimal CREDITLIMIT { get; set; }
+        public decimal OUTSTANDING { get; set; }
+        public decimal TARGET { get; set; }
+        public decimal ACHIEVED { get; set; }
     }
 }

@@ -16,6 +16,9 @@ namespace BusinessObject
         public int? CREATEDBY { get; set; }
         public DateTime? PO_DATE { get; set; }
         public string REMARKS { get; set; }
+        public string BASEPONUMBER { get; set; }
+        public string SAPMESSAGE { get; set; }
+        public string ATTACHMENTPATH { get; set; }
     }
 
     public class SalesOrderDetailMaster
@@ -27,6 +30,8 @@ namespace BusinessObject
         public decimal QUANTITY { get; set; }
         public decimal PRICE { get; set; }
         public decimal? SCHEMEDISCOUNT { get; set; }
+        public int? SCHEME_ID { get; set; }
+        public decimal DISPATCHQTY { get; set; }
     }
 
     public class POScheduleDtlMaster
@@ -45,6 +50,8 @@ namespace BusinessObject
         public int USER_ID { get; set; }
         public int PART_ID { get; set; }
         public decimal QUANTITY { get; set; }
+        public int CUSTOMER_ID { get; set; }
+        public int CUSTOMERTYPE_ID { get; set; }
     }
 
     public class SchemeHDRMaster
@@ -56,6 +63,8 @@ namespace BusinessObject
         public DateTime? FROMDATE { get; set; }
         public DateTime? TODATE { get; set; }
         public string STATUS { get; set; }
+        public int? APPLYON_ID { get; set; }
+        public int? CREATEDBY { get; set; }
     }
 
     public class SchemePartyDetailMaster
@@ -64,6 +73,7 @@ namespace BusinessObject
         public int SCHEMEPARTY_ID { get; set; }
         public int SCHEME_ID { get; set; }
         public int DEALER_ID { get; set; }
+        public int CUSTOMERTYPE_ID { get; set; }
     }
 
     public class SchemeItemDetailMaster
@@ -79,6 +89,8 @@ namespace BusinessObject
         [Key]
         public int SCHEMESLAB_ID { get; set; }
         public int SCHEME_ID { get; set; }
+        public decimal FROMQTY { get; set; }
+        public decimal DISCOUNT { get; set; }
     }
 
     public class SchemeItemGroupMaster
@@ -99,10 +111,20 @@ namespace BusinessObject
 
     public class SchemeApplyMaster
     {
+        public int SCHEME_ID { get; set; }
+        public string SCHEMECODE { get; set; }
+        public string SCHEMENAME { get; set; }
+        public int CUSTOMER_ID { get; set; }
+        public int CUSTOMERTYPE_ID { get; set; }
+        public int PART_ID { get; set; }
     }
 
     public class ApplySchemeMaster
     {
+        public int PART_ID { get; set; }
+        public decimal QUANTITY { get; set; }
+        public int? SCHEME_ID { get; set; }
+        public decimal? SCHEMEDISCOUNT { get; set; }
     }
 
     public class SAPSalesOrderMaster

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
 
@@ -17,7 +18,7 @@ namespace DataAccess.Entities
 
         public DealerMaster GetByDealerId(int DealerId)
         {
-            throw new NotImplementedException();
+            return _context.DealerMaster.FirstOrDefault(d => d.DEALER_ID == DealerId);
         }
 
         public DealerMaster GetReleationPartyByDealerId(int DealerId)
@@ -97,7 +98,7 @@ namespace DataAccess.Entities
 
         public List<DealerAddressMaster> GetAllDealerAddressList()
         {
-            throw new NotImplementedException();
+            return _context.DealerAddressMaster.ToList();
         }
 
         public List<DealerProductCategoryMaster> GetAllDealerProductCategoryList()

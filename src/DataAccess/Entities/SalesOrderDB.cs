@@ -1,183 +1,274 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
     public class SalesOrderDB : ISalesOrderDB
     {
         ZenviZoContext _context = new ZenviZoContext();
+        ISchemeApplicatorDB _schemes = new SchemeApplicatorDB();
 
         public List<SalesOrderMaster> GetAllSalesOrderByCreatedId(int CreatedId)
         {
-            throw new NotImplementedException();
+            return _context.SalesOrderMaster.Where(o => o.CREATEDBY == CreatedId).ToList();
         }
 
         public List<SalesOrderMaster> GetAllPendingOrder()
         {
-            throw new NotImplementedException();
+            return _context.SalesOrderMaster.Where(o => o.PO_STATUS == 2 && o.SAPMESSAGE != "TRUE").ToList();
         }
 
         public List<SAPSalesOrderMaster> GetSalesOrderDetailByPoNumber(string PoNumber)
         {
-            throw new NotImplementedException();
+            return (from o in _context.SalesOrderMaster
+                    join d in _context.SalesOrderDetailMaster on o.PO_ID equals d.PO_ID
+                    join dl in _context.DealerMaster on o.FROM_ID equals dl.DEALER_ID
+                    join p in _context.PartMaster on d.PART_ID equals p.PART_ID
+                    join pl in _context.PlantMaster on p.PLANT_ID equals pl.PLANT_ID
+                    from s in _context.SchemeHDRMaster.Where(x => x.SCHEME_ID == d.SCHEME_ID).DefaultIfEmpty()
+                    where o.PO_NUMBER == PoNumber && o.CUSTOMERTYPE_ID == 0
+                    select new SAPSalesOrderMaster
+                    {
+                        OrderNumber = o.PO_NUMBER, DealerCode = dl.DEALERCODE, CustomerName = dl.DEALERNAME, SapPartNumber = p.PARTNUMBER, PlantCode = pl.PLANTCODE, StdAmount = p.MRP ?? 0, Quantity = d.QUANTITY, Amount = d.PRICE, SchemeNo = s.SCHEMECODE, SchemePercentage = d.SCHEMEDISCOUNT ?? 0,
+                        Value = d.QUANTITY * d.PRICE * (100 - (d.SCHEMEDISCOUNT ?? 0)) / 100, SchemeAmount = d.QUANTITY * d.PRICE * (d.SCHEMEDISCOUNT ?? 0) / 100
+                    }).ToList();
         }
 
         public void UpdateSalesOrdrerByPoNumber(string PoNumber, string msg)
         {
-            throw new NotImplementedException();
+            _context.SalesOrderMaster.Where(o => o.PO_NUMBER == PoNumber).ExecuteUpdate(s => s.SetProperty(o => o.SAPMESSAGE, msg));
         }
 
         public string insertSalesOrder(SalesOrderMaster salesOrderMaster, List<SalesOrderDetailMaster> salesOrderDetailMasterList)
         {
-            throw new NotImplementedException();
+            salesOrderMaster.PO_DATE ??= DateTime.Today;
+            _context.Save(salesOrderMaster);
+            salesOrderMaster.PO_NUMBER ??= "PO" + salesOrderMaster.PO_ID.ToString("D6");
+            _context.Save(salesOrderMaster);
+            foreach (SalesOrderDetailMaster line in salesOrderDetailMasterList)
+            {
+                line.PO_ID = salesOrderMaster.PO_ID;
+                _context.Save(line);
+            }
+            return salesOrderMaster.PO_NUMBER;
         }
 
         public string deleteSalesOrderDetails(int saleOrderHdrId, int partId)
         {
-            throw new NotImplementedException();
+            DeleteScheduleDetailByPoid(partId, saleOrderHdrId);
+            int deleted = _context.SalesOrderDetailMaster.Where(d => d.PO_ID == saleOrderHdrId && d.PART_ID == partId).ExecuteDelete();
+            return deleted > 0 ? "Deleted" : "Not on the order";
         }
 
         public SalesOrderMaster GetSalesOrdrerByID(int PO_HDR_ID)
         {
-            throw new NotImplementedException();
+            return _context.SalesOrderMaster.FirstOrDefault(o => o.PO_ID == PO_HDR_ID);
         }
 
         public List<SalesOrderDetailMaster> GetOrderDetailByOrderID(int OrderID)
         {
-            throw new NotImplementedException();
+            return _context.SalesOrderDetailMaster.Where(d => d.PO_ID == OrderID).ToList();
         }
 
+        /// <summary>
+        /// parttbl columns: PARTNUMBER, QUANTITY.
+        /// </summary>
         public DataSet GetOrderDetailByPartTable(DataTable parttbl, int dealerid, int dealerAddId, int prospecttypeId, int poid, string usercode, ref string ErrorMsg, string dataFor)
         {
-            throw new NotImplementedException();
+            DataTable lines = new DataTable("SalesOrderDetailMaster") { Columns = { { "PART_ID", typeof(int) }, "PARTNUMBER", { "QUANTITY", typeof(decimal) }, { "PRICE", typeof(decimal) }, { "SCHEMEDISCOUNT", typeof(decimal) }, { "SCHEME_ID", typeof(int) } } };
+            List<string> unknown = new List<string>();
+            foreach (DataRow row in parttbl.Rows)
+            {
+                PartMaster part = _context.PartMaster.FirstOrDefault(p => p.PARTNUMBER == row["PARTNUMBER"].ToString());
+                if (part == null)
+                {
+                    unknown.Add(row["PARTNUMBER"].ToString());
+                    continue;
+                }
+                SalesOrderDetailMaster line = _schemes.GetItemLineDiscount(part.PART_ID, dealerid, prospecttypeId, Convert.ToSingle(row["QUANTITY"]), dataFor);
+                lines.Rows.Add(part.PART_ID, part.PARTNUMBER, line.QUANTITY, part.MRP, line.SCHEMEDISCOUNT, line.SCHEME_ID);
+            }
+            ErrorMsg = unknown.Count == 0 ? "" : "Unknown part numbers: " + string.Join(", ", unknown);
+            return new DataSet { Tables = { lines } };
         }
 
         public int GetPendingSalesOrdrerIdByUserId(int prospectID, int prospectTypeId)
         {
-            throw new NotImplementedException();
+            return _context.SalesOrderMaster.Where(o => o.FROM_ID == prospectID && o.CUSTOMERTYPE_ID == prospectTypeId && o.PO_STATUS == 0).Select(o => o.PO_ID).FirstOrDefault();
         }
 
         public void UpdatePOHeader(SalesOrderMaster master)
         {
-            throw new NotImplementedException();
+            _context.Save(master);
         }
 
         public SalesOrderMaster GetOrderByOrderNumber(string OrderNumber)
         {
-            throw new NotImplementedException();
+            return _context.SalesOrderMaster.FirstOrDefault(o => o.PO_NUMBER == OrderNumber);
         }
 
         public List<SalesOrderMaster> GetOrderListByBasePoNumber(string BasePONumber)
         {
-            throw new NotImplementedException();
+            return _context.SalesOrderMaster.Where(o => o.BASEPONUMBER == BasePONumber).ToList();
         }
 
         public void ExecutedealerJob(int id)
         {
-            throw new NotImplementedException();
+            SalesOrderMaster order = GetSalesOrdrerByID(id);
+            foreach (SalesOrderDetailMaster line in GetOrderDetailByOrderID(id))
+            {
+                SalesOrderDetailMaster best = _schemes.GetItemLineDiscount(line.PART_ID, order.FROM_ID ?? 0, order.CUSTOMERTYPE_ID ?? 0, (float)line.QUANTITY, "");
+                line.SCHEME_ID = best.SCHEME_ID;
+                line.SCHEMEDISCOUNT = best.SCHEMEDISCOUNT;
+                _context.Save(line);
+            }
         }
 
         public DealerCreditTargetInfo GetDealerCreditTargetInfo(int DealerID)
         {
-            throw new NotImplementedException();
+            DateTime yearStart = new DateTime(DateTime.Today.Year, 1, 1);
+            IQueryable<Invoice_HDRMaster> invoices = _context.Invoice_HDRMaster.Where(i => i.DEALER_ID == DealerID);
+            return new DealerCreditTargetInfo
+            {
+                CREDITLIMIT = _context.DealerMaster.Where(d => d.DEALER_ID == DealerID).Sum(d => d.CREDITLIMIT) ?? 0,
+                OUTSTANDING = (invoices.Sum(i => i.INVOICEAMOUNT) ?? 0) - (_context.CollectionMaster.Where(c => c.DEALER_ID == DealerID).Sum(c => c.COLLECTIONAMOUNT) ?? 0),
+                TARGET = _context.DealerTargetMaster.Where(t => t.DEALER_ID == DealerID && t.YEAR == yearStart.Year).Sum(t => t.TARGETAMOUNT) ?? 0,
+                ACHIEVED = invoices.Where(i => i.INVOICEDATE >= yearStart).Sum(i => i.INVOICEAMOUNT) ?? 0
+            };
         }
 
+        /// <summary>
+        /// PODTL holds the order lines as "PART_ID:QUANTITY", separated by commas.
+        /// </summary>
         public List<ApplySchemeMaster> ApplySchemeOnPO(string DEALERID, string PODTL, string dataFor, string ISINTERNALCALL, int POID)
         {
-            throw new NotImplementedException();
+            int customerId = int.Parse(DEALERID);
+            int typeId = string.Equals(dataFor, "Dealer", StringComparison.OrdinalIgnoreCase) ? 0 : _context.ProspectMaster.Where(p => p.PROSPECT_ID == customerId).Select(p => p.PROSPECTTYPE_ID).FirstOrDefault();
+            return PODTL.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split(':'))
+                .Select(l => _schemes.GetItemLineDiscount(int.Parse(l[0]), customerId, typeId, float.Parse(l[1]), dataFor))
+                .Select(d => new ApplySchemeMaster { PART_ID = d.PART_ID, QUANTITY = d.QUANTITY, SCHEME_ID = d.SCHEME_ID, SCHEMEDISCOUNT = d.SCHEMEDISCOUNT }).ToList();
         }
 
         public List<ProspectMaster> GetProspectByUserAreaAndPlantId(int userId, int PROSPECTTYPEID, string str)
         {
-            throw new NotImplementedException();
+            IQueryable<int> cities = _context.GetUserCityIds(userId);
+            return _context.ProspectMaster.Where(p => p.PROSPECTTYPE_ID == PROSPECTTYPEID && cities.Any(c => c == p.CITY_ID) && p.PROSPECTNAME.Contains(str ?? "")).ToList();
         }
 
         public List<PartMaster> GetPartbyUserPlant(int PLANT_ID)
         {
-            throw new NotImplementedException();
+            return _context.PartMaster.Where(p => p.PLANT_ID == PLANT_ID).ToList();
         }
 
         public List<SalesOrderMaster> GetOrdersOfPendingQty(int fromid, int prospectTypeId, int partId)
         {
-            throw new NotImplementedException();
+            return _context.SalesOrderMaster.Where(o => o.FROM_ID == fromid && o.CUSTOMERTYPE_ID == prospectTypeId
+                && _context.SalesOrderDetailMaster.Any(d => d.PO_ID == o.PO_ID && d.PART_ID == partId && d.QUANTITY > d.DISPATCHQTY)).ToList();
         }
 
         public List<SchemeHDRMaster> GetItemSchemesName(int pohdrid, int fromid, int prospectTypeId, int partId, float itemQty, string dataFor)
         {
-            throw new NotImplementedException();
+            int? schemeId = _schemes.GetItemLineDiscount(partId, fromid, prospectTypeId, itemQty, dataFor).SCHEME_ID;
+            return _context.SchemeHDRMaster.Where(s => s.SCHEME_ID == schemeId).ToList();
         }
 
         public DataSet DownloadSAPData(int DealerId, int DealerAdd, List<SalesOrderDetailMaster> salesOrderDetailMasterList)
         {
-            throw new NotImplementedException();
+            return _context.GetDataSet("SELECT d.DEALERCODE, a.MAINDEALERCODE, p.PARTNUMBER, pl.PLANTCODE, l.value ->> 'QUANTITY' AS QUANTITY, l.value ->> 'PRICE' AS PRICE, l.value ->> 'SCHEMEDISCOUNT' AS SCHEMEDISCOUNT"
+                + " FROM json_each(@p2) l JOIN PartMaster p ON p.PART_ID = l.value ->> 'PART_ID' JOIN PlantMaster pl ON pl.PLANT_ID = p.PLANT_ID JOIN DealerMaster d ON d.DEALER_ID = @p0"
+                + " LEFT JOIN DealerAddressMaster a ON a.DEALER_ADDRESS_ID = @p1", DealerId, DealerAdd, JsonSerializer.Serialize(salesOrderDetailMasterList));
         }
 
         public List<SalesOrderMaster> GetPoByUserArea(int UserId)
         {
-            throw new NotImplementedException();
+            IQueryable<int> cities = _context.GetUserCityIds(UserId);
+            return _context.SalesOrderMaster.Where(o => o.CUSTOMERTYPE_ID == 0
+                ? _context.DealerMaster.Any(d => d.DEALER_ID == o.FROM_ID && cities.Any(c => c == d.CITY_ID))
+                : _context.ProspectMaster.Any(p => p.PROSPECT_ID == o.FROM_ID && cities.Any(c => c == p.CITY_ID))).ToList();
         }
 
         public void AddToCart(PoCartMaster master)
         {
-            throw new NotImplementedException();
+            _context.Save(master);
         }
 
         public PoCartMaster GetCartItemByID(int id)
         {
-            throw new NotImplementedException();
+            return _context.PoCartMaster.FirstOrDefault(c => c.POCART_ID == id);
         }
 
         public List<PoCartMaster> GetCartItemsByUserCustomerId(int userId, int customerId, int customerTypeId)
         {
-            throw new NotImplementedException();
+            return _context.PoCartMaster.Where(c => c.USER_ID == userId && c.CUSTOMER_ID == customerId && c.CUSTOMERTYPE_ID == customerTypeId).ToList();
         }
 
         public void RemoveCartItem(int partId, int customerId, int customerTypeId, int userId)
         {
-            throw new NotImplementedException();
+            _context.PoCartMaster.Where(c => c.PART_ID == partId && c.USER_ID == userId && c.CUSTOMER_ID == customerId && c.CUSTOMERTYPE_ID == customerTypeId).ExecuteDelete();
         }
 
         public void UpdatePoAttachmentPath(string poNumber, string path)
         {
-            throw new NotImplementedException();
+            _context.SalesOrderMaster.Where(o => o.PO_NUMBER == poNumber).ExecuteUpdate(s => s.SetProperty(o => o.ATTACHMENTPATH, path));
         }
 
         public List<POScheduleDtlMaster> GetScheduleDetailofItem(int partid, int poDtlId)
         {
-            throw new NotImplementedException();
+            return _context.POScheduleDtlMaster.Where(s => s.PO_DTL_ID == poDtlId).ToList();
         }
 
+        /// <summary>
+        /// ScheduleDetail columns: SCHEDULEDATE, QUANTITY.
+        /// </summary>
         public string insertScheduleDtail(int partid, int poId, decimal mrp, decimal discount, DataTable ScheduleDetail)
         {
-            throw new NotImplementedException();
+            List<POScheduleDtlMaster> schedules = ScheduleDetail.AsEnumerable().Select(r => new POScheduleDtlMaster { SCHEDULEDATE = Convert.ToDateTime(r["SCHEDULEDATE"]), QUANTITY = Convert.ToDecimal(r["QUANTITY"]) }).ToList();
+            string error = CheckScheduleDateValidation(poId, schedules.Min(s => s.SCHEDULEDATE) ?? DateTime.MaxValue);
+            if (error != "")
+            {
+                return error;
+            }
+            DeleteScheduleDetailByPoid(partid, poId);
+            SalesOrderDetailMaster line = _context.SalesOrderDetailMaster.FirstOrDefault(d => d.PO_ID == poId && d.PART_ID == partid) ?? new SalesOrderDetailMaster { PO_ID = poId, PART_ID = partid };
+            line.PRICE = mrp;
+            line.SCHEMEDISCOUNT = discount;
+            line.QUANTITY = schedules.Sum(s => s.QUANTITY);
+            _context.Save(line);
+            schedules.ForEach(s => { s.PO_DTL_ID = line.PO_DTL_ID; _context.Save(s); });
+            return "Schedule saved";
         }
 
         public void DeleteScheduleDetailofItm(int Id)
         {
-            throw new NotImplementedException();
+            _context.POScheduleDtlMaster.Where(s => s.POSCHEDULE_ID == Id).ExecuteDelete();
         }
 
         public string CheckScheduleDateValidation(int PoId, DateTime date)
         {
-            throw new NotImplementedException();
+            return date.Date < GetSalesOrdrerByID(PoId)?.PO_DATE?.Date ? "Schedule date cannot be before the order date" : "";
         }
 
         public void DeleteScheduleDetailByPoid(int partid, int PoId)
         {
-            throw new NotImplementedException();
+            _context.POScheduleDtlMaster.Where(s => _context.SalesOrderDetailMaster.Any(d => d.PO_DTL_ID == s.PO_DTL_ID && d.PO_ID == PoId && (partid == 0 || d.PART_ID == partid))).ExecuteDelete();
         }
 
         public void DeleteAllPoDTLByPoId(int PoId)
         {
-            throw new NotImplementedException();
+            DeleteScheduleDetailByPoid(0, PoId);
+            _context.SalesOrderDetailMaster.Where(d => d.PO_ID == PoId).ExecuteDelete();
         }
 
         public List<SalesOrderMaster> GetPOByDealerId(string DealerIds)
         {
-            throw new NotImplementedException();
+            List<int> ids = DealerIds.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
+            return _context.SalesOrderMaster.Where(o => o.CUSTOMERTYPE_ID == 0 && ids.Contains(o.FROM_ID ?? 0)).ToList();
         }
     }
 }
