@@ -31,7 +31,6 @@ namespace BusinessObject
         public decimal PRICE { get; set; }
         public decimal? SCHEMEDISCOUNT { get; set; }
         public int? SCHEME_ID { get; set; }
-        public decimal DISPATCHQTY { get; set; }
     }
 
     public class POScheduleDtlMaster
@@ -73,7 +72,6 @@ namespace BusinessObject
         public int SCHEMEPARTY_ID { get; set; }
         public int SCHEME_ID { get; set; }
         public int DEALER_ID { get; set; }
-        public int CUSTOMERTYPE_ID { get; set; }
     }
 
     public class SchemeItemDetailMaster
@@ -112,17 +110,13 @@ namespace BusinessObject
     public class SchemeApplyMaster
     {
         public int SCHEME_ID { get; set; }
-        public string SCHEMECODE { get; set; }
-        public string SCHEMENAME { get; set; }
-        public int CUSTOMER_ID { get; set; }
-        public int CUSTOMERTYPE_ID { get; set; }
+        public int DEALER_ID { get; set; }
         public int PART_ID { get; set; }
     }
 
     public class ApplySchemeMaster
     {
         public int PART_ID { get; set; }
-        public decimal QUANTITY { get; set; }
         public int? SCHEME_ID { get; set; }
         public decimal? SCHEMEDISCOUNT { get; set; }
     }

@@ -47,23 +47,17 @@ namespace DataAccess.Entities
 
         public string insertSalesOrder(SalesOrderMaster salesOrderMaster, List<SalesOrderDetailMaster> salesOrderDetailMasterList)
         {
-            salesOrderMaster.PO_DATE ??= DateTime.Today;
             _context.Save(salesOrderMaster);
             salesOrderMaster.PO_NUMBER ??= "PO" + salesOrderMaster.PO_ID.ToString("D6");
             _context.Save(salesOrderMaster);
-            foreach (SalesOrderDetailMaster line in salesOrderDetailMasterList)
-            {
-                line.PO_ID = salesOrderMaster.PO_ID;
-                _context.Save(line);
-            }
+            salesOrderDetailMasterList.ForEach(l => { l.PO_ID = salesOrderMaster.PO_ID; _context.Save(l); });
             return salesOrderMaster.PO_NUMBER;
         }
 
         public string deleteSalesOrderDetails(int saleOrderHdrId, int partId)
         {
             DeleteScheduleDetailByPoid(partId, saleOrderHdrId);
-            int deleted = _context.SalesOrderDetailMaster.Where(d => d.PO_ID == saleOrderHdrId && d.PART_ID == partId).ExecuteDelete();
-            return deleted > 0 ? "Deleted" : "Not on the order";
+            return _context.SalesOrderDetailMaster.Where(d => d.PO_ID == saleOrderHdrId && d.PART_ID == partId).ExecuteDelete() > 0 ? "Deleted" : "Not on the order";
         }
 
         public SalesOrderMaster GetSalesOrdrerByID(int PO_HDR_ID)
@@ -81,20 +75,19 @@ namespace DataAccess.Entities
         /// </summary>
         public DataSet GetOrderDetailByPartTable(DataTable parttbl, int dealerid, int dealerAddId, int prospecttypeId, int poid, string usercode, ref string ErrorMsg, string dataFor)
         {
-            DataTable lines = new DataTable("SalesOrderDetailMaster") { Columns = { { "PART_ID", typeof(int) }, "PARTNUMBER", { "QUANTITY", typeof(decimal) }, { "PRICE", typeof(decimal) }, { "SCHEMEDISCOUNT", typeof(decimal) }, { "SCHEME_ID", typeof(int) } } };
-            List<string> unknown = new List<string>();
+            DataTable lines = new DataTable("SalesOrderDetailMaster") { Columns = { { "PART_ID", typeof(int) }, { "QUANTITY", typeof(decimal) }, { "PRICE", typeof(decimal) }, { "SCHEMEDISCOUNT", typeof(decimal) } } };
+            ErrorMsg = "";
             foreach (DataRow row in parttbl.Rows)
             {
                 PartMaster part = _context.PartMaster.FirstOrDefault(p => p.PARTNUMBER == row["PARTNUMBER"].ToString());
                 if (part == null)
                 {
-                    unknown.Add(row["PARTNUMBER"].ToString());
+                    ErrorMsg += (ErrorMsg == "" ? "Unknown part numbers: " : ", ") + row["PARTNUMBER"];
                     continue;
                 }
                 SalesOrderDetailMaster line = _schemes.GetItemLineDiscount(part.PART_ID, dealerid, prospecttypeId, Convert.ToSingle(row["QUANTITY"]), dataFor);
-                lines.Rows.Add(part.PART_ID, part.PARTNUMBER, line.QUANTITY, part.MRP, line.SCHEMEDISCOUNT, line.SCHEME_ID);
+                lines.Rows.Add(part.PART_ID, line.QUANTITY, part.MRP, line.SCHEMEDISCOUNT);
             }
-            ErrorMsg = unknown.Count == 0 ? "" : "Unknown part numbers: " + string.Join(", ", unknown);
             return new DataSet { Tables = { lines } };
         }
 
@@ -120,26 +113,18 @@ namespace DataAccess.Entities
 
         public void ExecutedealerJob(int id)
         {
-            SalesOrderMaster order = GetSalesOrdrerByID(id);
-            foreach (SalesOrderDetailMaster line in GetOrderDetailByOrderID(id))
-            {
-                SalesOrderDetailMaster best = _schemes.GetItemLineDiscount(line.PART_ID, order.FROM_ID ?? 0, order.CUSTOMERTYPE_ID ?? 0, (float)line.QUANTITY, "");
-                line.SCHEME_ID = best.SCHEME_ID;
-                line.SCHEMEDISCOUNT = best.SCHEMEDISCOUNT;
-                _context.Save(line);
-            }
+            _context.SalesOrderMaster.Where(o => o.PO_ID == id).ExecuteUpdate(s => s.SetProperty(o => o.SAPMESSAGE, (string)null));
         }
 
         public DealerCreditTargetInfo GetDealerCreditTargetInfo(int DealerID)
         {
-            DateTime yearStart = new DateTime(DateTime.Today.Year, 1, 1);
-            IQueryable<Invoice_HDRMaster> invoices = _context.Invoice_HDRMaster.Where(i => i.DEALER_ID == DealerID);
+            var invoices = _context.Invoice_HDRMaster.Where(i => i.DEALER_ID == DealerID);
             return new DealerCreditTargetInfo
             {
                 CREDITLIMIT = _context.DealerMaster.Where(d => d.DEALER_ID == DealerID).Sum(d => d.CREDITLIMIT) ?? 0,
                 OUTSTANDING = (invoices.Sum(i => i.INVOICEAMOUNT) ?? 0) - (_context.CollectionMaster.Where(c => c.DEALER_ID == DealerID).Sum(c => c.COLLECTIONAMOUNT) ?? 0),
-                TARGET = _context.DealerTargetMaster.Where(t => t.DEALER_ID == DealerID && t.YEAR == yearStart.Year).Sum(t => t.TARGETAMOUNT) ?? 0,
-                ACHIEVED = invoices.Where(i => i.INVOICEDATE >= yearStart).Sum(i => i.INVOICEAMOUNT) ?? 0
+                TARGET = _context.DealerTargetMaster.Where(t => t.DEALER_ID == DealerID && t.YEAR == DateTime.Today.Year).Sum(t => t.TARGETAMOUNT) ?? 0,
+                ACHIEVED = invoices.Where(i => i.INVOICEDATE.Value.Year == DateTime.Today.Year).Sum(i => i.INVOICEAMOUNT) ?? 0
             };
         }
 
@@ -148,17 +133,14 @@ namespace DataAccess.Entities
         /// </summary>
         public List<ApplySchemeMaster> ApplySchemeOnPO(string DEALERID, string PODTL, string dataFor, string ISINTERNALCALL, int POID)
         {
-            int customerId = int.Parse(DEALERID);
-            int typeId = string.Equals(dataFor, "Dealer", StringComparison.OrdinalIgnoreCase) ? 0 : _context.ProspectMaster.Where(p => p.PROSPECT_ID == customerId).Select(p => p.PROSPECTTYPE_ID).FirstOrDefault();
-            return PODTL.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split(':'))
-                .Select(l => _schemes.GetItemLineDiscount(int.Parse(l[0]), customerId, typeId, float.Parse(l[1]), dataFor))
-                .Select(d => new ApplySchemeMaster { PART_ID = d.PART_ID, QUANTITY = d.QUANTITY, SCHEME_ID = d.SCHEME_ID, SCHEMEDISCOUNT = d.SCHEMEDISCOUNT }).ToList();
+            return PODTL.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split(':')).Select(l => _schemes.GetItemLineDiscount(int.Parse(l[0]), int.Parse(DEALERID), 0, float.Parse(l[1]), dataFor))
+                .Select(d => new ApplySchemeMaster { PART_ID = d.PART_ID, SCHEME_ID = d.SCHEME_ID, SCHEMEDISCOUNT = d.SCHEMEDISCOUNT }).ToList();
         }
 
         public List<ProspectMaster> GetProspectByUserAreaAndPlantId(int userId, int PROSPECTTYPEID, string str)
         {
             IQueryable<int> cities = _context.GetUserCityIds(userId);
-            return _context.ProspectMaster.Where(p => p.PROSPECTTYPE_ID == PROSPECTTYPEID && cities.Any(c => c == p.CITY_ID) && p.PROSPECTNAME.Contains(str ?? "")).ToList();
+            return _context.ProspectMaster.Where(p => p.PROSPECTTYPE_ID == PROSPECTTYPEID && cities.Any(c => c == p.CITY_ID) && EF.Functions.Like(p.PROSPECTNAME, "%" + str + "%")).ToList();
         }
 
         public List<PartMaster> GetPartbyUserPlant(int PLANT_ID)
@@ -168,8 +150,7 @@ namespace DataAccess.Entities
 
         public List<SalesOrderMaster> GetOrdersOfPendingQty(int fromid, int prospectTypeId, int partId)
         {
-            return _context.SalesOrderMaster.Where(o => o.FROM_ID == fromid && o.CUSTOMERTYPE_ID == prospectTypeId
-                && _context.SalesOrderDetailMaster.Any(d => d.PO_ID == o.PO_ID && d.PART_ID == partId && d.QUANTITY > d.DISPATCHQTY)).ToList();
+            return _context.SalesOrderMaster.Where(o => o.FROM_ID == fromid && o.CUSTOMERTYPE_ID == prospectTypeId && o.SAPMESSAGE != "TRUE" && _context.SalesOrderDetailMaster.Any(d => d.PO_ID == o.PO_ID && d.PART_ID == partId)).ToList();
         }
 
         public List<SchemeHDRMaster> GetItemSchemesName(int pohdrid, int fromid, int prospectTypeId, int partId, float itemQty, string dataFor)
@@ -180,17 +161,14 @@ namespace DataAccess.Entities
 
         public DataSet DownloadSAPData(int DealerId, int DealerAdd, List<SalesOrderDetailMaster> salesOrderDetailMasterList)
         {
-            return _context.GetDataSet("SELECT d.DEALERCODE, a.MAINDEALERCODE, p.PARTNUMBER, pl.PLANTCODE, l.value ->> 'QUANTITY' AS QUANTITY, l.value ->> 'PRICE' AS PRICE, l.value ->> 'SCHEMEDISCOUNT' AS SCHEMEDISCOUNT"
-                + " FROM json_each(@p2) l JOIN PartMaster p ON p.PART_ID = l.value ->> 'PART_ID' JOIN PlantMaster pl ON pl.PLANT_ID = p.PLANT_ID JOIN DealerMaster d ON d.DEALER_ID = @p0"
-                + " LEFT JOIN DealerAddressMaster a ON a.DEALER_ADDRESS_ID = @p1", DealerId, DealerAdd, JsonSerializer.Serialize(salesOrderDetailMasterList));
+            return _context.GetDataSet("SELECT d.DEALERCODE, p.PARTNUMBER, l.value ->> 'QUANTITY' AS QUANTITY, l.value ->> 'PRICE' AS PRICE, l.value ->> 'SCHEMEDISCOUNT' AS SCHEMEDISCOUNT"
+                + " FROM json_each(@p1) l JOIN PartMaster p ON p.PART_ID = l.value ->> 'PART_ID' JOIN DealerMaster d ON d.DEALER_ID = @p0", DealerId, JsonSerializer.Serialize(salesOrderDetailMasterList));
         }
 
         public List<SalesOrderMaster> GetPoByUserArea(int UserId)
         {
             IQueryable<int> cities = _context.GetUserCityIds(UserId);
-            return _context.SalesOrderMaster.Where(o => o.CUSTOMERTYPE_ID == 0
-                ? _context.DealerMaster.Any(d => d.DEALER_ID == o.FROM_ID && cities.Any(c => c == d.CITY_ID))
-                : _context.ProspectMaster.Any(p => p.PROSPECT_ID == o.FROM_ID && cities.Any(c => c == p.CITY_ID))).ToList();
+            return _context.SalesOrderMaster.Where(o => o.CUSTOMERTYPE_ID == 0 && _context.DealerMaster.Any(d => d.DEALER_ID == o.FROM_ID && cities.Any(c => c == d.CITY_ID))).ToList();
         }
 
         public void AddToCart(PoCartMaster master)
@@ -234,14 +212,9 @@ namespace DataAccess.Entities
             {
                 return error;
             }
-            DeleteScheduleDetailByPoid(partid, poId);
-            SalesOrderDetailMaster line = _context.SalesOrderDetailMaster.FirstOrDefault(d => d.PO_ID == poId && d.PART_ID == partid) ?? new SalesOrderDetailMaster { PO_ID = poId, PART_ID = partid };
-            line.PRICE = mrp;
-            line.SCHEMEDISCOUNT = discount;
-            line.QUANTITY = schedules.Sum(s => s.QUANTITY);
-            _context.Save(line);
-            schedules.ForEach(s => { s.PO_DTL_ID = line.PO_DTL_ID; _context.Save(s); });
-            return "Schedule saved";
+            int lineId = _context.SalesOrderDetailMaster.Where(d => d.PO_ID == poId && d.PART_ID == partid).Select(d => d.PO_DTL_ID).First();
+            schedules.ForEach(s => { s.PO_DTL_ID = lineId; _context.Save(s); });
+            return "Saved";
         }
 
         public void DeleteScheduleDetailofItm(int Id)
@@ -251,7 +224,7 @@ namespace DataAccess.Entities
 
         public string CheckScheduleDateValidation(int PoId, DateTime date)
         {
-            return date.Date < GetSalesOrdrerByID(PoId)?.PO_DATE?.Date ? "Schedule date cannot be before the order date" : "";
+            return date.Date < GetSalesOrdrerByID(PoId)?.PO_DATE?.Date ? "Schedule date is before the order date" : "";
         }
 
         public void DeleteScheduleDetailByPoid(int partid, int PoId)

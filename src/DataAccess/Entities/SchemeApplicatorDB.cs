@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json;
 using BusinessObject;
 using DataAccess.Interface;
 using Microsoft.EntityFrameworkCore;
@@ -14,14 +15,11 @@ namespace DataAccess.Entities
 
         public string AddSchemeApplicator(SchemeHDRMaster SCHEMEHDR, List<SchemePartyDetailMaster> SCHEMEDEALERDTL, List<SchemeItemDetailMaster> SCHEMEITEMDTL, List<SchemeSlabDetailMaster> SCHEMESLABDTL, List<SchemeItemGroupMaster> SchemeItemGroupList, List<SchemePartyGroupMaster> SchemePartyGroupList, string ActionName, int User_Id, string SchemeCode)
         {
-            if (ActionName == "Create")
-            {
-                SCHEMEHDR.CREATEDBY = User_Id;
-                SCHEMEHDR.STATUS = "P";
-            }
+            SCHEMEHDR.CREATEDBY ??= User_Id;
+            SCHEMEHDR.STATUS ??= "P";
             _context.Save(SCHEMEHDR);
             int id = SCHEMEHDR.SCHEME_ID;
-            SCHEMEHDR.SCHEMECODE = string.IsNullOrEmpty(SchemeCode) ? "SC" + id.ToString("D6") : SchemeCode;
+            SCHEMEHDR.SCHEMECODE ??= "SC" + id.ToString("D6");
             _context.Save(SCHEMEHDR);
             _context.SchemePartyDetailMaster.Where(d => d.SCHEME_ID == id).ExecuteDelete();
             _context.SchemeItemDetailMaster.Where(d => d.SCHEME_ID == id).ExecuteDelete();
@@ -67,12 +65,8 @@ namespace DataAccess.Entities
         {
             List<int> dealers = DealerIds.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
             List<int> parts = ItemIds.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
-            DataTable table = new DataTable("SchemeApplyMaster") { Columns = { "SCHEMECODE", { "DEALER_ID", typeof(int) }, { "PART_ID", typeof(int) } } };
-            foreach (SchemeApplyMaster row in Coverage(Active().Where(s => s.APPLYON_ID == ApplyonId)).Where(c => c.CUSTOMERTYPE_ID == 0 && dealers.Contains(c.CUSTOMER_ID) && parts.Contains(c.PART_ID)))
-            {
-                table.Rows.Add(row.SCHEMECODE, row.CUSTOMER_ID, row.PART_ID);
-            }
-            return table;
+            List<int> schemes = Coverage(Active().Where(s => s.APPLYON_ID == ApplyonId)).Where(c => dealers.Contains(c.DEALER_ID) && parts.Contains(c.PART_ID)).Select(c => c.SCHEME_ID).ToList();
+            return _context.GetDataSet("SELECT * FROM SchemeHDRMaster WHERE SCHEME_ID IN (SELECT value FROM json_each(@p0))", JsonSerializer.Serialize(schemes)).Tables[0];
         }
 
         public List<SchemeItemGroupMaster> GetSchemeItemGroupList(int schemeId)
@@ -98,14 +92,9 @@ namespace DataAccess.Entities
         public SalesOrderDetailMaster GetItemLineDiscount(int PARTID, int FROMID, int PROSPECTTYPRID, float PARTQTY, string dataFor)
         {
             decimal qty = (decimal)PARTQTY;
-            SalesOrderDetailMaster line = (from c in Coverage(Active())
-                                           join s in _context.SchemeSlabDetailMaster on c.SCHEME_ID equals s.SCHEME_ID
-                                           where c.PART_ID == PARTID && c.CUSTOMER_ID == FROMID && c.CUSTOMERTYPE_ID == PROSPECTTYPRID && s.FROMQTY <= qty
-                                           orderby s.DISCOUNT descending
-                                           select new SalesOrderDetailMaster { SCHEME_ID = c.SCHEME_ID, SCHEMEDISCOUNT = s.DISCOUNT }).FirstOrDefault() ?? new SalesOrderDetailMaster { SCHEMEDISCOUNT = 0 };
-            line.PART_ID = PARTID;
-            line.QUANTITY = qty;
-            return line;
+            IQueryable<int> schemes = Coverage(Active()).Where(c => c.PART_ID == PARTID && c.DEALER_ID == FROMID && PROSPECTTYPRID == 0).Select(c => c.SCHEME_ID);
+            SchemeSlabDetailMaster slab = _context.SchemeSlabDetailMaster.Where(s => schemes.Contains(s.SCHEME_ID) && s.FROMQTY <= qty).OrderByDescending(s => s.DISCOUNT).FirstOrDefault();
+            return new SalesOrderDetailMaster { PART_ID = PARTID, QUANTITY = qty, SCHEME_ID = slab?.SCHEME_ID, SCHEMEDISCOUNT = slab?.DISCOUNT ?? 0 };
         }
 
         public bool IsSchemeNameAllow(string schemename, int schemeId)
@@ -115,27 +104,23 @@ namespace DataAccess.Entities
 
         public List<SchemeHDRMaster> GetSchemeHDRListByDealerId(int DealerId, string datafor)
         {
-            bool isDealer = string.Equals(datafor, "Dealer", StringComparison.OrdinalIgnoreCase);
-            IQueryable<SchemeApplyMaster> reach = Coverage(Active()).Where(c => c.CUSTOMER_ID == DealerId && (c.CUSTOMERTYPE_ID == 0) == isDealer);
+            var reach = Coverage(Active()).Where(c => c.DEALER_ID == DealerId);
             return Active().Where(s => reach.Any(c => c.SCHEME_ID == s.SCHEME_ID)).ToList();
         }
 
         IQueryable<SchemeHDRMaster> Active()
         {
-            DateTime today = DateTime.Today;
-            return _context.SchemeHDRMaster.Where(s => s.STATUS == "A" && s.FROMDATE <= today && s.TODATE >= today);
+            return _context.SchemeHDRMaster.Where(s => s.STATUS == "A" && s.FROMDATE <= DateTime.Today && s.TODATE >= DateTime.Today);
         }
 
         IQueryable<SchemeApplyMaster> Coverage(IQueryable<SchemeHDRMaster> schemes)
         {
-            var parties = _context.SchemePartyDetailMaster.Select(p => new { p.SCHEME_ID, p.DEALER_ID, p.CUSTOMERTYPE_ID })
-                .Concat(from g in _context.SchemePartyGroupMaster join d in _context.PartyGroupDtlMaster on g.PARTYGROUPHDR_ID equals d.PARTYGROUPHDR_ID select new { g.SCHEME_ID, d.DEALER_ID, CUSTOMERTYPE_ID = 0 });
-            var items = _context.SchemeItemDetailMaster.Select(i => new { i.SCHEME_ID, i.PART_ID })
-                .Concat(from g in _context.SchemeItemGroupMaster join d in _context.ItemGroupDetailMaster on g.ITEMGROUP_ID equals d.ITEMGROUP_ID select new { g.SCHEME_ID, d.PART_ID });
+            var parties = _context.SchemePartyDetailMaster.Select(p => new { p.SCHEME_ID, p.DEALER_ID }).Concat(
+                from g in _context.SchemePartyGroupMaster join d in _context.PartyGroupDtlMaster on g.PARTYGROUPHDR_ID equals d.PARTYGROUPHDR_ID select new { g.SCHEME_ID, d.DEALER_ID });
             return from s in schemes
                    join p in parties on s.SCHEME_ID equals p.SCHEME_ID
-                   join i in items on s.SCHEME_ID equals i.SCHEME_ID
-                   select new SchemeApplyMaster { SCHEME_ID = s.SCHEME_ID, SCHEMECODE = s.SCHEMECODE, SCHEMENAME = s.SCHEMENAME, CUSTOMER_ID = p.DEALER_ID, CUSTOMERTYPE_ID = p.CUSTOMERTYPE_ID, PART_ID = i.PART_ID };
+                   join i in _context.SchemeItemDetailMaster on s.SCHEME_ID equals i.SCHEME_ID
+                   select new SchemeApplyMaster { SCHEME_ID = s.SCHEME_ID, DEALER_ID = p.DEALER_ID, PART_ID = i.PART_ID };
         }
     }
 }
