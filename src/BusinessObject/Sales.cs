@@ -117,7 +117,6 @@ namespace BusinessObject
     public class ApplySchemeMaster
     {
         public int PART_ID { get; set; }
-        public int? SCHEME_ID { get; set; }
         public decimal? SCHEMEDISCOUNT { get; set; }
     }
 

@@ -57,7 +57,7 @@ namespace DataAccess.Entities
         public string deleteSalesOrderDetails(int saleOrderHdrId, int partId)
         {
             DeleteScheduleDetailByPoid(partId, saleOrderHdrId);
-            return _context.SalesOrderDetailMaster.Where(d => d.PO_ID == saleOrderHdrId && d.PART_ID == partId).ExecuteDelete() > 0 ? "Deleted" : "Not on the order";
+            return _context.SalesOrderDetailMaster.Where(d => d.PO_ID == saleOrderHdrId && d.PART_ID == partId).ExecuteDelete() > 0 ? "Deleted" : "Not found";
         }
 
         public SalesOrderMaster GetSalesOrdrerByID(int PO_HDR_ID)
@@ -85,8 +85,7 @@ namespace DataAccess.Entities
                     ErrorMsg += (ErrorMsg == "" ? "Unknown part numbers: " : ", ") + row["PARTNUMBER"];
                     continue;
                 }
-                SalesOrderDetailMaster line = _schemes.GetItemLineDiscount(part.PART_ID, dealerid, prospecttypeId, Convert.ToSingle(row["QUANTITY"]), dataFor);
-                lines.Rows.Add(part.PART_ID, line.QUANTITY, part.MRP, line.SCHEMEDISCOUNT);
+                lines.Rows.Add(part.PART_ID, row["QUANTITY"], part.MRP, _schemes.GetItemLineDiscount(part.PART_ID, dealerid, prospecttypeId, Convert.ToSingle(row["QUANTITY"]), dataFor).SCHEMEDISCOUNT);
             }
             return new DataSet { Tables = { lines } };
         }
@@ -134,12 +133,12 @@ namespace DataAccess.Entities
         public List<ApplySchemeMaster> ApplySchemeOnPO(string DEALERID, string PODTL, string dataFor, string ISINTERNALCALL, int POID)
         {
             return PODTL.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split(':')).Select(l => _schemes.GetItemLineDiscount(int.Parse(l[0]), int.Parse(DEALERID), 0, float.Parse(l[1]), dataFor))
-                .Select(d => new ApplySchemeMaster { PART_ID = d.PART_ID, SCHEME_ID = d.SCHEME_ID, SCHEMEDISCOUNT = d.SCHEMEDISCOUNT }).ToList();
+                .Select(d => new ApplySchemeMaster { PART_ID = d.PART_ID, SCHEMEDISCOUNT = d.SCHEMEDISCOUNT }).ToList();
         }
 
         public List<ProspectMaster> GetProspectByUserAreaAndPlantId(int userId, int PROSPECTTYPEID, string str)
         {
-            IQueryable<int> cities = _context.GetUserCityIds(userId);
+            var cities = _context.GetUserCityIds(userId);
             return _context.ProspectMaster.Where(p => p.PROSPECTTYPE_ID == PROSPECTTYPEID && cities.Any(c => c == p.CITY_ID) && EF.Functions.Like(p.PROSPECTNAME, "%" + str + "%")).ToList();
         }
 
@@ -161,13 +160,13 @@ namespace DataAccess.Entities
 
         public DataSet DownloadSAPData(int DealerId, int DealerAdd, List<SalesOrderDetailMaster> salesOrderDetailMasterList)
         {
-            return _context.GetDataSet("SELECT d.DEALERCODE, p.PARTNUMBER, l.value ->> 'QUANTITY' AS QUANTITY, l.value ->> 'PRICE' AS PRICE, l.value ->> 'SCHEMEDISCOUNT' AS SCHEMEDISCOUNT"
+            return _context.GetDataSet("SELECT d.DEALERCODE, p.PARTNUMBER, l.value ->> 'QUANTITY' QUANTITY, l.value ->> 'PRICE' PRICE, l.value ->> 'SCHEMEDISCOUNT' SCHEMEDISCOUNT"
                 + " FROM json_each(@p1) l JOIN PartMaster p ON p.PART_ID = l.value ->> 'PART_ID' JOIN DealerMaster d ON d.DEALER_ID = @p0", DealerId, JsonSerializer.Serialize(salesOrderDetailMasterList));
         }
 
         public List<SalesOrderMaster> GetPoByUserArea(int UserId)
         {
-            IQueryable<int> cities = _context.GetUserCityIds(UserId);
+            var cities = _context.GetUserCityIds(UserId);
             return _context.SalesOrderMaster.Where(o => o.CUSTOMERTYPE_ID == 0 && _context.DealerMaster.Any(d => d.DEALER_ID == o.FROM_ID && cities.Any(c => c == d.CITY_ID))).ToList();
         }
 
@@ -206,7 +205,7 @@ namespace DataAccess.Entities
         /// </summary>
         public string insertScheduleDtail(int partid, int poId, decimal mrp, decimal discount, DataTable ScheduleDetail)
         {
-            List<POScheduleDtlMaster> schedules = ScheduleDetail.AsEnumerable().Select(r => new POScheduleDtlMaster { SCHEDULEDATE = Convert.ToDateTime(r["SCHEDULEDATE"]), QUANTITY = Convert.ToDecimal(r["QUANTITY"]) }).ToList();
+            var schedules = ScheduleDetail.AsEnumerable().Select(r => new POScheduleDtlMaster { SCHEDULEDATE = Convert.ToDateTime(r["SCHEDULEDATE"]), QUANTITY = Convert.ToDecimal(r["QUANTITY"]) }).ToList();
             string error = CheckScheduleDateValidation(poId, schedules.Min(s => s.SCHEDULEDATE) ?? DateTime.MaxValue);
             if (error != "")
             {
@@ -224,7 +223,7 @@ namespace DataAccess.Entities
 
         public string CheckScheduleDateValidation(int PoId, DateTime date)
         {
-            return date.Date < GetSalesOrdrerByID(PoId)?.PO_DATE?.Date ? "Schedule date is before the order date" : "";
+            return date.Date < GetSalesOrdrerByID(PoId)?.PO_DATE?.Date ? "Date before the order date" : "";
         }
 
         public void DeleteScheduleDetailByPoid(int partid, int PoId)
