@@ -19,6 +19,7 @@ namespace BusinessObject
         public string DEALERTYPE { get; set; }
         public int? RELATIONPARTY_ID { get; set; }
         public DateTime? SYNCDATE { get; set; }
+        public decimal? CREDITLIMIT { get; set; }
     }
 
     public class DealerAddressMaster
@@ -54,6 +55,7 @@ namespace BusinessObject
         public int DEALERTARGET_ID { get; set; }
         public int DEALER_ID { get; set; }
         public int YEAR { get; set; }
+        public decimal? TARGETAMOUNT { get; set; }
     }
 
     public class CategoryDealerTargetMaster
@@ -155,6 +157,10 @@ namespace BusinessObject
 
     public class DealerCreditTargetInfo
     {
+        public decimal CREDITLIMIT { get; set; }
+        public decimal OUTSTANDING { get; set; }
+        public decimal TARGET { get; set; }
+        public decimal ACHIEVED { get; set; }
     }
 
     public class DealerDiscountMaster
