@@ -5,9 +5,19 @@ namespace BusinessObject
 {
     public class ReportMaster
     {
+        public DateTime? FROMDATE { get; set; }
+        public DateTime? TODATE { get; set; }
+        public int USER_ID { get; set; }
+        public int? AREATYPE_ID { get; set; }
+        public string AREA_IDS { get; set; }
+        public int? CUSTOMER_ID { get; set; }
+        public int CUSTOMERTYPE_ID { get; set; }
+        public int? PLANT_ID { get; set; }
+        public string STATUS { get; set; }
+        public string DATAFOR { get; set; }
     }
 
-    public class DashboardMaster
+    public class DashboardMaster : ReportMaster
     {
     }
 
@@ -18,6 +28,7 @@ namespace BusinessObject
         public string CUSTOMERNUMBER { get; set; }
         public string DOCUMENTNO { get; set; }
         public decimal? AMOUNT { get; set; }
+        public DateTime? DOCUMENTDATE { get; set; }
     }
 
     public class AccountStatementMaster
