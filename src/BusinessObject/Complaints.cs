@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace BusinessObject
 {
@@ -19,6 +21,8 @@ namespace BusinessObject
         public int? PLANT_ID { get; set; }
         public int APPROVALDAYS { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public int REVISION { get; set; }
     }
 
     public class CaseType_ZoneMappingMaster
@@ -51,6 +55,18 @@ namespace BusinessObject
     {
         [Key]
         public int COMPLAINTID { get; set; }
+        public int CASETYPE_ID { get; set; }
+        public int CUSTOMERTYPE_ID { get; set; }
+        public int CUSTOMER_ID { get; set; }
+        public int? ZONE_ID { get; set; }
+        public DateTime? COMPLAINTDATE { get; set; }
+        public string DESCRIPTION { get; set; }
+        public string STATUS { get; set; }
+        public int CREATEDBY { get; set; }
+        [NotMapped]
+        public string CUSTOMERNAME { get; set; }
+        [NotMapped]
+        public string CASETYPENAME { get; set; }
     }
 
     public class Complaint_DTLMaster
@@ -58,6 +74,9 @@ namespace BusinessObject
         [Key]
         public int COMPLAINTDTL_ID { get; set; }
         public int COMPLAINTID { get; set; }
+        public int PART_ID { get; set; }
+        public int? INVOICE_ID { get; set; }
+        public decimal QUANTITY { get; set; }
     }
 
     public class Complaint_DTL_AttachmentMaster
@@ -65,6 +84,9 @@ namespace BusinessObject
         [Key]
         public int ATTACHMENT_ID { get; set; }
         public int COMPLAINTID { get; set; }
+        public int? COMPLAINTDTL_ID { get; set; }
+        public int PART_ID { get; set; }
+        public string IMAGEPATH { get; set; }
     }
 
     public class Complaint_ApprovalMaster
@@ -72,11 +94,20 @@ namespace BusinessObject
         [Key]
         public int COMPLAINTAPPROVAL_ID { get; set; }
         public int COMPLAINTID { get; set; }
+        public int USER_ID { get; set; }
+        public decimal APPROVEVALUE { get; set; }
+        public string REMARK { get; set; }
+        public string STATUS { get; set; }
+        public DateTime APPROVALDATE { get; set; }
     }
 
     public class TempComplaintAttatchmentMaster
     {
         [Key]
         public int TEMPATTACHMENT_ID { get; set; }
+        public int USER_ID { get; set; }
+        public int DEALER_ID { get; set; }
+        public int PART_ID { get; set; }
+        public string IMAGEPATH { get; set; }
     }
 }

@@ -25,6 +25,7 @@ namespace BusinessObject
         public int EMP_ID { get; set; }
         public int FINANCIALYEAR_ID { get; set; }
         public string STATUS { get; set; }
+        public int CREATEDBY { get; set; }
     }
 
     public class POSDTLMaster
@@ -43,6 +44,7 @@ namespace BusinessObject
         public int EMP_ID { get; set; }
         public int FINANCIALYEAR_ID { get; set; }
         public string STATUS { get; set; }
+        public int CREATEDBY { get; set; }
     }
 
     public class POS_Bill_DtlMaster
@@ -52,6 +54,8 @@ namespace BusinessObject
         public int POSBILLHDRID { get; set; }
         public int ACCOUNT_ID { get; set; }
         public decimal AMOUNT { get; set; }
+        public int FROMMONTH { get; set; }
+        public int TOMONTH { get; set; }
     }
 
     public class POSBillApprovalHdr
@@ -59,5 +63,10 @@ namespace BusinessObject
         [Key]
         public int POSBILLAPPROVAL_ID { get; set; }
         public int POSBILLHDRID { get; set; }
+        public int POSBILLDTL_ID { get; set; }
+        public int ACCOUNT_ID { get; set; }
+        public decimal AMOUNT { get; set; }
+        public decimal APPROVEDAMOUNT { get; set; }
+        public string STATUS { get; set; }
     }
 }

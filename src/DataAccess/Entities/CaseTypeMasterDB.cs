@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,187 +13,241 @@ namespace DataAccess.Entities
 
         public void AddCaseType(CaseTypeMaster casetypemaster)
         {
-            throw new NotImplementedException();
+            _context.Save(casetypemaster);
         }
 
         public void UpdateCaseType(CaseTypeMaster casetype)
         {
-            throw new NotImplementedException();
+            _context.Save(casetype);
         }
 
         public CaseTypeMaster GetByCaseTypeId(int CaseTypeId)
         {
-            throw new NotImplementedException();
+            return _context.CaseTypeMaster.FirstOrDefault(c => c.CASETYPE_ID == CaseTypeId);
         }
 
         public void AddCaseRelation(List<CaseType_ZoneMappingMaster> CaseTypeZoneMappingMaster, List<CaseType_EmpMappingMaster> CaseTypeEmpMappingMaster)
         {
-            throw new NotImplementedException();
+            int caseTypeId = CaseTypeZoneMappingMaster[0].CASETYPE_ID;
+            int revision = 1 + (_context.CaseType_ZoneMappingMaster.Where(z => z.CASETYPE_ID == caseTypeId).Max(z => (int?)z.REVISION) ?? 0);
+            CaseTypeZoneMappingMaster.ForEach(z => z.REVISION = revision);
+            CaseTypeEmpMappingMaster.ForEach(e => e.REVISION = revision);
+            _context.AddRange(CaseTypeZoneMappingMaster.Concat<object>(CaseTypeEmpMappingMaster));
+            _context.SaveChanges();
+            _context.ChangeTracker.Clear();
         }
 
         public string AddComplaint(string ActionName, Complaint_HDRMaster COMPLAINTHDR, List<Complaint_DTLMaster> COMPLAINTDTL, int User_Id, decimal ApproveValue, string ApprovalRemark, int? IsApproveBtn)
         {
-            throw new NotImplementedException();
+            if (ActionName == "Approve")
+            {
+                string status = IsApproveBtn == 1 ? "Approved" : "Rejected";
+                _context.Save(new Complaint_ApprovalMaster { COMPLAINTID = COMPLAINTHDR.COMPLAINTID, USER_ID = User_Id, APPROVEVALUE = ApproveValue, REMARK = ApprovalRemark, STATUS = status, APPROVALDATE = DateTime.Now });
+                _context.Complaint_HDRMaster.Where(c => c.COMPLAINTID == COMPLAINTHDR.COMPLAINTID).ExecuteUpdate(s => s.SetProperty(c => c.STATUS, status));
+                return "CMP" + COMPLAINTHDR.COMPLAINTID.ToString("D6");
+            }
+            int? city = COMPLAINTHDR.CUSTOMERTYPE_ID == 0
+                ? _context.DealerMaster.Where(d => d.DEALER_ID == COMPLAINTHDR.CUSTOMER_ID).Max(d => d.CITY_ID)
+                : _context.ProspectMaster.Where(p => p.PROSPECT_ID == COMPLAINTHDR.CUSTOMER_ID).Max(p => p.CITY_ID);
+            COMPLAINTHDR.ZONE_ID = (from c in _context.CityMaster
+                                    join d in _context.DistrictMaster on c.DISTRICT_ID equals d.DISTRICT_ID
+                                    join z in _context.ZoneStateMaster on d.STATE_ID equals z.STATE_ID
+                                    where c.CITY_ID == city
+                                    select (int?)z.ZONE_ID).Max();
+            COMPLAINTHDR.STATUS = ActionName == "Submit" ? "Submitted" : "Draft";
+            COMPLAINTHDR.CREATEDBY = User_Id;
+            _context.Save(COMPLAINTHDR);
+            foreach (Complaint_DTLMaster line in COMPLAINTDTL)
+            {
+                line.COMPLAINTID = COMPLAINTHDR.COMPLAINTID;
+                _context.Save(line);
+            }
+            foreach (TempComplaintAttatchmentMaster temp in _context.TempComplaintAttatchmentMaster.Where(t => t.USER_ID == User_Id && t.DEALER_ID == COMPLAINTHDR.CUSTOMER_ID).ToList())
+            {
+                _context.Save(new Complaint_DTL_AttachmentMaster { COMPLAINTID = COMPLAINTHDR.COMPLAINTID, COMPLAINTDTL_ID = COMPLAINTDTL.Find(d => d.PART_ID == temp.PART_ID)?.COMPLAINTDTL_ID, PART_ID = temp.PART_ID, IMAGEPATH = temp.IMAGEPATH });
+                DeleteComplaintTempAttatchment(User_Id, temp.DEALER_ID, temp.PART_ID);
+            }
+            return "CMP" + COMPLAINTHDR.COMPLAINTID.ToString("D6");
         }
 
         public Complaint_HDRMaster GetComplaintHDRMasterByComplaintId(int ComplaintId)
         {
-            throw new NotImplementedException();
+            return _context.Complaint_HDRMaster.FirstOrDefault(c => c.COMPLAINTID == ComplaintId);
         }
 
         public Complaint_HDRMaster GetComplaintHDRMasterByComplaintIdNew(int ComplaintId)
         {
-            throw new NotImplementedException();
+            Complaint_HDRMaster complaint = GetComplaintHDRMasterByComplaintId(ComplaintId);
+            complaint.CASETYPENAME = GetByCaseTypeId(complaint.CASETYPE_ID)?.CASETYPENAME;
+            complaint.CUSTOMERNAME = complaint.CUSTOMERTYPE_ID == 0
+                ? _context.DealerMaster.Where(d => d.DEALER_ID == complaint.CUSTOMER_ID).Select(d => d.DEALERNAME).FirstOrDefault()
+                : _context.ProspectMaster.Where(p => p.PROSPECT_ID == complaint.CUSTOMER_ID).Select(p => p.PROSPECTNAME).FirstOrDefault();
+            return complaint;
         }
 
         public List<Complaint_DTL_AttachmentMaster> GetAllComplaintAttatchmentByComplaintId(int ComplaintId)
         {
-            throw new NotImplementedException();
+            return _context.Complaint_DTL_AttachmentMaster.Where(a => a.COMPLAINTID == ComplaintId).ToList();
         }
 
         public ComplaintTypeMaster GetByComplainTypeId(int ComplaintId)
         {
-            throw new NotImplementedException();
+            return _context.ComplaintTypeMaster.FirstOrDefault(c => c.COMPLAINTTYPE_ID == ComplaintId);
         }
 
         public string AddAppComplaint(string ActionName, Complaint_HDRMaster COMPLAINTHDR, List<Complaint_DTLMaster> COMPLAINTDTL, int User_Id, decimal ApproveValue, string ApprovalRemark, int? IsApproveBtn)
         {
-            throw new NotImplementedException();
+            return AddComplaint(ActionName, COMPLAINTHDR, COMPLAINTDTL, User_Id, ApproveValue, ApprovalRemark, IsApproveBtn);
         }
 
         public List<CaseTypeMaster> GetAllCaseType()
         {
-            throw new NotImplementedException();
+            return _context.CaseTypeMaster.OrderBy(c => c.CASETYPENAME).ToList();
         }
 
         public List<CaseTypeMaster> GetAllCaseTypeByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.CaseTypeMaster.Where(c => c.STATUS == status).OrderBy(c => c.CASETYPENAME).ToList();
         }
 
         public bool IsCaseTypeNameExist(string casetypename, int approvaldays, int plantId)
         {
-            throw new NotImplementedException();
+            return _context.CaseTypeMaster.Any(c => c.CASETYPENAME == casetypename && c.APPROVALDAYS == approvaldays && c.PLANT_ID == plantId);
         }
 
         public List<CaseTypeMaster> GetAllCaseTypeDeptRelationList(int userId)
         {
-            throw new NotImplementedException();
+            return (from r in _context.CaseType_ZoneMappingMaster.Select(z => new { z.CASETYPE_ID, z.REVISION }).Distinct()
+                    join c in _context.CaseTypeMaster on r.CASETYPE_ID equals c.CASETYPE_ID
+                    orderby c.CASETYPENAME, r.REVISION
+                    select new CaseTypeMaster { CASETYPE_ID = c.CASETYPE_ID, CASETYPENAME = c.CASETYPENAME, STATUS = c.STATUS, REVISION = r.REVISION }).ToList();
         }
 
-        public List<CaseType_ZoneMappingMaster> GetZoneMappingByCaseTypeId(int CaseTypeId,int Revision)
+        public List<CaseType_ZoneMappingMaster> GetZoneMappingByCaseTypeId(int CaseTypeId, int Revision)
         {
-            throw new NotImplementedException();
+            return _context.CaseType_ZoneMappingMaster.Where(z => z.CASETYPE_ID == CaseTypeId && z.REVISION == Revision).ToList();
         }
 
         public List<CaseType_CategoryMappingMaster> GetCategoryMappingByCaseTypeId(int CaseTypeId)
         {
-            throw new NotImplementedException();
+            return _context.CaseType_CategoryMappingMaster.Where(c => c.CASETYPE_ID == CaseTypeId).ToList();
         }
 
         public List<CaseType_EmpMappingMaster> GetEmpMappingByCaseTypeId(int CaseTypeId, int Revision)
         {
-            throw new NotImplementedException();
+            return _context.CaseType_EmpMappingMaster.Where(e => e.CASETYPE_ID == CaseTypeId && e.REVISION == Revision).ToList();
         }
 
         public List<Complaint_HDRMaster> GetAllComplaint(int UserId)
         {
-            throw new NotImplementedException();
+            return _context.Complaint_HDRMaster.Where(c => c.CREATEDBY == UserId).OrderByDescending(c => c.COMPLAINTID).ToList();
         }
 
         public bool IsComplaintApprovalExsist(int CaseTypeId, int CustomerId, int CustomerTypeId)
         {
-            throw new NotImplementedException();
+            return _context.Complaint_HDRMaster.Any(c => c.CASETYPE_ID == CaseTypeId && c.CUSTOMER_ID == CustomerId && c.CUSTOMERTYPE_ID == CustomerTypeId && c.STATUS == "Submitted");
         }
 
         public List<ComplaintTypeMaster> GetAllComplaintTypeByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.ComplaintTypeMaster.Where(c => c.STATUS == status).OrderBy(c => c.COMPLAINTTYPENAME).ToList();
         }
 
         public List<CaseTypeMaster> GetAllCaseTypeByComplaintTypeId(int ComplaintTypeId)
         {
-            throw new NotImplementedException();
+            return _context.CaseTypeMaster.Where(c => c.COMPLAINTTYPE_ID == ComplaintTypeId).OrderBy(c => c.CASETYPENAME).ToList();
         }
 
-        public List<CaseTypeMaster> GetAllCaseTypeByComplaintTypeId(int ComplaintTypeId,int plantId)
+        public List<CaseTypeMaster> GetAllCaseTypeByComplaintTypeId(int ComplaintTypeId, int plantId)
         {
-            throw new NotImplementedException();
+            return GetAllCaseTypeByComplaintTypeId(ComplaintTypeId).FindAll(c => c.PLANT_ID == plantId);
         }
 
         public List<Invoice_HDRMaster> GetAllInvoiceList()
         {
-            throw new NotImplementedException();
+            return _context.Invoice_HDRMaster.OrderBy(i => i.INVOICENUMBER).ToList();
         }
 
         public List<Complaint_DTLMaster> GetAllComplaintDTLMasterByComplaintId(int ComplaintId)
         {
-            throw new NotImplementedException();
+            return _context.Complaint_DTLMaster.Where(d => d.COMPLAINTID == ComplaintId).ToList();
         }
 
         public List<Complaint_HDRMaster> GetAllComplaintApprovalList(int UserId, int ScreenNo)
         {
-            throw new NotImplementedException();
+            int? empId = _context.UserMaster.Where(u => u.USER_ID == UserId).Select(u => u.EMP_ID).FirstOrDefault();
+            return _context.Complaint_HDRMaster.Where(c => (ScreenNo == 1 ? c.STATUS == "Submitted" : c.STATUS != "Draft")
+                && _context.CaseType_ZoneMappingMaster.Any(z => z.CASETYPE_ID == c.CASETYPE_ID && z.ZONE_ID == c.ZONE_ID
+                    && _context.CaseType_EmpMappingMaster.Any(e => e.CASETYPE_ID == z.CASETYPE_ID && e.REVISION == z.REVISION && e.EMP_ID == empId)))
+                .OrderBy(c => c.COMPLAINTID).ToList();
         }
 
         public List<Complaint_ApprovalMaster> GetComplaintDTLHistoryByComplaintId(int ComplaintId)
         {
-            throw new NotImplementedException();
+            return _context.Complaint_ApprovalMaster.Where(a => a.COMPLAINTID == ComplaintId).OrderBy(a => a.COMPLAINTAPPROVAL_ID).ToList();
         }
 
         public List<Complaint_DTL_AttachmentMaster> GetComplaintDTLAttachmentByCDTLId(int CdtlId)
         {
-            throw new NotImplementedException();
+            return _context.Complaint_DTL_AttachmentMaster.Where(a => a.COMPLAINTDTL_ID == CdtlId).ToList();
         }
 
         public List<CaseTypeMaster> GetAllCaseTypewithApprovalDaysByComplaintTypeId(int ComplaintTypeId, string status)
         {
-            throw new NotImplementedException();
+            return GetAllCaseTypeByComplaintTypeId(ComplaintTypeId).FindAll(c => c.STATUS == status);
         }
 
         public List<CaseTypeMaster> GetAllCaseTypewithApprovalDaysByComplaintTypeIdPlantId(int ComplaintTypeId, int plantId, string status)
         {
-            throw new NotImplementedException();
+            return GetAllCaseTypeByComplaintTypeId(ComplaintTypeId, plantId).FindAll(c => c.STATUS == status);
         }
 
-        public string IsZoneExistByCaseTypeId(string ZoneIds, int CaseTypeId,int Revision)
+        public string IsZoneExistByCaseTypeId(string ZoneIds, int CaseTypeId, int Revision)
         {
-            throw new NotImplementedException();
+            List<int> ids = ZoneIds.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
+            return string.Join(",", (from m in _context.CaseType_ZoneMappingMaster
+                                     join z in _context.ZoneMaster on m.ZONE_ID equals z.ZONE_ID
+                                     where m.CASETYPE_ID == CaseTypeId && m.REVISION != Revision && ids.Contains(m.ZONE_ID)
+                                     select z.ZONENAME).Distinct());
         }
 
-        public void DeleteCaseRelation(int CaseTypeId,int Revision)
+        public void DeleteCaseRelation(int CaseTypeId, int Revision)
         {
-            throw new NotImplementedException();
+            _context.CaseType_ZoneMappingMaster.Where(z => z.CASETYPE_ID == CaseTypeId && z.REVISION == Revision).ExecuteDelete();
+            _context.CaseType_EmpMappingMaster.Where(e => e.CASETYPE_ID == CaseTypeId && e.REVISION == Revision).ExecuteDelete();
         }
 
         public void DeleteComplaint(int complaintId)
         {
-            throw new NotImplementedException();
+            _context.Complaint_DTL_AttachmentMaster.Where(a => a.COMPLAINTID == complaintId).ExecuteDelete();
+            _context.Complaint_ApprovalMaster.Where(a => a.COMPLAINTID == complaintId).ExecuteDelete();
+            _context.Complaint_DTLMaster.Where(d => d.COMPLAINTID == complaintId).ExecuteDelete();
+            _context.Complaint_HDRMaster.Where(c => c.COMPLAINTID == complaintId).ExecuteDelete();
         }
 
         public void DeletePartAttatchment(int PARTID, int COMPLAINTID, string IMAGEPATH)
         {
-            throw new NotImplementedException();
+            _context.Complaint_DTL_AttachmentMaster.Where(a => a.PART_ID == PARTID && a.COMPLAINTID == COMPLAINTID && a.IMAGEPATH == IMAGEPATH).ExecuteDelete();
         }
 
         public void DeleteMainAttatchment(int COMPLAINTID)
         {
-            throw new NotImplementedException();
+            _context.Complaint_DTL_AttachmentMaster.Where(a => a.COMPLAINTID == COMPLAINTID && a.COMPLAINTDTL_ID == null).ExecuteDelete();
         }
 
         public void SaveComplaintAttatchment(TempComplaintAttatchmentMaster master)
         {
-            throw new NotImplementedException();
+            _context.Save(master);
         }
 
         public TempComplaintAttatchmentMaster GetComplaintTempAttatchment(int userId, int dealerId, int partId)
         {
-            throw new NotImplementedException();
+            return _context.TempComplaintAttatchmentMaster.FirstOrDefault(t => t.USER_ID == userId && t.DEALER_ID == dealerId && t.PART_ID == partId);
         }
 
         public void DeleteComplaintTempAttatchment(int userId, int dealerId, int partId)
         {
-            throw new NotImplementedException();
+            _context.TempComplaintAttatchmentMaster.Where(t => t.USER_ID == userId && t.DEALER_ID == dealerId && t.PART_ID == partId).ExecuteDelete();
         }
     }
 }

@@ -1,8 +1,10 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -12,92 +14,138 @@ namespace DataAccess.Entities
 
         public void AddPartOfSalary(POSHDRMaster poshdrmaster, List<POSDTLMaster> posdtllist)
         {
-            throw new NotImplementedException();
+            _context.Save(poshdrmaster);
+            List<int> heads = posdtllist.Select(d => d.ACCOUNT_ID).ToList();
+            _context.POSDTLMaster.Where(d => d.POSID == poshdrmaster.POSID && heads.Contains(d.ACCOUNT_ID)).ExecuteDelete();
+            foreach (POSDTLMaster line in posdtllist)
+            {
+                line.POSID = poshdrmaster.POSID;
+                line.POSDTL_ID = 0;
+                _context.Save(line);
+            }
         }
 
         public POSHDRMaster GetByPOSID(int POSID)
         {
-            throw new NotImplementedException();
+            return _context.POSHDRMaster.FirstOrDefault(h => h.POSID == POSID);
         }
 
         public void UpdateEmpExpDetail(POSHDRMaster poshdrmaster)
         {
-            throw new NotImplementedException();
+            _context.Save(poshdrmaster);
         }
 
+        /// <summary>
+        /// Columns: EMPCODE, FINANCIALYEAR, ACCOUNTNAME, AMOUNT.
+        /// </summary>
         public List<POSHDRMaster> POS_ExcelImport(DataTable EmpExptbl, string CreatedBy)
         {
-            throw new NotImplementedException();
+            var records = from r in EmpExptbl.AsEnumerable()
+                          join e in _context.EmployeeMaster.ToList() on r["EMPCODE"].ToString() equals e.EMPCODE
+                          join y in _context.FinancialYearMaster.ToList() on r["FINANCIALYEAR"].ToString() equals y.FINANCIALYEAR
+                          join a in _context.AccountMaster.ToList() on r["ACCOUNTNAME"].ToString() equals a.ACCOUNTNAME
+                          group new POSDTLMaster { ACCOUNT_ID = a.ACCOUNT_ID, AMOUNT = Convert.ToDecimal(r["AMOUNT"]) } by new { e.EMP_ID, y.FINANCIALYEAR_ID };
+            List<POSHDRMaster> saved = new List<POSHDRMaster>();
+            foreach (var record in records)
+            {
+                POSHDRMaster hdr = _context.POSHDRMaster.FirstOrDefault(h => h.EMP_ID == record.Key.EMP_ID && h.FINANCIALYEAR_ID == record.Key.FINANCIALYEAR_ID)
+                    ?? new POSHDRMaster { EMP_ID = record.Key.EMP_ID, FINANCIALYEAR_ID = record.Key.FINANCIALYEAR_ID, STATUS = "A", CREATEDBY = int.Parse(CreatedBy) };
+                AddPartOfSalary(hdr, record.ToList());
+                saved.Add(hdr);
+            }
+            return saved;
         }
 
         public string AddPartOfSalaryBill(POS_Bill_HdrMaster posbillhdrmaster, List<POS_Bill_DtlMaster> posbilldtlmaster, string ActionName)
         {
-            throw new NotImplementedException();
+            posbillhdrmaster.STATUS = ActionName == "Submit" ? "Submitted" : "Draft";
+            _context.Save(posbillhdrmaster);
+            _context.POS_Bill_DtlMaster.Where(d => d.POSBILLHDRID == posbillhdrmaster.POSBILLHDRID).ExecuteDelete();
+            foreach (POS_Bill_DtlMaster line in posbilldtlmaster)
+            {
+                line.POSBILLHDRID = posbillhdrmaster.POSBILLHDRID;
+                line.POSBILLDTL_ID = 0;
+                _context.Save(line);
+            }
+            return "POSB" + posbillhdrmaster.POSBILLHDRID.ToString("D6") + " " + posbillhdrmaster.STATUS;
         }
 
         public POS_Bill_HdrMaster GetByPOSBILLHDRID(int PosBillHdrId)
         {
-            throw new NotImplementedException();
+            return _context.POS_Bill_HdrMaster.FirstOrDefault(b => b.POSBILLHDRID == PosBillHdrId);
         }
 
         public List<POSHDRMaster> GetAllPOS(int UserId)
         {
-            throw new NotImplementedException();
+            return _context.POSHDRMaster.Where(h => h.CREATEDBY == UserId).OrderByDescending(h => h.POSID).ToList();
         }
 
         public List<FinancialYearMaster> GetAllFinancialYearByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.FinancialYearMaster.Where(y => y.STATUS == status).OrderBy(y => y.FINANCIALYEAR).ToList();
         }
 
         public List<POSDTLMaster> GetAllPOSDetailByPOSID(int POSID)
         {
-            throw new NotImplementedException();
+            return _context.POSDTLMaster.Where(d => d.POSID == POSID).ToList();
         }
 
         public bool ValidateDuplicateEmployee(int EmployeeId, int FinancialYear, int POSID)
         {
-            throw new NotImplementedException();
+            return _context.POSHDRMaster.Any(h => h.EMP_ID == EmployeeId && h.FINANCIALYEAR_ID == FinancialYear && h.POSID != POSID);
         }
 
         public List<POS_Bill_HdrMaster> GetAllPOSBill()
         {
-            throw new NotImplementedException();
+            return _context.POS_Bill_HdrMaster.OrderByDescending(b => b.POSBILLHDRID).ToList();
         }
 
         public List<POS_Bill_DtlMaster> GetAllPOSBillDetailByPOSBILLID(int PosBillHdrId)
         {
-            throw new NotImplementedException();
+            return _context.POS_Bill_DtlMaster.Where(d => d.POSBILLHDRID == PosBillHdrId).ToList();
         }
 
-        public bool ValidateEmpSalaryBillExist(int EmployeeId, int FinancialYearId,int POSBILLHDRID)
+        public bool ValidateEmpSalaryBillExist(int EmployeeId, int FinancialYearId, int POSBILLHDRID)
         {
-            throw new NotImplementedException();
+            return _context.POS_Bill_HdrMaster.Any(b => b.EMP_ID == EmployeeId && b.FINANCIALYEAR_ID == FinancialYearId && b.POSBILLHDRID != POSBILLHDRID);
         }
 
         public bool ValidateEmpExpense(int EmployeeId, int FinancialYearId, int FromMonth, int ToMonth, int AccountId, int Amount)
         {
-            throw new NotImplementedException();
+            decimal yearly = (from h in _context.POSHDRMaster
+                              join d in _context.POSDTLMaster on h.POSID equals d.POSID
+                              where h.EMP_ID == EmployeeId && h.FINANCIALYEAR_ID == FinancialYearId && d.ACCOUNT_ID == AccountId
+                              select d.AMOUNT).Sum();
+            return Amount <= yearly - BillLines(EmployeeId, FinancialYearId, AccountId).Sum(d => d.AMOUNT);
         }
 
         public bool ValidateEmpExpenseExist(int EmployeeId, int FinancialYearId, int AccountId, int FromMonth, int ToMonth)
         {
-            throw new NotImplementedException();
+            return BillLines(EmployeeId, FinancialYearId, AccountId).Any(d => d.FROMMONTH <= ToMonth && d.TOMONTH >= FromMonth);
         }
 
         public List<POS_Bill_HdrMaster> GetAllPOSHDRListBYScreenNumber(int ScreenNo, int User_Id)
         {
-            throw new NotImplementedException();
+            return _context.POS_Bill_HdrMaster.Where(b => ScreenNo == 1 ? b.CREATEDBY == User_Id : b.STATUS == "Submitted" && b.CREATEDBY != User_Id).OrderBy(b => b.POSBILLHDRID).ToList();
         }
 
         public List<POSBillApprovalHdr> GetAllPOSBillForApprovalByBILLHdrID(int PosBillHdrId)
         {
-            throw new NotImplementedException();
+            return GetAllPOSBillDetailByPOSBILLID(PosBillHdrId).ConvertAll(d => new POSBillApprovalHdr { POSBILLHDRID = PosBillHdrId, POSBILLDTL_ID = d.POSBILLDTL_ID, ACCOUNT_ID = d.ACCOUNT_ID, AMOUNT = d.AMOUNT, APPROVEDAMOUNT = d.AMOUNT });
         }
 
         public void ApprovePOSSalaryBill(List<POSBillApprovalHdr> objlist)
         {
-            throw new NotImplementedException();
+            objlist.ForEach(a => _context.Save(a));
+            _context.POS_Bill_HdrMaster.Where(b => b.POSBILLHDRID == objlist[0].POSBILLHDRID).ExecuteUpdate(s => s.SetProperty(b => b.STATUS, objlist[0].STATUS));
+        }
+
+        IQueryable<POS_Bill_DtlMaster> BillLines(int employeeId, int financialYearId, int accountId)
+        {
+            return from b in _context.POS_Bill_HdrMaster
+                   join d in _context.POS_Bill_DtlMaster on b.POSBILLHDRID equals d.POSBILLHDRID
+                   where b.EMP_ID == employeeId && b.FINANCIALYEAR_ID == financialYearId && d.ACCOUNT_ID == accountId && b.STATUS != "Rejected"
+                   select d;
         }
     }
 }
