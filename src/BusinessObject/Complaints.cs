@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -58,9 +57,6 @@ namespace BusinessObject
         public int CASETYPE_ID { get; set; }
         public int CUSTOMERTYPE_ID { get; set; }
         public int CUSTOMER_ID { get; set; }
-        public int? ZONE_ID { get; set; }
-        public DateTime? COMPLAINTDATE { get; set; }
-        public string DESCRIPTION { get; set; }
         public string STATUS { get; set; }
         public int CREATEDBY { get; set; }
         [NotMapped]
@@ -76,7 +72,6 @@ namespace BusinessObject
         public int COMPLAINTID { get; set; }
         public int PART_ID { get; set; }
         public int? INVOICE_ID { get; set; }
-        public decimal QUANTITY { get; set; }
     }
 
     public class Complaint_DTL_AttachmentMaster
@@ -98,7 +93,6 @@ namespace BusinessObject
         public decimal APPROVEVALUE { get; set; }
         public string REMARK { get; set; }
         public string STATUS { get; set; }
-        public DateTime APPROVALDATE { get; set; }
     }
 
     public class TempComplaintAttatchmentMaster

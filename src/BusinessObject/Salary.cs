@@ -64,8 +64,6 @@ namespace BusinessObject
         public int POSBILLAPPROVAL_ID { get; set; }
         public int POSBILLHDRID { get; set; }
         public int POSBILLDTL_ID { get; set; }
-        public int ACCOUNT_ID { get; set; }
-        public decimal AMOUNT { get; set; }
         public decimal APPROVEDAMOUNT { get; set; }
         public string STATUS { get; set; }
     }

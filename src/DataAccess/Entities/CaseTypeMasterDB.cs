@@ -28,8 +28,7 @@ namespace DataAccess.Entities
 
         public void AddCaseRelation(List<CaseType_ZoneMappingMaster> CaseTypeZoneMappingMaster, List<CaseType_EmpMappingMaster> CaseTypeEmpMappingMaster)
         {
-            int caseTypeId = CaseTypeZoneMappingMaster[0].CASETYPE_ID;
-            int revision = 1 + (_context.CaseType_ZoneMappingMaster.Where(z => z.CASETYPE_ID == caseTypeId).Max(z => (int?)z.REVISION) ?? 0);
+            int revision = _context.CaseType_ZoneMappingMaster.Where(z => z.CASETYPE_ID == CaseTypeZoneMappingMaster[0].CASETYPE_ID).Max(z => (int?)z.REVISION) + 1 ?? 1;
             CaseTypeZoneMappingMaster.ForEach(z => z.REVISION = revision);
             CaseTypeEmpMappingMaster.ForEach(e => e.REVISION = revision);
             _context.AddRange(CaseTypeZoneMappingMaster.Concat<object>(CaseTypeEmpMappingMaster));
@@ -42,18 +41,10 @@ namespace DataAccess.Entities
             if (ActionName == "Approve")
             {
                 string status = IsApproveBtn == 1 ? "Approved" : "Rejected";
-                _context.Save(new Complaint_ApprovalMaster { COMPLAINTID = COMPLAINTHDR.COMPLAINTID, USER_ID = User_Id, APPROVEVALUE = ApproveValue, REMARK = ApprovalRemark, STATUS = status, APPROVALDATE = DateTime.Now });
+                _context.Save(new Complaint_ApprovalMaster { COMPLAINTID = COMPLAINTHDR.COMPLAINTID, USER_ID = User_Id, APPROVEVALUE = ApproveValue, REMARK = ApprovalRemark, STATUS = status });
                 _context.Complaint_HDRMaster.Where(c => c.COMPLAINTID == COMPLAINTHDR.COMPLAINTID).ExecuteUpdate(s => s.SetProperty(c => c.STATUS, status));
                 return "CMP" + COMPLAINTHDR.COMPLAINTID.ToString("D6");
             }
-            int? city = COMPLAINTHDR.CUSTOMERTYPE_ID == 0
-                ? _context.DealerMaster.Where(d => d.DEALER_ID == COMPLAINTHDR.CUSTOMER_ID).Max(d => d.CITY_ID)
-                : _context.ProspectMaster.Where(p => p.PROSPECT_ID == COMPLAINTHDR.CUSTOMER_ID).Max(p => p.CITY_ID);
-            COMPLAINTHDR.ZONE_ID = (from c in _context.CityMaster
-                                    join d in _context.DistrictMaster on c.DISTRICT_ID equals d.DISTRICT_ID
-                                    join z in _context.ZoneStateMaster on d.STATE_ID equals z.STATE_ID
-                                    where c.CITY_ID == city
-                                    select (int?)z.ZONE_ID).Max();
             COMPLAINTHDR.STATUS = ActionName == "Submit" ? "Submitted" : "Draft";
             COMPLAINTHDR.CREATEDBY = User_Id;
             _context.Save(COMPLAINTHDR);
@@ -80,8 +71,8 @@ namespace DataAccess.Entities
             Complaint_HDRMaster complaint = GetComplaintHDRMasterByComplaintId(ComplaintId);
             complaint.CASETYPENAME = GetByCaseTypeId(complaint.CASETYPE_ID)?.CASETYPENAME;
             complaint.CUSTOMERNAME = complaint.CUSTOMERTYPE_ID == 0
-                ? _context.DealerMaster.Where(d => d.DEALER_ID == complaint.CUSTOMER_ID).Select(d => d.DEALERNAME).FirstOrDefault()
-                : _context.ProspectMaster.Where(p => p.PROSPECT_ID == complaint.CUSTOMER_ID).Select(p => p.PROSPECTNAME).FirstOrDefault();
+                ? _context.DealerMaster.Where(d => d.DEALER_ID == complaint.CUSTOMER_ID).Max(d => d.DEALERNAME)
+                : _context.ProspectMaster.Where(p => p.PROSPECT_ID == complaint.CUSTOMER_ID).Max(p => p.PROSPECTNAME);
             return complaint;
         }
 
@@ -107,7 +98,7 @@ namespace DataAccess.Entities
 
         public List<CaseTypeMaster> GetAllCaseTypeByStatus(string status)
         {
-            return _context.CaseTypeMaster.Where(c => c.STATUS == status).OrderBy(c => c.CASETYPENAME).ToList();
+            return GetAllCaseType().FindAll(c => c.STATUS == status);
         }
 
         public bool IsCaseTypeNameExist(string casetypename, int approvaldays, int plantId)
@@ -117,13 +108,12 @@ namespace DataAccess.Entities
 
         public List<CaseTypeMaster> GetAllCaseTypeDeptRelationList(int userId)
         {
-            return (from r in _context.CaseType_ZoneMappingMaster.Select(z => new { z.CASETYPE_ID, z.REVISION }).Distinct()
-                    join c in _context.CaseTypeMaster on r.CASETYPE_ID equals c.CASETYPE_ID
-                    orderby c.CASETYPENAME, r.REVISION
-                    select new CaseTypeMaster { CASETYPE_ID = c.CASETYPE_ID, CASETYPENAME = c.CASETYPENAME, STATUS = c.STATUS, REVISION = r.REVISION }).ToList();
+            return (from z in _context.CaseType_ZoneMappingMaster
+                    join c in _context.CaseTypeMaster on z.CASETYPE_ID equals c.CASETYPE_ID
+                    select new CaseTypeMaster { CASETYPE_ID = c.CASETYPE_ID, CASETYPENAME = c.CASETYPENAME, REVISION = z.REVISION }).Distinct().ToList();
         }
 
-        public List<CaseType_ZoneMappingMaster> GetZoneMappingByCaseTypeId(int CaseTypeId, int Revision)
+        public List<CaseType_ZoneMappingMaster> GetZoneMappingByCaseTypeId(int CaseTypeId,int Revision)
         {
             return _context.CaseType_ZoneMappingMaster.Where(z => z.CASETYPE_ID == CaseTypeId && z.REVISION == Revision).ToList();
         }
@@ -140,7 +130,7 @@ namespace DataAccess.Entities
 
         public List<Complaint_HDRMaster> GetAllComplaint(int UserId)
         {
-            return _context.Complaint_HDRMaster.Where(c => c.CREATEDBY == UserId).OrderByDescending(c => c.COMPLAINTID).ToList();
+            return _context.Complaint_HDRMaster.Where(c => c.CREATEDBY == UserId).ToList();
         }
 
         public bool IsComplaintApprovalExsist(int CaseTypeId, int CustomerId, int CustomerTypeId)
@@ -150,7 +140,7 @@ namespace DataAccess.Entities
 
         public List<ComplaintTypeMaster> GetAllComplaintTypeByStatus(string status)
         {
-            return _context.ComplaintTypeMaster.Where(c => c.STATUS == status).OrderBy(c => c.COMPLAINTTYPENAME).ToList();
+            return _context.ComplaintTypeMaster.Where(c => c.STATUS == status).ToList();
         }
 
         public List<CaseTypeMaster> GetAllCaseTypeByComplaintTypeId(int ComplaintTypeId)
@@ -158,14 +148,14 @@ namespace DataAccess.Entities
             return _context.CaseTypeMaster.Where(c => c.COMPLAINTTYPE_ID == ComplaintTypeId).OrderBy(c => c.CASETYPENAME).ToList();
         }
 
-        public List<CaseTypeMaster> GetAllCaseTypeByComplaintTypeId(int ComplaintTypeId, int plantId)
+        public List<CaseTypeMaster> GetAllCaseTypeByComplaintTypeId(int ComplaintTypeId,int plantId)
         {
             return GetAllCaseTypeByComplaintTypeId(ComplaintTypeId).FindAll(c => c.PLANT_ID == plantId);
         }
 
         public List<Invoice_HDRMaster> GetAllInvoiceList()
         {
-            return _context.Invoice_HDRMaster.OrderBy(i => i.INVOICENUMBER).ToList();
+            return _context.Invoice_HDRMaster.ToList();
         }
 
         public List<Complaint_DTLMaster> GetAllComplaintDTLMasterByComplaintId(int ComplaintId)
@@ -175,16 +165,14 @@ namespace DataAccess.Entities
 
         public List<Complaint_HDRMaster> GetAllComplaintApprovalList(int UserId, int ScreenNo)
         {
-            int? empId = _context.UserMaster.Where(u => u.USER_ID == UserId).Select(u => u.EMP_ID).FirstOrDefault();
+            int? empId = _context.UserMaster.Where(u => u.USER_ID == UserId).Max(u => u.EMP_ID);
             return _context.Complaint_HDRMaster.Where(c => (ScreenNo == 1 ? c.STATUS == "Submitted" : c.STATUS != "Draft")
-                && _context.CaseType_ZoneMappingMaster.Any(z => z.CASETYPE_ID == c.CASETYPE_ID && z.ZONE_ID == c.ZONE_ID
-                    && _context.CaseType_EmpMappingMaster.Any(e => e.CASETYPE_ID == z.CASETYPE_ID && e.REVISION == z.REVISION && e.EMP_ID == empId)))
-                .OrderBy(c => c.COMPLAINTID).ToList();
+                && _context.CaseType_EmpMappingMaster.Any(e => e.CASETYPE_ID == c.CASETYPE_ID && e.EMP_ID == empId)).ToList();
         }
 
         public List<Complaint_ApprovalMaster> GetComplaintDTLHistoryByComplaintId(int ComplaintId)
         {
-            return _context.Complaint_ApprovalMaster.Where(a => a.COMPLAINTID == ComplaintId).OrderBy(a => a.COMPLAINTAPPROVAL_ID).ToList();
+            return _context.Complaint_ApprovalMaster.Where(a => a.COMPLAINTID == ComplaintId).ToList();
         }
 
         public List<Complaint_DTL_AttachmentMaster> GetComplaintDTLAttachmentByCDTLId(int CdtlId)
@@ -202,16 +190,14 @@ namespace DataAccess.Entities
             return GetAllCaseTypeByComplaintTypeId(ComplaintTypeId, plantId).FindAll(c => c.STATUS == status);
         }
 
-        public string IsZoneExistByCaseTypeId(string ZoneIds, int CaseTypeId, int Revision)
+        public string IsZoneExistByCaseTypeId(string ZoneIds, int CaseTypeId,int Revision)
         {
             List<int> ids = ZoneIds.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
-            return string.Join(",", (from m in _context.CaseType_ZoneMappingMaster
-                                     join z in _context.ZoneMaster on m.ZONE_ID equals z.ZONE_ID
-                                     where m.CASETYPE_ID == CaseTypeId && m.REVISION != Revision && ids.Contains(m.ZONE_ID)
-                                     select z.ZONENAME).Distinct());
+            return string.Join(",", _context.ZoneMaster.Where(z => ids.Contains(z.ZONE_ID)
+                && _context.CaseType_ZoneMappingMaster.Any(m => m.ZONE_ID == z.ZONE_ID && m.CASETYPE_ID == CaseTypeId && m.REVISION != Revision)).Select(z => z.ZONENAME));
         }
 
-        public void DeleteCaseRelation(int CaseTypeId, int Revision)
+        public void DeleteCaseRelation(int CaseTypeId,int Revision)
         {
             _context.CaseType_ZoneMappingMaster.Where(z => z.CASETYPE_ID == CaseTypeId && z.REVISION == Revision).ExecuteDelete();
             _context.CaseType_EmpMappingMaster.Where(e => e.CASETYPE_ID == CaseTypeId && e.REVISION == Revision).ExecuteDelete();
@@ -220,7 +206,6 @@ namespace DataAccess.Entities
         public void DeleteComplaint(int complaintId)
         {
             _context.Complaint_DTL_AttachmentMaster.Where(a => a.COMPLAINTID == complaintId).ExecuteDelete();
-            _context.Complaint_ApprovalMaster.Where(a => a.COMPLAINTID == complaintId).ExecuteDelete();
             _context.Complaint_DTLMaster.Where(d => d.COMPLAINTID == complaintId).ExecuteDelete();
             _context.Complaint_HDRMaster.Where(c => c.COMPLAINTID == complaintId).ExecuteDelete();
         }

@@ -15,12 +15,9 @@ namespace DataAccess.Entities
         public void AddPartOfSalary(POSHDRMaster poshdrmaster, List<POSDTLMaster> posdtllist)
         {
             _context.Save(poshdrmaster);
-            List<int> heads = posdtllist.Select(d => d.ACCOUNT_ID).ToList();
-            _context.POSDTLMaster.Where(d => d.POSID == poshdrmaster.POSID && heads.Contains(d.ACCOUNT_ID)).ExecuteDelete();
             foreach (POSDTLMaster line in posdtllist)
             {
                 line.POSID = poshdrmaster.POSID;
-                line.POSDTL_ID = 0;
                 _context.Save(line);
             }
         }
@@ -41,15 +38,15 @@ namespace DataAccess.Entities
         public List<POSHDRMaster> POS_ExcelImport(DataTable EmpExptbl, string CreatedBy)
         {
             var records = from r in EmpExptbl.AsEnumerable()
-                          join e in _context.EmployeeMaster.ToList() on r["EMPCODE"].ToString() equals e.EMPCODE
-                          join y in _context.FinancialYearMaster.ToList() on r["FINANCIALYEAR"].ToString() equals y.FINANCIALYEAR
-                          join a in _context.AccountMaster.ToList() on r["ACCOUNTNAME"].ToString() equals a.ACCOUNTNAME
+                          join e in _context.EmployeeMaster on r["EMPCODE"].ToString() equals e.EMPCODE
+                          join y in _context.FinancialYearMaster on r["FINANCIALYEAR"].ToString() equals y.FINANCIALYEAR
+                          join a in _context.AccountMaster on r["ACCOUNTNAME"].ToString() equals a.ACCOUNTNAME
+                          where !ValidateDuplicateEmployee(e.EMP_ID, y.FINANCIALYEAR_ID, 0)
                           group new POSDTLMaster { ACCOUNT_ID = a.ACCOUNT_ID, AMOUNT = Convert.ToDecimal(r["AMOUNT"]) } by new { e.EMP_ID, y.FINANCIALYEAR_ID };
             List<POSHDRMaster> saved = new List<POSHDRMaster>();
             foreach (var record in records)
             {
-                POSHDRMaster hdr = _context.POSHDRMaster.FirstOrDefault(h => h.EMP_ID == record.Key.EMP_ID && h.FINANCIALYEAR_ID == record.Key.FINANCIALYEAR_ID)
-                    ?? new POSHDRMaster { EMP_ID = record.Key.EMP_ID, FINANCIALYEAR_ID = record.Key.FINANCIALYEAR_ID, STATUS = "A", CREATEDBY = int.Parse(CreatedBy) };
+                POSHDRMaster hdr = new POSHDRMaster { EMP_ID = record.Key.EMP_ID, FINANCIALYEAR_ID = record.Key.FINANCIALYEAR_ID, CREATEDBY = int.Parse(CreatedBy) };
                 AddPartOfSalary(hdr, record.ToList());
                 saved.Add(hdr);
             }
@@ -60,11 +57,9 @@ namespace DataAccess.Entities
         {
             posbillhdrmaster.STATUS = ActionName == "Submit" ? "Submitted" : "Draft";
             _context.Save(posbillhdrmaster);
-            _context.POS_Bill_DtlMaster.Where(d => d.POSBILLHDRID == posbillhdrmaster.POSBILLHDRID).ExecuteDelete();
             foreach (POS_Bill_DtlMaster line in posbilldtlmaster)
             {
                 line.POSBILLHDRID = posbillhdrmaster.POSBILLHDRID;
-                line.POSBILLDTL_ID = 0;
                 _context.Save(line);
             }
             return "POSB" + posbillhdrmaster.POSBILLHDRID.ToString("D6") + " " + posbillhdrmaster.STATUS;
@@ -77,12 +72,12 @@ namespace DataAccess.Entities
 
         public List<POSHDRMaster> GetAllPOS(int UserId)
         {
-            return _context.POSHDRMaster.Where(h => h.CREATEDBY == UserId).OrderByDescending(h => h.POSID).ToList();
+            return _context.POSHDRMaster.Where(h => h.CREATEDBY == UserId).ToList();
         }
 
         public List<FinancialYearMaster> GetAllFinancialYearByStatus(string status)
         {
-            return _context.FinancialYearMaster.Where(y => y.STATUS == status).OrderBy(y => y.FINANCIALYEAR).ToList();
+            return _context.FinancialYearMaster.Where(y => y.STATUS == status).ToList();
         }
 
         public List<POSDTLMaster> GetAllPOSDetailByPOSID(int POSID)
@@ -97,7 +92,7 @@ namespace DataAccess.Entities
 
         public List<POS_Bill_HdrMaster> GetAllPOSBill()
         {
-            return _context.POS_Bill_HdrMaster.OrderByDescending(b => b.POSBILLHDRID).ToList();
+            return _context.POS_Bill_HdrMaster.ToList();
         }
 
         public List<POS_Bill_DtlMaster> GetAllPOSBillDetailByPOSBILLID(int PosBillHdrId)
@@ -105,17 +100,15 @@ namespace DataAccess.Entities
             return _context.POS_Bill_DtlMaster.Where(d => d.POSBILLHDRID == PosBillHdrId).ToList();
         }
 
-        public bool ValidateEmpSalaryBillExist(int EmployeeId, int FinancialYearId, int POSBILLHDRID)
+        public bool ValidateEmpSalaryBillExist(int EmployeeId, int FinancialYearId,int POSBILLHDRID)
         {
             return _context.POS_Bill_HdrMaster.Any(b => b.EMP_ID == EmployeeId && b.FINANCIALYEAR_ID == FinancialYearId && b.POSBILLHDRID != POSBILLHDRID);
         }
 
         public bool ValidateEmpExpense(int EmployeeId, int FinancialYearId, int FromMonth, int ToMonth, int AccountId, int Amount)
         {
-            decimal yearly = (from h in _context.POSHDRMaster
-                              join d in _context.POSDTLMaster on h.POSID equals d.POSID
-                              where h.EMP_ID == EmployeeId && h.FINANCIALYEAR_ID == FinancialYearId && d.ACCOUNT_ID == AccountId
-                              select d.AMOUNT).Sum();
+            decimal yearly = _context.POSDTLMaster.Where(d => d.ACCOUNT_ID == AccountId
+                && _context.POSHDRMaster.Any(h => h.POSID == d.POSID && h.EMP_ID == EmployeeId && h.FINANCIALYEAR_ID == FinancialYearId)).Sum(d => d.AMOUNT);
             return Amount <= yearly - BillLines(EmployeeId, FinancialYearId, AccountId).Sum(d => d.AMOUNT);
         }
 
@@ -126,12 +119,12 @@ namespace DataAccess.Entities
 
         public List<POS_Bill_HdrMaster> GetAllPOSHDRListBYScreenNumber(int ScreenNo, int User_Id)
         {
-            return _context.POS_Bill_HdrMaster.Where(b => ScreenNo == 1 ? b.CREATEDBY == User_Id : b.STATUS == "Submitted" && b.CREATEDBY != User_Id).OrderBy(b => b.POSBILLHDRID).ToList();
+            return _context.POS_Bill_HdrMaster.Where(b => ScreenNo == 1 ? b.CREATEDBY == User_Id : b.STATUS == "Submitted" && b.CREATEDBY != User_Id).ToList();
         }
 
         public List<POSBillApprovalHdr> GetAllPOSBillForApprovalByBILLHdrID(int PosBillHdrId)
         {
-            return GetAllPOSBillDetailByPOSBILLID(PosBillHdrId).ConvertAll(d => new POSBillApprovalHdr { POSBILLHDRID = PosBillHdrId, POSBILLDTL_ID = d.POSBILLDTL_ID, ACCOUNT_ID = d.ACCOUNT_ID, AMOUNT = d.AMOUNT, APPROVEDAMOUNT = d.AMOUNT });
+            return GetAllPOSBillDetailByPOSBILLID(PosBillHdrId).ConvertAll(d => new POSBillApprovalHdr { POSBILLHDRID = PosBillHdrId, POSBILLDTL_ID = d.POSBILLDTL_ID, APPROVEDAMOUNT = d.AMOUNT });
         }
 
         public void ApprovePOSSalaryBill(List<POSBillApprovalHdr> objlist)
@@ -142,10 +135,8 @@ namespace DataAccess.Entities
 
         IQueryable<POS_Bill_DtlMaster> BillLines(int employeeId, int financialYearId, int accountId)
         {
-            return from b in _context.POS_Bill_HdrMaster
-                   join d in _context.POS_Bill_DtlMaster on b.POSBILLHDRID equals d.POSBILLHDRID
-                   where b.EMP_ID == employeeId && b.FINANCIALYEAR_ID == financialYearId && d.ACCOUNT_ID == accountId && b.STATUS != "Rejected"
-                   select d;
+            return _context.POS_Bill_DtlMaster.Where(d => d.ACCOUNT_ID == accountId
+                && _context.POS_Bill_HdrMaster.Any(b => b.POSBILLHDRID == d.POSBILLHDRID && b.EMP_ID == employeeId && b.FINANCIALYEAR_ID == financialYearId && b.STATUS != "Rejected"));
         }
     }
 }
