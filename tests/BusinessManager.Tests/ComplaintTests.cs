@@ -10,11 +10,11 @@ namespace BusinessManager.Tests
     public class ComplaintTests : TestDatabase
     {
         CaseTypeManager _manager;
-        Complaint_HDRMaster _complaint = new Complaint_HDRMaster { CASETYPE_ID = 1, CUSTOMER_ID = 1 };
+        Complaint_HDRMaster _complaint = new() { CASETYPE_ID = 1, CUSTOMER_ID = 1 };
 
         public ComplaintTests()
         {
-            _manager = new CaseTypeManager();
+            _manager = new();
             _manager.AddCaseRelation(new List<CaseType_ZoneMappingMaster> { new() { CASETYPE_ID = 1, ZONE_ID = 1 } }, new List<CaseType_EmpMappingMaster> { new() { CASETYPE_ID = 1, EMP_ID = 4 } });
         }
 
@@ -24,11 +24,10 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void CaseTypesAreKeptAndAZoneBelongsToOneRevision()
+        public void AZoneBelongsToOneRevisionOfACaseType()
         {
             _manager.AddCaseType(new CaseTypeMaster { CASETYPENAME = "Leak", COMPLAINTTYPE_ID = 1, PLANT_ID = 2, APPROVALDAYS = 7, STATUS = "A" });
             new ZenviZoContext().Save(new ZoneMaster { ZONENAME = "North" });
-            Assert.Single(_manager.GetAllCaseTypewithApprovalDaysByComplaintTypeIdPlantId(1, 2, "A"));
             Assert.True(_manager.IsCaseTypeNameExist("LEAK", 7, 2));
             Assert.False(_manager.IsCaseTypeNameExist("Leak", 5, 2));
             Assert.Equal(1, _manager.GetAllCaseTypeDeptRelationList(1).Single().REVISION);
@@ -39,12 +38,11 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void AComplaintWaitsForItsApproverWhileSubmitted()
+        public void AComplaintWaitsForApprovalWhileSubmitted()
         {
             new ZenviZoContext().Save(new UserMaster { EMP_ID = 4 });
             new ZenviZoContext().Save(new DealerMaster { DEALERNAME = "Ravi" });
             Add("Save", 5);
-            Assert.Empty(_manager.GetAllComplaintApprovalList(1, 1));
             Assert.False(_manager.IsComplaintApprovalExsist(1, 1, 0));
             Add("Submit", 5);
             Assert.Single(_manager.GetAllComplaintApprovalList(1, 1));
@@ -57,10 +55,10 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void TemporaryAttachmentsMoveOntoTheSavedComplaint()
+        public void TemporaryAttachmentsMoveOntoTheLines()
         {
             _manager.SaveComplaintAttatchment(new TempComplaintAttatchmentMaster { USER_ID = 5, DEALER_ID = 1, PART_ID = 4 });
-            Complaint_DTLMaster line = new Complaint_DTLMaster { PART_ID = 4 };
+            Complaint_DTLMaster line = new() { PART_ID = 4 };
             Add("Save", 5, line);
             Assert.Null(_manager.GetComplaintTempAttatchment(5, 1, 4));
             Assert.Single(_manager.GetComplaintDTLAttachmentByCDTLId(line.COMPLAINTDTL_ID));

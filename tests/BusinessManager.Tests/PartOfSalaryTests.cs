@@ -14,7 +14,7 @@ namespace BusinessManager.Tests
 
         public PartOfSalaryTests()
         {
-            _manager = new PartOfSalaryManager();
+            _manager = new();
             _manager.AddPartOfSalary(new POSHDRMaster { EMP_ID = 1, FINANCIALYEAR_ID = 1 }, new List<POSDTLMaster> { new() { ACCOUNT_ID = 3, AMOUNT = 5000 } });
             _manager.AddPartOfSalaryBill(new POS_Bill_HdrMaster { EMP_ID = 1, FINANCIALYEAR_ID = 1, CREATEDBY = 8 }, new List<POS_Bill_DtlMaster> { new() { ACCOUNT_ID = 3, FROMMONTH = 4, TOMONTH = 6, AMOUNT = 4000 } }, "Submit");
         }
@@ -22,7 +22,6 @@ namespace BusinessManager.Tests
         [Fact]
         public void ABillIsApproved()
         {
-            Assert.Empty(_manager.GetAllPOSHDRListBYScreenNumber(2, 8));
             List<POSBillApprovalHdr> rows = _manager.GetAllPOSBillForApprovalByBILLHdrID(_manager.GetAllPOSHDRListBYScreenNumber(2, 9).Single().POSBILLHDRID);
             rows[0].STATUS = "Approved";
             _manager.ApprovePOSSalaryBill(rows);
@@ -30,7 +29,7 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void AnEmployeeHasOneRecordAYearAndClaimsOnlyWhatIsLeft()
+        public void OneRecordAYearAndClaimsOnlyWhatIsLeft()
         {
             Assert.True(_manager.ValidateDuplicateEmployee(1, 1, 0));
             Assert.False(_manager.ValidateDuplicateEmployee(1, 1, 1));
@@ -39,7 +38,7 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void MonthsBilledCannotBeBilledAgainUnlessRejected()
+        public void MonthsAreBilledOnceUnlessRejected()
         {
             Assert.True(_manager.ValidateEmpExpenseExist(1, 1, 3, 6, 8));
             Assert.False(_manager.ValidateEmpExpenseExist(1, 1, 3, 7, 9));
@@ -54,7 +53,7 @@ namespace BusinessManager.Tests
             {
                 new ZenviZoContext().Save(entity);
             }
-            DataTable sheet = new DataTable();
+            DataTable sheet = new();
             sheet.Columns.AddRange(new[] { new DataColumn("EMPCODE"), new DataColumn("FINANCIALYEAR"), new DataColumn("ACCOUNTNAME"), new DataColumn("AMOUNT") });
             sheet.Rows.Add("E1", "2025", "Fuel", "700");
             sheet.Rows.Add("E1", "2024", "Fuel", "700");

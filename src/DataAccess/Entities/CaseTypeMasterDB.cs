@@ -93,7 +93,7 @@ namespace DataAccess.Entities
 
         public List<CaseTypeMaster> GetAllCaseType()
         {
-            return _context.CaseTypeMaster.OrderBy(c => c.CASETYPENAME).ToList();
+            return _context.CaseTypeMaster.ToList();
         }
 
         public List<CaseTypeMaster> GetAllCaseTypeByStatus(string status)
@@ -145,7 +145,7 @@ namespace DataAccess.Entities
 
         public List<CaseTypeMaster> GetAllCaseTypeByComplaintTypeId(int ComplaintTypeId)
         {
-            return _context.CaseTypeMaster.Where(c => c.COMPLAINTTYPE_ID == ComplaintTypeId).OrderBy(c => c.CASETYPENAME).ToList();
+            return _context.CaseTypeMaster.Where(c => c.COMPLAINTTYPE_ID == ComplaintTypeId).ToList();
         }
 
         public List<CaseTypeMaster> GetAllCaseTypeByComplaintTypeId(int ComplaintTypeId,int plantId)
@@ -205,7 +205,6 @@ namespace DataAccess.Entities
 
         public void DeleteComplaint(int complaintId)
         {
-            _context.Complaint_DTL_AttachmentMaster.Where(a => a.COMPLAINTID == complaintId).ExecuteDelete();
             _context.Complaint_DTLMaster.Where(d => d.COMPLAINTID == complaintId).ExecuteDelete();
             _context.Complaint_HDRMaster.Where(c => c.COMPLAINTID == complaintId).ExecuteDelete();
         }

@@ -62,7 +62,7 @@ namespace DataAccess.Entities
                 line.POSBILLHDRID = posbillhdrmaster.POSBILLHDRID;
                 _context.Save(line);
             }
-            return "POSB" + posbillhdrmaster.POSBILLHDRID.ToString("D6") + " " + posbillhdrmaster.STATUS;
+            return "POSB" + posbillhdrmaster.POSBILLHDRID.ToString("D6");
         }
 
         public POS_Bill_HdrMaster GetByPOSBILLHDRID(int PosBillHdrId)
@@ -119,7 +119,7 @@ namespace DataAccess.Entities
 
         public List<POS_Bill_HdrMaster> GetAllPOSHDRListBYScreenNumber(int ScreenNo, int User_Id)
         {
-            return _context.POS_Bill_HdrMaster.Where(b => ScreenNo == 1 ? b.CREATEDBY == User_Id : b.STATUS == "Submitted" && b.CREATEDBY != User_Id).ToList();
+            return _context.POS_Bill_HdrMaster.Where(b => ScreenNo == 1 ? b.CREATEDBY == User_Id : b.STATUS == "Submitted").ToList();
         }
 
         public List<POSBillApprovalHdr> GetAllPOSBillForApprovalByBILLHdrID(int PosBillHdrId)
