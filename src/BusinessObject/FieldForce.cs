@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace BusinessObject
 {
@@ -29,6 +31,9 @@ namespace BusinessObject
         public DateTime? PLANDATE { get; set; }
         public int? DAYTYPEID { get; set; }
         public string STATUS { get; set; }
+        public DateTime? PLANINTIME { get; set; }
+        public DateTime? PLANOUTTIME { get; set; }
+        public string DSRTYPE { get; set; }
     }
 
     public class DSR_DTLMaster
@@ -39,6 +44,18 @@ namespace BusinessObject
         public int? CUSTOMER_ID { get; set; }
         public int? CUSTOMERTYPE_ID { get; set; }
         public int? CITY_ID { get; set; }
+        public int? MARKETVISITTYPE_ID { get; set; }
+        public DateTime? INTIME { get; set; }
+        public DateTime? OUTTIME { get; set; }
+        public string REMARKS { get; set; }
+        public decimal? ORDERVALUE { get; set; }
+        public string STATUS { get; set; }
+        public int? APPROVEDBY { get; set; }
+        public DateTime? APPROVEDDATE { get; set; }
+        [NotMapped]
+        public string CUSTOMERNAME { get; set; }
+        [NotMapped]
+        public string MARKETVISITTYPENAME { get; set; }
     }
 
     public class DSRPlannedCity
@@ -64,6 +81,10 @@ namespace BusinessObject
         public string TRAVELCOMPONENTNAME { get; set; }
         public bool ISCITYCLASS { get; set; }
         public string STATUS { get; set; }
+        [NotMapped]
+        public int? CITYCLASS_ID { get; set; }
+        [NotMapped]
+        public decimal? AMOUNT { get; set; }
     }
 
     public class TravelApprovalHdrMaster
@@ -71,6 +92,8 @@ namespace BusinessObject
         [Key]
         public int TRAVELAPPROVALHDR_ID { get; set; }
         public int DESIGNATION_ID { get; set; }
+        [NotMapped]
+        public List<TravelApprovalDtlMaster> TRAVELAPPROVALDTLS { get; set; }
     }
 
     public class TravelApprovalDtlMaster
@@ -117,34 +140,42 @@ namespace BusinessObject
         public DateTime? FROMDATE { get; set; }
         public DateTime? TODATE { get; set; }
         public string STATUS { get; set; }
+        public decimal TOTALAMOUNT { get; set; }
+        [NotMapped]
+        public List<TravelExpDetailMaster> TRAVELEXPDTLS { get; set; } = new List<TravelExpDetailMaster>();
+        [NotMapped]
+        public List<TravelFareMaster> TRAVELFARES { get; set; } = new List<TravelFareMaster>();
+        [NotMapped]
+        public List<TravelTiffinMaster> TRAVELTIFFINS { get; set; } = new List<TravelTiffinMaster>();
+        [NotMapped]
+        public List<TravelLodgingMaster> TRAVELLODGINGS { get; set; } = new List<TravelLodgingMaster>();
+        [NotMapped]
+        public List<TravelOtherMaster> TRAVELOTHERS { get; set; } = new List<TravelOtherMaster>();
     }
 
-    public class TravelExpDetailMaster
+    public class TravelExpDetailMaster : TravelExpLine
     {
         [Key]
         public int TRAVELEXPDTL_ID { get; set; }
-        public int TRAVELEXP_ID { get; set; }
+        public int? DSR_DTL_ID { get; set; }
     }
 
-    public class TravelTiffinMaster
+    public class TravelTiffinMaster : TravelExpLine
     {
         [Key]
         public int TRAVELTIFFIN_ID { get; set; }
-        public int TRAVELEXP_ID { get; set; }
     }
 
-    public class TravelLodgingMaster
+    public class TravelLodgingMaster : TravelExpLine
     {
         [Key]
         public int TRAVELLODGING_ID { get; set; }
-        public int TRAVELEXP_ID { get; set; }
     }
 
-    public class TravelOtherMaster
+    public class TravelOtherMaster : TravelExpLine
     {
         [Key]
         public int TRAVELOTHER_ID { get; set; }
-        public int TRAVELEXP_ID { get; set; }
     }
 
     public class TravelOtherDTLMaster
@@ -153,13 +184,15 @@ namespace BusinessObject
         public int TRAVELOTHERDTL_ID { get; set; }
         public int USER_ID { get; set; }
         public DateTime? EXPDATE { get; set; }
+        public int? TRAVELOTHER_ID { get; set; }
+        public string EXPNAME { get; set; }
+        public decimal AMOUNT { get; set; }
     }
 
-    public class TravelFareMaster
+    public class TravelFareMaster : TravelExpLine
     {
         [Key]
         public int TRAVELFARE_ID { get; set; }
-        public int TRAVELEXP_ID { get; set; }
     }
 
     public class TravelExpApprovalMaster
@@ -168,6 +201,10 @@ namespace BusinessObject
         public int TRAVELEXPAPPROVAL_ID { get; set; }
         public int TRAVELEXP_ID { get; set; }
         public int LEVEL { get; set; }
+        public string STATUS { get; set; }
+        public int? APPROVEDBY { get; set; }
+        [NotMapped]
+        public int DESIGNATION_ID { get; set; }
     }
 
     public class TravelAttechmentMaster
@@ -179,7 +216,18 @@ namespace BusinessObject
         public string FILEPATH { get; set; }
     }
 
+    public abstract class TravelExpLine
+    {
+        public int TRAVELEXP_ID { get; set; }
+        public decimal AMOUNT { get; set; }
+    }
+
     public class TravelExpNormedValMaster
     {
+        public int TRAVELCOMPONENT_ID { get; set; }
+        public string TRAVELCOMPONENTNAME { get; set; }
+        public decimal NORMEDAMOUNT { get; set; }
+        public decimal CLAIMEDAMOUNT { get; set; }
+        public decimal ALLOWEDAMOUNT { get; set; }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,62 +13,94 @@ namespace DataAccess.Entities
 
         public void Insert(DSR_DTLMaster dsrdtlmaster)
         {
-            throw new NotImplementedException();
+            _context.Save(dsrdtlmaster);
         }
 
         public void Update(DSR_DTLMaster dsrdtlmaster)
         {
-            throw new NotImplementedException();
+            _context.Save(dsrdtlmaster);
         }
 
         public string UPDSiglesdr(DSR_DTLMaster dsrdtlmaster, int PLANID)
         {
-            throw new NotImplementedException();
+            dsrdtlmaster.DSR_HDR_ID = PLANID;
+            _context.Save(dsrdtlmaster);
+            return "Visit updated.";
         }
 
         public List<DSR_DTLMaster> GetAlldsr_dtllist()
         {
-            throw new NotImplementedException();
+            return _context.DSR_DTLMaster.ToList();
         }
 
         public DSR_DTLMaster GetPlandtlByPlanDtlId(int plandtlId)
         {
-            throw new NotImplementedException();
+            return GetById(plandtlId);
         }
 
         public List<DSR_DTLMaster> GetAlldsr_dtllist(string PLANCODE)
         {
-            throw new NotImplementedException();
+            return _context.DSR_DTLMaster.Where(d => _context.DSR_HDRMaster.Any(h => h.DSR_HDR_ID == d.DSR_HDR_ID && h.PLANCODE == PLANCODE)).OrderBy(d => d.INTIME).ToList();
         }
 
         public string insertdsrhdrdtl(DSR_HDRMaster dsrhdrMaster, List<DSR_DTLMaster> dsrdtlMasterList, int ationtype, int empId, string dsrType)
         {
-            throw new NotImplementedException();
+            DSR_HDRMaster existing = new DSR_HDRMDB().GetDSRHdrByEmpIdAndPlanDate(empId, dsrhdrMaster.PLANDATE.Value);
+            if (ationtype == 1)
+            {
+                dsrhdrMaster.DSR_HDR_ID = 0;
+            }
+            if (existing != null && existing.DSR_HDR_ID != dsrhdrMaster.DSR_HDR_ID)
+            {
+                return "A plan already exists for " + dsrhdrMaster.PLANDATE.Value.ToString("dd-MM-yyyy") + ".";
+            }
+            dsrhdrMaster.EMP_ID = empId;
+            dsrhdrMaster.DSRTYPE = dsrType;
+            _context.Save(dsrhdrMaster);
+            dsrhdrMaster.PLANCODE = "DSR" + dsrhdrMaster.DSR_HDR_ID.ToString("D6");
+            _context.Save(dsrhdrMaster);
+            List<int> kept = dsrdtlMasterList.ConvertAll(d => d.DSR_DTL_ID);
+            _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == dsrhdrMaster.DSR_HDR_ID && !kept.Contains(d.DSR_DTL_ID)).ExecuteDelete();
+            _context.DSRPlannedCity.Where(c => c.DSR_HDR_ID == dsrhdrMaster.DSR_HDR_ID).ExecuteDelete();
+            foreach (DSR_DTLMaster visit in dsrdtlMasterList)
+            {
+                UPDSiglesdr(visit, dsrhdrMaster.DSR_HDR_ID);
+            }
+            _context.AddRange(dsrdtlMasterList.Where(d => d.CITY_ID != null).Select(d => d.CITY_ID.Value).Distinct().Select(c => new DSRPlannedCity { DSR_HDR_ID = dsrhdrMaster.DSR_HDR_ID, CITY_ID = c }));
+            _context.SaveChanges();
+            _context.ChangeTracker.Clear();
+            return dsrhdrMaster.PLANCODE;
         }
 
         public List<DSR_DTLMaster> Getdsr_dtllist(int PLANID, int USERID)
         {
-            throw new NotImplementedException();
+            IQueryable<int> cities = _context.GetUserCityIds(USERID);
+            return _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == PLANID && cities.Any(c => c == d.CITY_ID)).OrderBy(d => d.INTIME).ToList();
         }
 
         public List<DSR_DTLMaster> Getdsr_dtllist(int PLANID)
         {
-            throw new NotImplementedException();
+            return _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == PLANID).OrderBy(d => d.INTIME).ToList();
         }
 
         public string ApproveDSRDTL(List<DSR_DTLMaster> dsrDTLList, int userId, string mode)
         {
-            throw new NotImplementedException();
+            List<int> ids = dsrDTLList.ConvertAll(d => d.DSR_DTL_ID);
+            int count = _context.DSR_DTLMaster.Where(d => ids.Contains(d.DSR_DTL_ID)).ExecuteUpdate(s => s.SetProperty(d => d.STATUS, mode).SetProperty(d => d.APPROVEDBY, userId).SetProperty(d => d.APPROVEDDATE, DateTime.Now));
+            return count + (mode == "A" ? " visit(s) approved." : " visit(s) rejected.");
         }
 
         public DSR_DTLMaster GetById(int id)
         {
-            throw new NotImplementedException();
+            return _context.DSR_DTLMaster.FirstOrDefault(d => d.DSR_DTL_ID == id);
         }
 
         public DSR_DTLMaster GetdsrdtlByDsrDtlId_View(int DsrDtlId)
         {
-            throw new NotImplementedException();
+            DSR_DTLMaster visit = GetById(DsrDtlId);
+            visit.CUSTOMERNAME = visit.CUSTOMERTYPE_ID == 0 ? _context.DealerMaster.Where(c => c.DEALER_ID == visit.CUSTOMER_ID).Select(c => c.DEALERNAME).FirstOrDefault() : _context.ProspectMaster.Where(c => c.PROSPECT_ID == visit.CUSTOMER_ID).Select(c => c.PROSPECTNAME).FirstOrDefault();
+            visit.MARKETVISITTYPENAME = _context.MarketVisitTypeMaster.Where(m => m.MARKETVISITTYPE_ID == visit.MARKETVISITTYPE_ID).Select(m => m.MARKETVISITTYPENAME).FirstOrDefault();
+            return visit;
         }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,77 +13,94 @@ namespace DataAccess.Entities
 
         public void Insert(DSR_HDRMaster dsrhdrmaster)
         {
-            throw new NotImplementedException();
+            _context.Save(dsrhdrmaster);
         }
 
         public void Update(DSR_HDRMaster dsrhdrmaster)
         {
-            throw new NotImplementedException();
+            _context.Save(dsrhdrmaster);
         }
 
         public List<DSR_HDRMaster> GetBydsr_hdrlist()
         {
-            throw new NotImplementedException();
+            return _context.DSR_HDRMaster.OrderByDescending(h => h.PLANDATE).ToList();
         }
 
         public DSR_HDRMaster GetByPlanHdrId(int planid)
         {
-            throw new NotImplementedException();
+            return _context.DSR_HDRMaster.FirstOrDefault(h => h.DSR_HDR_ID == planid);
         }
 
         public DSR_HDRMaster GetDSRHdrByCreatorIdAndPlanDate(int _creatorId, DateTime _currentdate)
         {
-            throw new NotImplementedException();
+            return _context.DSR_HDRMaster.FirstOrDefault(h => h.CREATEDBY == _creatorId && h.PLANDATE.Value.Date == _currentdate.Date);
         }
 
         public DSR_HDRMaster GetDSRHdrByEmpIdAndPlanDate(int EMP_ID, DateTime PLANDATE)
         {
-            throw new NotImplementedException();
+            return _context.DSR_HDRMaster.FirstOrDefault(h => h.EMP_ID == EMP_ID && h.PLANDATE.Value.Date == PLANDATE.Date);
         }
 
         public List<DSR_HDRMaster> GetBydsr_hdrlistCreatedId(int CREATORID)
         {
-            throw new NotImplementedException();
+            return _context.DSR_HDRMaster.Where(h => h.CREATEDBY == CREATORID).OrderByDescending(h => h.PLANDATE).ToList();
         }
 
         public int Deletedsr_hdr(int PLANID, string PLANCODE)
         {
-            throw new NotImplementedException();
+            IQueryable<DSR_HDRMaster> plans = _context.DSR_HDRMaster.Where(h => h.DSR_HDR_ID == PLANID && h.PLANCODE == PLANCODE);
+            int visits = _context.DSR_DTLMaster.Where(d => plans.Any(h => h.DSR_HDR_ID == d.DSR_HDR_ID)).ExecuteDelete();
+            int cities = _context.DSRPlannedCity.Where(c => plans.Any(h => h.DSR_HDR_ID == c.DSR_HDR_ID)).ExecuteDelete();
+            return visits + cities + plans.ExecuteDelete();
         }
 
         public string Rescheduledsr_hdr(int PLANID, DateTime PLANDATE, DateTime PLANINTIME, DateTime PLANTOUTTIME, string CREATEDBY, int DAYTYPEID)
         {
-            throw new NotImplementedException();
+            DSR_HDRMaster plan = GetByPlanHdrId(PLANID);
+            DSR_HDRMaster existing = GetDSRHdrByEmpIdAndPlanDate(plan.EMP_ID, PLANDATE);
+            if (existing != null && existing.DSR_HDR_ID != PLANID)
+            {
+                return "A plan already exists for " + PLANDATE.ToString("dd-MM-yyyy") + ".";
+            }
+            plan.PLANDATE = PLANDATE.Date;
+            plan.PLANINTIME = PLANINTIME;
+            plan.PLANOUTTIME = PLANTOUTTIME;
+            plan.DAYTYPEID = DAYTYPEID;
+            _context.Save(plan);
+            return "Plan rescheduled.";
         }
 
         public List<DSR_HDRMaster> GetDSR_listByUserArea(int UserId)
         {
-            throw new NotImplementedException();
+            IQueryable<int> cities = _context.GetUserCityIds(UserId);
+            return _context.DSR_HDRMaster.Where(h => _context.Employee_Address.Any(a => a.EMP_ID == h.EMP_ID && cities.Any(c => c == a.CITY_ID))).OrderByDescending(h => h.PLANDATE).ToList();
         }
 
         public List<DSR_HDRMaster> Getdsr_hdrlist(string CREATEDBY, DateTime? fromDate, DateTime? toDate, string dsrType)
         {
-            throw new NotImplementedException();
+            int creator = int.Parse(CREATEDBY);
+            DateTime from = fromDate?.Date ?? DateTime.MinValue, to = toDate?.Date.AddDays(1) ?? DateTime.MaxValue;
+            return _context.DSR_HDRMaster.Where(h => h.CREATEDBY == creator && h.PLANDATE >= from && h.PLANDATE < to && (string.IsNullOrEmpty(dsrType) || h.DSRTYPE == dsrType)).OrderBy(h => h.PLANDATE).ToList();
         }
 
         public DSR_HDRMaster GetExistingDsrForDate(DateTime date,int userId)
         {
-            throw new NotImplementedException();
+            return GetDSRHdrByEmpIdAndPlanDate(_context.UserMaster.Where(u => u.USER_ID == userId).Select(u => u.EMP_ID ?? 0).FirstOrDefault(), date);
         }
 
         public List<int> getAttachedCityIds(int dsrHdrId)
         {
-            throw new NotImplementedException();
+            return getMappedCityByPlannedId(dsrHdrId).ConvertAll(c => c.CITY_ID);
         }
 
         public List<DSRPlannedCity> getMappedCityByPlannedId(int dsrHdrId)
         {
-            throw new NotImplementedException();
+            return _context.DSRPlannedCity.Where(c => c.DSR_HDR_ID == dsrHdrId).ToList();
         }
 
         public DSRPlannedCity getMappedCityByplanedcitiesId(int planedCityId)
         {
-            throw new NotImplementedException();
+            return _context.DSRPlannedCity.FirstOrDefault(c => c.DSRPLANNEDCITY_ID == planedCityId);
         }
     }
 }

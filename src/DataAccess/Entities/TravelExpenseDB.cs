@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,127 +14,203 @@ namespace DataAccess.Entities
 
         public List<TravelExpHDRMaster> GetTravelExpenseByUserId(int userId)
         {
-            throw new NotImplementedException();
+            return _context.TravelExpHDRMaster.Where(e => e.USER_ID == userId).OrderByDescending(e => e.FROMDATE).ToList();
         }
 
         public List<DSR_DTLMaster> GetApprovedDSRDTLByUserId(int userId, DateTime? fromdate, DateTime? todate)
         {
-            throw new NotImplementedException();
+            return ApprovedVisits(userId, fromdate, todate).ToList();
         }
 
         public string InsertTravelExpenses(TravelExpHDRMaster travelExpHDRMaster)
         {
-            throw new NotImplementedException();
+            TravelExpHDRMaster e = travelExpHDRMaster;
+            if (_context.TravelExpHDRMaster.Any(o => o.USER_ID == e.USER_ID && o.TRAVELEXP_ID != e.TRAVELEXP_ID && o.FROMDATE <= e.TODATE && o.TODATE >= e.FROMDATE))
+            {
+                return "A travel claim already covers these dates.";
+            }
+            List<TravelExpLine> lines = e.TRAVELEXPDTLS.Concat<TravelExpLine>(e.TRAVELFARES).Concat(e.TRAVELTIFFINS).Concat(e.TRAVELLODGINGS).Concat(e.TRAVELOTHERS).ToList();
+            e.TOTALAMOUNT = lines.Sum(l => l.AMOUNT);
+            _context.TravelExpDetailMaster.Where(l => l.TRAVELEXP_ID == e.TRAVELEXP_ID).ExecuteDelete();
+            _context.TravelFareMaster.Where(l => l.TRAVELEXP_ID == e.TRAVELEXP_ID).ExecuteDelete();
+            _context.TravelTiffinMaster.Where(l => l.TRAVELEXP_ID == e.TRAVELEXP_ID).ExecuteDelete();
+            _context.TravelLodgingMaster.Where(l => l.TRAVELEXP_ID == e.TRAVELEXP_ID).ExecuteDelete();
+            _context.TravelOtherMaster.Where(l => l.TRAVELEXP_ID == e.TRAVELEXP_ID).ExecuteDelete();
+            _context.Save(e);
+            e.TRAVELEXPCODE = "TE" + e.TRAVELEXP_ID.ToString("D6");
+            lines.ForEach(l => l.TRAVELEXP_ID = e.TRAVELEXP_ID);
+            _context.Update(e);
+            _context.AddRange(lines);
+            _context.SaveChanges();
+            _context.ChangeTracker.Clear();
+            return e.TRAVELEXPCODE;
         }
 
         public TravelExpHDRMaster GetByTravelExpId(int travelExpId)
         {
-            throw new NotImplementedException();
+            return _context.TravelExpHDRMaster.FirstOrDefault(e => e.TRAVELEXP_ID == travelExpId);
         }
 
         public List<TravelTiffinMaster> GetTiffinExpBytrvlexpId(int trvlexpId)
         {
-            throw new NotImplementedException();
+            return _context.TravelTiffinMaster.Where(l => l.TRAVELEXP_ID == trvlexpId).ToList();
         }
 
         public List<TravelLodgingMaster> GetLodgingExpBytrvlexpId(int trvlexpId)
         {
-            throw new NotImplementedException();
+            return _context.TravelLodgingMaster.Where(l => l.TRAVELEXP_ID == trvlexpId).ToList();
         }
 
         public List<TravelOtherMaster> GetOtherExpBytrvlexpId(int trvlexpId)
         {
-            throw new NotImplementedException();
+            return _context.TravelOtherMaster.Where(l => l.TRAVELEXP_ID == trvlexpId).ToList();
         }
 
         public List<TravelExpDetailMaster> GetTravelExpBytrvlexpId(int trvlexpId)
         {
-            throw new NotImplementedException();
+            return _context.TravelExpDetailMaster.Where(l => l.TRAVELEXP_ID == trvlexpId).ToList();
         }
 
         public List<DSR_DTLMaster> GetTravelExpDSRDTLByUserId(int userId, DateTime? fromdate, DateTime? todate)
         {
-            throw new NotImplementedException();
+            return ApprovedVisits(userId, fromdate, todate).Where(v => _context.TravelExpDetailMaster.Any(l => l.DSR_DTL_ID == v.DSR_DTL_ID)).ToList();
         }
 
         public List<TravelFareMaster> GetFareBytrvlexpId(int trvlexpId)
         {
-            throw new NotImplementedException();
+            return _context.TravelFareMaster.Where(l => l.TRAVELEXP_ID == trvlexpId).ToList();
         }
 
         public TravelExpApprovalMaster GetApprovalBytrvlexpId(int trvlexpId, int level)
         {
-            throw new NotImplementedException();
+            return GetTravelApprovalList(trvlexpId).FirstOrDefault(a => a.LEVEL == level);
         }
 
         public List<TravelExpApprovalMaster> GetTravelApprovalList(int trvlexpId)
         {
-            throw new NotImplementedException();
+            return (from e in _context.TravelExpHDRMaster
+                    join u in _context.UserMaster on e.USER_ID equals u.USER_ID
+                    join m in _context.EmployeeMaster on u.EMP_ID equals m.EMP_ID
+                    join h in _context.TravelApprovalHdrMaster on m.DESIGNATION_ID equals h.DESIGNATION_ID
+                    join l in _context.TravelApprovalDtlMaster on h.TRAVELAPPROVALHDR_ID equals l.TRAVELAPPROVALHDR_ID
+                    join a in _context.TravelExpApprovalMaster.Where(a => a.TRAVELEXP_ID == trvlexpId) on l.LEVEL equals a.LEVEL into decisions
+                    from a in decisions.DefaultIfEmpty()
+                    where e.TRAVELEXP_ID == trvlexpId
+                    orderby l.LEVEL
+                    select new TravelExpApprovalMaster { TRAVELEXP_ID = trvlexpId, LEVEL = l.LEVEL, DESIGNATION_ID = l.DESIGNATION_ID, STATUS = a.STATUS, APPROVEDBY = a.APPROVEDBY }).ToList();
         }
 
         public List<TravelExpNormedValMaster> GetTravelNormedValue(int trvlexpId, int userId)
         {
-            throw new NotImplementedException();
+            var days = (from l in _context.TravelExpDetailMaster
+                        join v in _context.DSR_DTLMaster on l.DSR_DTL_ID equals v.DSR_DTL_ID
+                        join h in _context.DSR_HDRMaster on v.DSR_HDR_ID equals h.DSR_HDR_ID
+                        join c in _context.CityMaster on v.CITY_ID equals c.CITY_ID
+                        where l.TRAVELEXP_ID == trvlexpId
+                        select new { h.PLANDATE, c.CITYCLASS_ID }).ToList().GroupBy(d => d.PLANDATE.Value.Date).ToList();
+            var norms = (from d in _context.TravelNormsDTLMaster
+                         join c in _context.TravelComponentMaster on d.TRAVELCOMPONENT_ID equals c.TRAVELCOMPONENT_ID
+                         where UserNormIds(userId).Contains(d.TRAVELNORMSHDR_ID)
+                         select new { c.TRAVELCOMPONENT_ID, c.TRAVELCOMPONENTNAME, c.ISCITYCLASS, d.CITYCLASS_ID, d.AMOUNT }).ToList();
+            return norms.GroupBy(n => new { n.TRAVELCOMPONENT_ID, n.TRAVELCOMPONENTNAME }).Select(g => new TravelExpNormedValMaster
+            {
+                TRAVELCOMPONENT_ID = g.Key.TRAVELCOMPONENT_ID,
+                TRAVELCOMPONENTNAME = g.Key.TRAVELCOMPONENTNAME,
+                NORMEDAMOUNT = days.Sum(day => g.Where(n => !n.ISCITYCLASS || day.Any(v => v.CITYCLASS_ID == n.CITYCLASS_ID)).Select(n => n.AMOUNT).DefaultIfEmpty().Max())
+            }).ToList();
         }
 
         public TravelExpNormedValMaster GetAllowNormedValue(int trvlexpId, int userId)
         {
-            throw new NotImplementedException();
+            decimal normed = GetTravelNormedValue(trvlexpId, userId).Sum(n => n.NORMEDAMOUNT);
+            decimal claimed = GetByTravelExpId(trvlexpId)?.TOTALAMOUNT ?? 0;
+            return new TravelExpNormedValMaster { NORMEDAMOUNT = normed, CLAIMEDAMOUNT = claimed, ALLOWEDAMOUNT = Math.Min(normed, claimed) };
         }
 
         public List<DSR_DTLMaster> GetTravelExpById(int userId, int trvlexpId)
         {
-            throw new NotImplementedException();
+            return ApprovedVisits(userId, null, null).Where(v => _context.TravelExpDetailMaster.Any(l => l.DSR_DTL_ID == v.DSR_DTL_ID && l.TRAVELEXP_ID == trvlexpId)).ToList();
         }
 
+        /// <summary>
+        /// dtlxml: &lt;rows&gt;&lt;row EXPNAME="Parking" AMOUNT="40.50" /&gt;...&lt;/rows&gt;; othrdate: yyyy-MM-dd. Replaces the day's details not yet on a claim.
+        /// </summary>
         public string InsertOtherDtl(string dtlxml, string othrdate, string usercode, string createdBy)
         {
-            throw new NotImplementedException();
+            DateTime date = DateTime.Parse(othrdate).Date;
+            int userId = _context.UserMaster.Where(u => u.USERCODE == usercode).Select(u => u.USER_ID).FirstOrDefault();
+            List<TravelOtherDTLMaster> rows = XElement.Parse(dtlxml).Elements().Select(r => new TravelOtherDTLMaster { USER_ID = userId, EXPDATE = date, EXPNAME = (string)r.Attribute("EXPNAME"), AMOUNT = (decimal)r.Attribute("AMOUNT") }).ToList();
+            _context.TravelOtherDTLMaster.Where(o => o.USER_ID == userId && o.EXPDATE == date && o.TRAVELOTHER_ID == null).ExecuteDelete();
+            _context.AddRange(rows);
+            _context.SaveChanges();
+            _context.ChangeTracker.Clear();
+            return rows.Count + " other expense(s) saved.";
         }
 
         public List<TravelOtherMaster> TravelOtherExpBytravelCode(string trvlExpCode)
         {
-            throw new NotImplementedException();
+            return _context.TravelOtherMaster.Where(o => _context.TravelExpHDRMaster.Any(e => e.TRAVELEXP_ID == o.TRAVELEXP_ID && e.TRAVELEXPCODE == trvlExpCode)).ToList();
         }
 
         public string InsertUpdateOtherDTL(int otherExpId, int UserId, DateTime ExpDate)
         {
-            throw new NotImplementedException();
+            int count = _context.TravelOtherDTLMaster.Where(o => o.USER_ID == UserId && o.EXPDATE == ExpDate.Date).ExecuteUpdate(s => s.SetProperty(o => o.TRAVELOTHER_ID, otherExpId));
+            return count + " other expense(s) attached.";
         }
 
         public List<TravelOtherDTLMaster> GetOtherDTLByDate(DateTime ExpDate, int UserId)
         {
-            throw new NotImplementedException();
+            return _context.TravelOtherDTLMaster.Where(o => o.USER_ID == UserId && o.EXPDATE == ExpDate.Date).ToList();
         }
 
         public List<DSR_DTLMaster> GetDSRDTLByUserId(int userId, DateTime? fromdate, DateTime? todate, int trvlexpId)
         {
-            throw new NotImplementedException();
+            return ApprovedVisits(userId, fromdate, todate).Where(v => !_context.TravelExpDetailMaster.Any(l => l.DSR_DTL_ID == v.DSR_DTL_ID && l.TRAVELEXP_ID != trvlexpId)).ToList();
         }
 
         public string IsTravelDateExist(int UserId, DateTime FromDate)
         {
-            throw new NotImplementedException();
+            bool claimed = _context.TravelExpHDRMaster.Any(e => e.USER_ID == UserId && e.FROMDATE <= FromDate.Date && e.TODATE >= FromDate.Date);
+            return claimed ? "A travel claim already covers " + FromDate.ToString("dd-MM-yyyy") + "." : "";
         }
 
         public List<TravelModeMaster> GetNormDTLById(int UserId)
         {
-            throw new NotImplementedException();
+            return _context.TravelModeMaster.Where(t => _context.TravelNorms_ModeMapMaster.Any(m => m.TRAVELMODE_ID == t.TRAVELMODE_ID && UserNormIds(UserId).Contains(m.TRAVELNORMSHDR_ID))).ToList();
         }
 
         public void AddTravelAttechment(TravelAttechmentMaster travelAttechment)
         {
-            throw new NotImplementedException();
+            _context.Save(travelAttechment);
         }
 
         public void DeleteTravelAttechment(int trvlexpid)
         {
-            throw new NotImplementedException();
+            _context.TravelAttechmentMaster.Where(a => a.TRAVELEXP_ID == trvlexpid).ExecuteDelete();
         }
 
         public List<TravelAttechmentMaster> GetTravelAttechmentList(int trvlexpId)
         {
-            throw new NotImplementedException();
+            return _context.TravelAttechmentMaster.Where(a => a.TRAVELEXP_ID == trvlexpId).ToList();
+        }
+
+        IQueryable<DSR_DTLMaster> ApprovedVisits(int userId, DateTime? fromdate, DateTime? todate)
+        {
+            DateTime start = fromdate?.Date ?? DateTime.MinValue, end = todate?.Date.AddDays(1) ?? DateTime.MaxValue;
+            return from v in _context.DSR_DTLMaster
+                   join h in _context.DSR_HDRMaster on v.DSR_HDR_ID equals h.DSR_HDR_ID
+                   where v.STATUS == "A" && h.PLANDATE >= start && h.PLANDATE < end && _context.UserMaster.Any(u => u.USER_ID == userId && u.EMP_ID == h.EMP_ID)
+                   orderby h.PLANDATE, v.INTIME
+                   select v;
+        }
+
+        IQueryable<int> UserNormIds(int userId)
+        {
+            return from u in _context.UserMaster
+                   join m in _context.EmployeeMaster on u.EMP_ID equals m.EMP_ID
+                   join n in _context.TravelNormsHDRMaster on m.DESIGNATION_ID equals n.DESIGNATION_ID
+                   where u.USER_ID == userId
+                   select n.TRAVELNORMSHDR_ID;
         }
     }
 }

@@ -1,7 +1,8 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,57 +12,69 @@ namespace DataAccess.Entities
 
         public void Insert(TravelModeMaster travelModeMaster)
         {
-            throw new NotImplementedException();
+            _context.Save(travelModeMaster);
         }
 
         public void Update(TravelModeMaster travelModeMaster)
         {
-            throw new NotImplementedException();
+            _context.Save(travelModeMaster);
         }
 
         public TravelModeMaster GetByTravelModeId(int travelModeId)
         {
-            throw new NotImplementedException();
+            return _context.TravelModeMaster.FirstOrDefault(m => m.TRAVELMODE_ID == travelModeId);
         }
 
         public List<TravelModeMaster> GetAllTravelMode()
         {
-            throw new NotImplementedException();
+            return _context.TravelModeMaster.OrderBy(m => m.TRAVELMODENAME).ToList();
         }
 
         public bool IsTravelModeNameAllow(string travelModeName, int travelModeId)
         {
-            throw new NotImplementedException();
+            return !_context.TravelModeMaster.Any(m => m.TRAVELMODENAME == travelModeName && m.TRAVELMODE_ID != travelModeId);
         }
 
         public List<TravelModeMaster> GetAllTravelModeByStatus(string status)
         {
-            throw new NotImplementedException();
+            return _context.TravelModeMaster.Where(m => m.STATUS == status).OrderBy(m => m.TRAVELMODENAME).ToList();
         }
 
         public void AddTravelApprovalDegignationMapping(TravelApprovalHdrMaster travelApprovalHdrMaster, List<TravelApprovalDtlMaster> travelApprovalDtlMasterList)
         {
-            throw new NotImplementedException();
+            if (travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID == 0)
+            {
+                travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID = _context.TravelApprovalHdrMaster.Where(h => h.DESIGNATION_ID == travelApprovalHdrMaster.DESIGNATION_ID).Select(h => h.TRAVELAPPROVALHDR_ID).FirstOrDefault();
+            }
+            _context.Save(travelApprovalHdrMaster);
+            _context.TravelApprovalDtlMaster.Where(d => d.TRAVELAPPROVALHDR_ID == travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID).ExecuteDelete();
+            travelApprovalDtlMasterList.ForEach(d => d.TRAVELAPPROVALHDR_ID = travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID);
+            _context.AddRange(travelApprovalDtlMasterList);
+            _context.SaveChanges();
+            _context.ChangeTracker.Clear();
         }
 
         public List<TravelApprovalHdrMaster> GetAllTravelApprovalDegignationMapping()
         {
-            throw new NotImplementedException();
+            return _context.TravelApprovalHdrMaster.ToList();
         }
 
         public TravelApprovalHdrMaster GetTravelApprovalDegignationMappingById(int id)
         {
-            throw new NotImplementedException();
+            TravelApprovalHdrMaster mapping = _context.TravelApprovalHdrMaster.FirstOrDefault(h => h.TRAVELAPPROVALHDR_ID == id);
+            mapping.TRAVELAPPROVALDTLS = _context.TravelApprovalDtlMaster.Where(d => d.TRAVELAPPROVALHDR_ID == id).OrderBy(d => d.LEVEL).ToList();
+            return mapping;
         }
 
         public void DeleteTravelApprovalDesignationMapping(int id)
         {
-            throw new NotImplementedException();
+            _context.TravelApprovalDtlMaster.Where(d => d.TRAVELAPPROVALHDR_ID == id).ExecuteDelete();
+            _context.TravelApprovalHdrMaster.Where(h => h.TRAVELAPPROVALHDR_ID == id).ExecuteDelete();
         }
 
         public bool IsMappingExist(int id)
         {
-            throw new NotImplementedException();
+            return _context.TravelApprovalHdrMaster.Any(h => h.DESIGNATION_ID == id);
         }
     }
 }

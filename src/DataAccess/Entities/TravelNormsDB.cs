@@ -1,7 +1,8 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using BusinessObject;
 using DataAccess.Interface;
+using Microsoft.EntityFrameworkCore;
 
 namespace DataAccess.Entities
 {
@@ -11,42 +12,64 @@ namespace DataAccess.Entities
 
         public string AddTravelNorm(TravelNormsHDRMaster TravelNormHDRMaster, List<TravelNormsDTLMaster> TravelNormDTLMaster, List<TravelNorms_ModeMapMaster> TravelNormModeMapMaster)
         {
-            throw new NotImplementedException();
+            if (TravelNormHDRMaster.TRAVELNORMSHDR_ID == 0)
+            {
+                TravelNormHDRMaster.TRAVELNORMSHDR_ID = _context.TravelNormsHDRMaster.Where(n => n.DESIGNATION_ID == TravelNormHDRMaster.DESIGNATION_ID).Select(n => n.TRAVELNORMSHDR_ID).FirstOrDefault();
+            }
+            _context.Save(TravelNormHDRMaster);
+            int id = TravelNormHDRMaster.TRAVELNORMSHDR_ID;
+            _context.TravelNormsDTLMaster.Where(d => d.TRAVELNORMSHDR_ID == id).ExecuteDelete();
+            _context.TravelNorms_ModeMapMaster.Where(m => m.TRAVELNORMSHDR_ID == id).ExecuteDelete();
+            TravelNormDTLMaster.ForEach(d => d.TRAVELNORMSHDR_ID = id);
+            TravelNormModeMapMaster.ForEach(m => m.TRAVELNORMSHDR_ID = id);
+            _context.AddRange(TravelNormDTLMaster);
+            _context.AddRange(TravelNormModeMapMaster);
+            _context.SaveChanges();
+            _context.ChangeTracker.Clear();
+            return "Travel norm saved.";
         }
 
         public TravelNormsHDRMaster GetByTravelNormId(int TravelNormId)
         {
-            throw new NotImplementedException();
+            return _context.TravelNormsHDRMaster.FirstOrDefault(n => n.TRAVELNORMSHDR_ID == TravelNormId);
         }
 
         public void DeleteTravelNorms(int Id)
         {
-            throw new NotImplementedException();
+            _context.TravelNormsDTLMaster.Where(d => d.TRAVELNORMSHDR_ID == Id).ExecuteDelete();
+            _context.TravelNorms_ModeMapMaster.Where(m => m.TRAVELNORMSHDR_ID == Id).ExecuteDelete();
+            _context.TravelNormsHDRMaster.Where(n => n.TRAVELNORMSHDR_ID == Id).ExecuteDelete();
         }
 
         public List<TravelNormsHDRMaster> GetAllTravelNorms()
         {
-            throw new NotImplementedException();
+            return _context.TravelNormsHDRMaster.ToList();
         }
 
         public List<TravelComponentMaster> GetAllTravelComponetByStatus(string status, string IsCityClassComp, int TravelNormId)
         {
-            throw new NotImplementedException();
+            bool cityClass = new[] { "1", "Y", "TRUE" }.Contains(IsCityClassComp?.ToUpper());
+            return (from c in _context.TravelComponentMaster
+                    join d in _context.TravelNormsDTLMaster.Where(d => d.TRAVELNORMSHDR_ID == TravelNormId) on c.TRAVELCOMPONENT_ID equals d.TRAVELCOMPONENT_ID into amounts
+                    from d in amounts.DefaultIfEmpty()
+                    where c.ISCITYCLASS == cityClass && (status == null || c.STATUS == status)
+                    orderby c.TRAVELCOMPONENTNAME, d.CITYCLASS_ID
+                    select new TravelComponentMaster { TRAVELCOMPONENT_ID = c.TRAVELCOMPONENT_ID, TRAVELCOMPONENTNAME = c.TRAVELCOMPONENTNAME, ISCITYCLASS = c.ISCITYCLASS, STATUS = c.STATUS, CITYCLASS_ID = d.CITYCLASS_ID, AMOUNT = (decimal?)d.AMOUNT }).ToList();
         }
 
         public List<TravelNormsDTLMaster> GetAllTravelNormsDTLByTravelNormId(int TravelNormId)
         {
-            throw new NotImplementedException();
+            return _context.TravelNormsDTLMaster.Where(d => d.TRAVELNORMSHDR_ID == TravelNormId).ToList();
         }
 
         public List<TravelNorms_ModeMapMaster> GetAllTravelNormsModeMapByTravelNormId(int TravelNorId)
         {
-            throw new NotImplementedException();
+            return _context.TravelNorms_ModeMapMaster.Where(m => m.TRAVELNORMSHDR_ID == TravelNorId).ToList();
         }
 
         public List<TravelComponentMaster> GetAllNotCityClassTravelCompByTravelNormId(int TravelNormId, string IsCityClass)
         {
-            throw new NotImplementedException();
+            return GetAllTravelComponetByStatus(null, IsCityClass, TravelNormId);
         }
     }
 }
