@@ -142,15 +142,7 @@ namespace BusinessObject
         public string STATUS { get; set; }
         public decimal TOTALAMOUNT { get; set; }
         [NotMapped]
-        public List<TravelExpDetailMaster> TRAVELEXPDTLS { get; set; } = new List<TravelExpDetailMaster>();
-        [NotMapped]
-        public List<TravelFareMaster> TRAVELFARES { get; set; } = new List<TravelFareMaster>();
-        [NotMapped]
-        public List<TravelTiffinMaster> TRAVELTIFFINS { get; set; } = new List<TravelTiffinMaster>();
-        [NotMapped]
-        public List<TravelLodgingMaster> TRAVELLODGINGS { get; set; } = new List<TravelLodgingMaster>();
-        [NotMapped]
-        public List<TravelOtherMaster> TRAVELOTHERS { get; set; } = new List<TravelOtherMaster>();
+        public List<TravelExpLine> TRAVELEXPLINES { get; set; } = new List<TravelExpLine>();
     }
 
     public class TravelExpDetailMaster : TravelExpLine

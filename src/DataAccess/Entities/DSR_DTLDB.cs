@@ -40,47 +40,38 @@ namespace DataAccess.Entities
 
         public List<DSR_DTLMaster> GetAlldsr_dtllist(string PLANCODE)
         {
-            return _context.DSR_DTLMaster.Where(d => _context.DSR_HDRMaster.Any(h => h.DSR_HDR_ID == d.DSR_HDR_ID && h.PLANCODE == PLANCODE)).OrderBy(d => d.INTIME).ToList();
+            return _context.DSR_DTLMaster.Where(d => _context.DSR_HDRMaster.Any(h => h.DSR_HDR_ID == d.DSR_HDR_ID && h.PLANCODE == PLANCODE)).ToList();
         }
 
         public string insertdsrhdrdtl(DSR_HDRMaster dsrhdrMaster, List<DSR_DTLMaster> dsrdtlMasterList, int ationtype, int empId, string dsrType)
         {
-            DSR_HDRMaster existing = new DSR_HDRMDB().GetDSRHdrByEmpIdAndPlanDate(empId, dsrhdrMaster.PLANDATE.Value);
-            if (ationtype == 1)
+            DSR_HDRMaster plan = dsrhdrMaster;
+            plan.DSR_HDR_ID = ationtype == 1 ? 0 : plan.DSR_HDR_ID;
+            if ((new DSR_HDRMDB().GetDSRHdrByEmpIdAndPlanDate(empId, plan.PLANDATE.Value)?.DSR_HDR_ID ?? plan.DSR_HDR_ID) != plan.DSR_HDR_ID)
             {
-                dsrhdrMaster.DSR_HDR_ID = 0;
+                return "A plan already exists for that date.";
             }
-            if (existing != null && existing.DSR_HDR_ID != dsrhdrMaster.DSR_HDR_ID)
-            {
-                return "A plan already exists for " + dsrhdrMaster.PLANDATE.Value.ToString("dd-MM-yyyy") + ".";
-            }
-            dsrhdrMaster.EMP_ID = empId;
-            dsrhdrMaster.DSRTYPE = dsrType;
-            _context.Save(dsrhdrMaster);
-            dsrhdrMaster.PLANCODE = "DSR" + dsrhdrMaster.DSR_HDR_ID.ToString("D6");
-            _context.Save(dsrhdrMaster);
+            plan.EMP_ID = empId;
+            plan.DSRTYPE = dsrType;
+            _context.Save(plan);
+            plan.PLANCODE = "DSR" + plan.DSR_HDR_ID.ToString("D6");
             List<int> kept = dsrdtlMasterList.ConvertAll(d => d.DSR_DTL_ID);
-            _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == dsrhdrMaster.DSR_HDR_ID && !kept.Contains(d.DSR_DTL_ID)).ExecuteDelete();
-            _context.DSRPlannedCity.Where(c => c.DSR_HDR_ID == dsrhdrMaster.DSR_HDR_ID).ExecuteDelete();
-            foreach (DSR_DTLMaster visit in dsrdtlMasterList)
-            {
-                UPDSiglesdr(visit, dsrhdrMaster.DSR_HDR_ID);
-            }
-            _context.AddRange(dsrdtlMasterList.Where(d => d.CITY_ID != null).Select(d => d.CITY_ID.Value).Distinct().Select(c => new DSRPlannedCity { DSR_HDR_ID = dsrhdrMaster.DSR_HDR_ID, CITY_ID = c }));
-            _context.SaveChanges();
-            _context.ChangeTracker.Clear();
-            return dsrhdrMaster.PLANCODE;
+            _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == plan.DSR_HDR_ID && !kept.Contains(d.DSR_DTL_ID)).ExecuteDelete();
+            _context.DSRPlannedCity.Where(c => c.DSR_HDR_ID == plan.DSR_HDR_ID).ExecuteDelete();
+            _context.AddRange(dsrdtlMasterList.Where(d => d.CITY_ID != null).Select(d => d.CITY_ID.Value).Distinct().Select(c => new DSRPlannedCity { DSR_HDR_ID = plan.DSR_HDR_ID, CITY_ID = c }));
+            _context.Save(plan);
+            dsrdtlMasterList.ForEach(d => UPDSiglesdr(d, plan.DSR_HDR_ID));
+            return plan.PLANCODE;
         }
 
         public List<DSR_DTLMaster> Getdsr_dtllist(int PLANID, int USERID)
         {
-            IQueryable<int> cities = _context.GetUserCityIds(USERID);
-            return _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == PLANID && cities.Any(c => c == d.CITY_ID)).OrderBy(d => d.INTIME).ToList();
+            return _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == PLANID && _context.GetUserCityIds(USERID).Any(c => c == d.CITY_ID)).ToList();
         }
 
         public List<DSR_DTLMaster> Getdsr_dtllist(int PLANID)
         {
-            return _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == PLANID).OrderBy(d => d.INTIME).ToList();
+            return _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == PLANID).ToList();
         }
 
         public string ApproveDSRDTL(List<DSR_DTLMaster> dsrDTLList, int userId, string mode)

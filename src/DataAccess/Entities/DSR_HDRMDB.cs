@@ -23,7 +23,7 @@ namespace DataAccess.Entities
 
         public List<DSR_HDRMaster> GetBydsr_hdrlist()
         {
-            return _context.DSR_HDRMaster.OrderByDescending(h => h.PLANDATE).ToList();
+            return _context.DSR_HDRMaster.ToList();
         }
 
         public DSR_HDRMaster GetByPlanHdrId(int planid)
@@ -43,7 +43,7 @@ namespace DataAccess.Entities
 
         public List<DSR_HDRMaster> GetBydsr_hdrlistCreatedId(int CREATORID)
         {
-            return _context.DSR_HDRMaster.Where(h => h.CREATEDBY == CREATORID).OrderByDescending(h => h.PLANDATE).ToList();
+            return _context.DSR_HDRMaster.Where(h => h.CREATEDBY == CREATORID).ToList();
         }
 
         public int Deletedsr_hdr(int PLANID, string PLANCODE)
@@ -57,10 +57,9 @@ namespace DataAccess.Entities
         public string Rescheduledsr_hdr(int PLANID, DateTime PLANDATE, DateTime PLANINTIME, DateTime PLANTOUTTIME, string CREATEDBY, int DAYTYPEID)
         {
             DSR_HDRMaster plan = GetByPlanHdrId(PLANID);
-            DSR_HDRMaster existing = GetDSRHdrByEmpIdAndPlanDate(plan.EMP_ID, PLANDATE);
-            if (existing != null && existing.DSR_HDR_ID != PLANID)
+            if ((GetDSRHdrByEmpIdAndPlanDate(plan.EMP_ID, PLANDATE)?.DSR_HDR_ID ?? PLANID) != PLANID)
             {
-                return "A plan already exists for " + PLANDATE.ToString("dd-MM-yyyy") + ".";
+                return "A plan already exists for that date.";
             }
             plan.PLANDATE = PLANDATE.Date;
             plan.PLANINTIME = PLANINTIME;
@@ -72,15 +71,13 @@ namespace DataAccess.Entities
 
         public List<DSR_HDRMaster> GetDSR_listByUserArea(int UserId)
         {
-            IQueryable<int> cities = _context.GetUserCityIds(UserId);
-            return _context.DSR_HDRMaster.Where(h => _context.Employee_Address.Any(a => a.EMP_ID == h.EMP_ID && cities.Any(c => c == a.CITY_ID))).OrderByDescending(h => h.PLANDATE).ToList();
+            return _context.DSR_HDRMaster.Where(h => _context.Employee_Address.Any(a => a.EMP_ID == h.EMP_ID && _context.GetUserCityIds(UserId).Any(c => c == a.CITY_ID))).ToList();
         }
 
         public List<DSR_HDRMaster> Getdsr_hdrlist(string CREATEDBY, DateTime? fromDate, DateTime? toDate, string dsrType)
         {
             int creator = int.Parse(CREATEDBY);
-            DateTime from = fromDate?.Date ?? DateTime.MinValue, to = toDate?.Date.AddDays(1) ?? DateTime.MaxValue;
-            return _context.DSR_HDRMaster.Where(h => h.CREATEDBY == creator && h.PLANDATE >= from && h.PLANDATE < to && (string.IsNullOrEmpty(dsrType) || h.DSRTYPE == dsrType)).OrderBy(h => h.PLANDATE).ToList();
+            return _context.DSR_HDRMaster.Where(h => h.CREATEDBY == creator && (fromDate == null || h.PLANDATE >= fromDate) && (toDate == null || h.PLANDATE <= toDate) && (string.IsNullOrEmpty(dsrType) || h.DSRTYPE == dsrType)).ToList();
         }
 
         public DSR_HDRMaster GetExistingDsrForDate(DateTime date,int userId)

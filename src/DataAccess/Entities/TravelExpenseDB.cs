@@ -14,7 +14,7 @@ namespace DataAccess.Entities
 
         public List<TravelExpHDRMaster> GetTravelExpenseByUserId(int userId)
         {
-            return _context.TravelExpHDRMaster.Where(e => e.USER_ID == userId).OrderByDescending(e => e.FROMDATE).ToList();
+            return _context.TravelExpHDRMaster.Where(e => e.USER_ID == userId).ToList();
         }
 
         public List<DSR_DTLMaster> GetApprovedDSRDTLByUserId(int userId, DateTime? fromdate, DateTime? todate)
@@ -25,24 +25,16 @@ namespace DataAccess.Entities
         public string InsertTravelExpenses(TravelExpHDRMaster travelExpHDRMaster)
         {
             TravelExpHDRMaster e = travelExpHDRMaster;
-            if (_context.TravelExpHDRMaster.Any(o => o.USER_ID == e.USER_ID && o.TRAVELEXP_ID != e.TRAVELEXP_ID && o.FROMDATE <= e.TODATE && o.TODATE >= e.FROMDATE))
+            if (_context.TravelExpHDRMaster.Any(o => o.USER_ID == e.USER_ID && o.FROMDATE <= e.TODATE && o.TODATE >= e.FROMDATE))
             {
                 return "A travel claim already covers these dates.";
             }
-            List<TravelExpLine> lines = e.TRAVELEXPDTLS.Concat<TravelExpLine>(e.TRAVELFARES).Concat(e.TRAVELTIFFINS).Concat(e.TRAVELLODGINGS).Concat(e.TRAVELOTHERS).ToList();
-            e.TOTALAMOUNT = lines.Sum(l => l.AMOUNT);
-            _context.TravelExpDetailMaster.Where(l => l.TRAVELEXP_ID == e.TRAVELEXP_ID).ExecuteDelete();
-            _context.TravelFareMaster.Where(l => l.TRAVELEXP_ID == e.TRAVELEXP_ID).ExecuteDelete();
-            _context.TravelTiffinMaster.Where(l => l.TRAVELEXP_ID == e.TRAVELEXP_ID).ExecuteDelete();
-            _context.TravelLodgingMaster.Where(l => l.TRAVELEXP_ID == e.TRAVELEXP_ID).ExecuteDelete();
-            _context.TravelOtherMaster.Where(l => l.TRAVELEXP_ID == e.TRAVELEXP_ID).ExecuteDelete();
+            e.TOTALAMOUNT = e.TRAVELEXPLINES.Sum(l => l.AMOUNT);
             _context.Save(e);
             e.TRAVELEXPCODE = "TE" + e.TRAVELEXP_ID.ToString("D6");
-            lines.ForEach(l => l.TRAVELEXP_ID = e.TRAVELEXP_ID);
-            _context.Update(e);
-            _context.AddRange(lines);
-            _context.SaveChanges();
-            _context.ChangeTracker.Clear();
+            e.TRAVELEXPLINES.ForEach(l => l.TRAVELEXP_ID = e.TRAVELEXP_ID);
+            _context.AddRange(e.TRAVELEXPLINES);
+            _context.Save(e);
             return e.TRAVELEXPCODE;
         }
 
@@ -88,35 +80,30 @@ namespace DataAccess.Entities
 
         public List<TravelExpApprovalMaster> GetTravelApprovalList(int trvlexpId)
         {
-            return (from e in _context.TravelExpHDRMaster
-                    join u in _context.UserMaster on e.USER_ID equals u.USER_ID
-                    join m in _context.EmployeeMaster on u.EMP_ID equals m.EMP_ID
-                    join h in _context.TravelApprovalHdrMaster on m.DESIGNATION_ID equals h.DESIGNATION_ID
-                    join l in _context.TravelApprovalDtlMaster on h.TRAVELAPPROVALHDR_ID equals l.TRAVELAPPROVALHDR_ID
+            int userId = GetByTravelExpId(trvlexpId).USER_ID;
+            return (from l in _context.TravelApprovalDtlMaster
+                    join h in _context.TravelApprovalHdrMaster on l.TRAVELAPPROVALHDR_ID equals h.TRAVELAPPROVALHDR_ID
                     join a in _context.TravelExpApprovalMaster.Where(a => a.TRAVELEXP_ID == trvlexpId) on l.LEVEL equals a.LEVEL into decisions
                     from a in decisions.DefaultIfEmpty()
-                    where e.TRAVELEXP_ID == trvlexpId
+                    where UserDesignationIds(userId).Contains(h.DESIGNATION_ID)
                     orderby l.LEVEL
                     select new TravelExpApprovalMaster { TRAVELEXP_ID = trvlexpId, LEVEL = l.LEVEL, DESIGNATION_ID = l.DESIGNATION_ID, STATUS = a.STATUS, APPROVEDBY = a.APPROVEDBY }).ToList();
         }
 
         public List<TravelExpNormedValMaster> GetTravelNormedValue(int trvlexpId, int userId)
         {
-            var days = (from l in _context.TravelExpDetailMaster
-                        join v in _context.DSR_DTLMaster on l.DSR_DTL_ID equals v.DSR_DTL_ID
-                        join h in _context.DSR_HDRMaster on v.DSR_HDR_ID equals h.DSR_HDR_ID
-                        join c in _context.CityMaster on v.CITY_ID equals c.CITY_ID
-                        where l.TRAVELEXP_ID == trvlexpId
-                        select new { h.PLANDATE, c.CITYCLASS_ID }).ToList().GroupBy(d => d.PLANDATE.Value.Date).ToList();
-            var norms = (from d in _context.TravelNormsDTLMaster
-                         join c in _context.TravelComponentMaster on d.TRAVELCOMPONENT_ID equals c.TRAVELCOMPONENT_ID
-                         where UserNormIds(userId).Contains(d.TRAVELNORMSHDR_ID)
-                         select new { c.TRAVELCOMPONENT_ID, c.TRAVELCOMPONENTNAME, c.ISCITYCLASS, d.CITYCLASS_ID, d.AMOUNT }).ToList();
-            return norms.GroupBy(n => new { n.TRAVELCOMPONENT_ID, n.TRAVELCOMPONENTNAME }).Select(g => new TravelExpNormedValMaster
+            ILookup<int, int?> days = (from l in _context.TravelExpDetailMaster
+                                       join v in _context.DSR_DTLMaster on l.DSR_DTL_ID equals v.DSR_DTL_ID
+                                       join c in _context.CityMaster on v.CITY_ID equals c.CITY_ID
+                                       where l.TRAVELEXP_ID == trvlexpId
+                                       select new { v.DSR_HDR_ID, c.CITYCLASS_ID }).ToLookup(d => d.DSR_HDR_ID, d => d.CITYCLASS_ID);
+            int normId = UserNormIds(userId).FirstOrDefault();
+            TravelNormsDB norms = new TravelNormsDB();
+            return norms.GetAllTravelComponetByStatus(null, "1", normId).Concat(norms.GetAllTravelComponetByStatus(null, "0", normId)).GroupBy(n => n.TRAVELCOMPONENT_ID).Select(g => new TravelExpNormedValMaster
             {
-                TRAVELCOMPONENT_ID = g.Key.TRAVELCOMPONENT_ID,
-                TRAVELCOMPONENTNAME = g.Key.TRAVELCOMPONENTNAME,
-                NORMEDAMOUNT = days.Sum(day => g.Where(n => !n.ISCITYCLASS || day.Any(v => v.CITYCLASS_ID == n.CITYCLASS_ID)).Select(n => n.AMOUNT).DefaultIfEmpty().Max())
+                TRAVELCOMPONENT_ID = g.Key,
+                TRAVELCOMPONENTNAME = g.First().TRAVELCOMPONENTNAME,
+                NORMEDAMOUNT = days.Sum(day => g.Max(n => !n.ISCITYCLASS || day.Contains(n.CITYCLASS_ID) ? n.AMOUNT ?? 0 : 0))
             }).ToList();
         }
 
@@ -133,14 +120,13 @@ namespace DataAccess.Entities
         }
 
         /// <summary>
-        /// dtlxml: &lt;rows&gt;&lt;row EXPNAME="Parking" AMOUNT="40.50" /&gt;...&lt;/rows&gt;; othrdate: yyyy-MM-dd. Replaces the day's details not yet on a claim.
+        /// dtlxml: &lt;rows&gt;&lt;row EXPNAME="Parking" AMOUNT="40.5" /&gt;&lt;/rows&gt;
         /// </summary>
         public string InsertOtherDtl(string dtlxml, string othrdate, string usercode, string createdBy)
         {
-            DateTime date = DateTime.Parse(othrdate).Date;
+            DateTime date = DateTime.Parse(othrdate);
             int userId = _context.UserMaster.Where(u => u.USERCODE == usercode).Select(u => u.USER_ID).FirstOrDefault();
             List<TravelOtherDTLMaster> rows = XElement.Parse(dtlxml).Elements().Select(r => new TravelOtherDTLMaster { USER_ID = userId, EXPDATE = date, EXPNAME = (string)r.Attribute("EXPNAME"), AMOUNT = (decimal)r.Attribute("AMOUNT") }).ToList();
-            _context.TravelOtherDTLMaster.Where(o => o.USER_ID == userId && o.EXPDATE == date && o.TRAVELOTHER_ID == null).ExecuteDelete();
             _context.AddRange(rows);
             _context.SaveChanges();
             _context.ChangeTracker.Clear();
@@ -196,21 +182,23 @@ namespace DataAccess.Entities
 
         IQueryable<DSR_DTLMaster> ApprovedVisits(int userId, DateTime? fromdate, DateTime? todate)
         {
-            DateTime start = fromdate?.Date ?? DateTime.MinValue, end = todate?.Date.AddDays(1) ?? DateTime.MaxValue;
             return from v in _context.DSR_DTLMaster
                    join h in _context.DSR_HDRMaster on v.DSR_HDR_ID equals h.DSR_HDR_ID
-                   where v.STATUS == "A" && h.PLANDATE >= start && h.PLANDATE < end && _context.UserMaster.Any(u => u.USER_ID == userId && u.EMP_ID == h.EMP_ID)
-                   orderby h.PLANDATE, v.INTIME
+                   where v.STATUS == "A" && (fromdate == null || h.PLANDATE >= fromdate) && (todate == null || h.PLANDATE <= todate) && _context.UserMaster.Any(u => u.USER_ID == userId && u.EMP_ID == h.EMP_ID)
                    select v;
         }
 
         IQueryable<int> UserNormIds(int userId)
         {
+            return _context.TravelNormsHDRMaster.Where(n => UserDesignationIds(userId).Contains(n.DESIGNATION_ID)).Select(n => n.TRAVELNORMSHDR_ID);
+        }
+
+        IQueryable<int?> UserDesignationIds(int userId)
+        {
             return from u in _context.UserMaster
                    join m in _context.EmployeeMaster on u.EMP_ID equals m.EMP_ID
-                   join n in _context.TravelNormsHDRMaster on m.DESIGNATION_ID equals n.DESIGNATION_ID
                    where u.USER_ID == userId
-                   select n.TRAVELNORMSHDR_ID;
+                   select m.DESIGNATION_ID;
         }
     }
 }

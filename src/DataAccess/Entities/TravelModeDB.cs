@@ -27,7 +27,7 @@ namespace DataAccess.Entities
 
         public List<TravelModeMaster> GetAllTravelMode()
         {
-            return _context.TravelModeMaster.OrderBy(m => m.TRAVELMODENAME).ToList();
+            return _context.TravelModeMaster.ToList();
         }
 
         public bool IsTravelModeNameAllow(string travelModeName, int travelModeId)
@@ -37,21 +37,17 @@ namespace DataAccess.Entities
 
         public List<TravelModeMaster> GetAllTravelModeByStatus(string status)
         {
-            return _context.TravelModeMaster.Where(m => m.STATUS == status).OrderBy(m => m.TRAVELMODENAME).ToList();
+            return _context.TravelModeMaster.Where(m => m.STATUS == status).ToList();
         }
 
         public void AddTravelApprovalDegignationMapping(TravelApprovalHdrMaster travelApprovalHdrMaster, List<TravelApprovalDtlMaster> travelApprovalDtlMasterList)
         {
-            if (travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID == 0)
-            {
-                travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID = _context.TravelApprovalHdrMaster.Where(h => h.DESIGNATION_ID == travelApprovalHdrMaster.DESIGNATION_ID).Select(h => h.TRAVELAPPROVALHDR_ID).FirstOrDefault();
-            }
-            _context.Save(travelApprovalHdrMaster);
-            _context.TravelApprovalDtlMaster.Where(d => d.TRAVELAPPROVALHDR_ID == travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID).ExecuteDelete();
+            DeleteTravelApprovalDesignationMapping(travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID);
+            _context.Add(travelApprovalHdrMaster);
+            _context.SaveChanges();
             travelApprovalDtlMasterList.ForEach(d => d.TRAVELAPPROVALHDR_ID = travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID);
             _context.AddRange(travelApprovalDtlMasterList);
-            _context.SaveChanges();
-            _context.ChangeTracker.Clear();
+            _context.Save(travelApprovalHdrMaster);
         }
 
         public List<TravelApprovalHdrMaster> GetAllTravelApprovalDegignationMapping()

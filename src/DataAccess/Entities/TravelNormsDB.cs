@@ -12,20 +12,15 @@ namespace DataAccess.Entities
 
         public string AddTravelNorm(TravelNormsHDRMaster TravelNormHDRMaster, List<TravelNormsDTLMaster> TravelNormDTLMaster, List<TravelNorms_ModeMapMaster> TravelNormModeMapMaster)
         {
-            if (TravelNormHDRMaster.TRAVELNORMSHDR_ID == 0)
-            {
-                TravelNormHDRMaster.TRAVELNORMSHDR_ID = _context.TravelNormsHDRMaster.Where(n => n.DESIGNATION_ID == TravelNormHDRMaster.DESIGNATION_ID).Select(n => n.TRAVELNORMSHDR_ID).FirstOrDefault();
-            }
-            _context.Save(TravelNormHDRMaster);
+            DeleteTravelNorms(TravelNormHDRMaster.TRAVELNORMSHDR_ID);
+            _context.Add(TravelNormHDRMaster);
+            _context.SaveChanges();
             int id = TravelNormHDRMaster.TRAVELNORMSHDR_ID;
-            _context.TravelNormsDTLMaster.Where(d => d.TRAVELNORMSHDR_ID == id).ExecuteDelete();
-            _context.TravelNorms_ModeMapMaster.Where(m => m.TRAVELNORMSHDR_ID == id).ExecuteDelete();
             TravelNormDTLMaster.ForEach(d => d.TRAVELNORMSHDR_ID = id);
             TravelNormModeMapMaster.ForEach(m => m.TRAVELNORMSHDR_ID = id);
             _context.AddRange(TravelNormDTLMaster);
             _context.AddRange(TravelNormModeMapMaster);
-            _context.SaveChanges();
-            _context.ChangeTracker.Clear();
+            _context.Save(TravelNormHDRMaster);
             return "Travel norm saved.";
         }
 
