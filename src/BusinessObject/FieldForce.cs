@@ -194,7 +194,6 @@ namespace BusinessObject
         public int TRAVELEXP_ID { get; set; }
         public int LEVEL { get; set; }
         public string STATUS { get; set; }
-        public int? APPROVEDBY { get; set; }
         [NotMapped]
         public int DESIGNATION_ID { get; set; }
     }

@@ -55,8 +55,6 @@ namespace DataAccess.Entities
             plan.DSRTYPE = dsrType;
             _context.Save(plan);
             plan.PLANCODE = "DSR" + plan.DSR_HDR_ID.ToString("D6");
-            List<int> kept = dsrdtlMasterList.ConvertAll(d => d.DSR_DTL_ID);
-            _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == plan.DSR_HDR_ID && !kept.Contains(d.DSR_DTL_ID)).ExecuteDelete();
             _context.DSRPlannedCity.Where(c => c.DSR_HDR_ID == plan.DSR_HDR_ID).ExecuteDelete();
             _context.AddRange(dsrdtlMasterList.Where(d => d.CITY_ID != null).Select(d => d.CITY_ID.Value).Distinct().Select(c => new DSRPlannedCity { DSR_HDR_ID = plan.DSR_HDR_ID, CITY_ID = c }));
             _context.Save(plan);
@@ -76,8 +74,7 @@ namespace DataAccess.Entities
 
         public string ApproveDSRDTL(List<DSR_DTLMaster> dsrDTLList, int userId, string mode)
         {
-            List<int> ids = dsrDTLList.ConvertAll(d => d.DSR_DTL_ID);
-            int count = _context.DSR_DTLMaster.Where(d => ids.Contains(d.DSR_DTL_ID)).ExecuteUpdate(s => s.SetProperty(d => d.STATUS, mode).SetProperty(d => d.APPROVEDBY, userId).SetProperty(d => d.APPROVEDDATE, DateTime.Now));
+            int count = _context.DSR_DTLMaster.Where(d => dsrDTLList.Select(x => x.DSR_DTL_ID).Contains(d.DSR_DTL_ID)).ExecuteUpdate(s => s.SetProperty(d => d.STATUS, mode).SetProperty(d => d.APPROVEDBY, userId).SetProperty(d => d.APPROVEDDATE, DateTime.Now));
             return count + (mode == "A" ? " visit(s) approved." : " visit(s) rejected.");
         }
 

@@ -49,9 +49,7 @@ namespace DataAccess.Entities
         public int Deletedsr_hdr(int PLANID, string PLANCODE)
         {
             IQueryable<DSR_HDRMaster> plans = _context.DSR_HDRMaster.Where(h => h.DSR_HDR_ID == PLANID && h.PLANCODE == PLANCODE);
-            int visits = _context.DSR_DTLMaster.Where(d => plans.Any(h => h.DSR_HDR_ID == d.DSR_HDR_ID)).ExecuteDelete();
-            int cities = _context.DSRPlannedCity.Where(c => plans.Any(h => h.DSR_HDR_ID == c.DSR_HDR_ID)).ExecuteDelete();
-            return visits + cities + plans.ExecuteDelete();
+            return _context.DSR_DTLMaster.Where(d => plans.Any(h => h.DSR_HDR_ID == d.DSR_HDR_ID)).ExecuteDelete() + _context.DSRPlannedCity.Where(c => plans.Any(h => h.DSR_HDR_ID == c.DSR_HDR_ID)).ExecuteDelete() + plans.ExecuteDelete();
         }
 
         public string Rescheduledsr_hdr(int PLANID, DateTime PLANDATE, DateTime PLANINTIME, DateTime PLANTOUTTIME, string CREATEDBY, int DAYTYPEID)
@@ -76,8 +74,7 @@ namespace DataAccess.Entities
 
         public List<DSR_HDRMaster> Getdsr_hdrlist(string CREATEDBY, DateTime? fromDate, DateTime? toDate, string dsrType)
         {
-            int creator = int.Parse(CREATEDBY);
-            return _context.DSR_HDRMaster.Where(h => h.CREATEDBY == creator && (fromDate == null || h.PLANDATE >= fromDate) && (toDate == null || h.PLANDATE <= toDate) && (string.IsNullOrEmpty(dsrType) || h.DSRTYPE == dsrType)).ToList();
+            return _context.DSR_HDRMaster.Where(h => h.CREATEDBY == int.Parse(CREATEDBY) && h.DSRTYPE == dsrType && (fromDate == null || h.PLANDATE >= fromDate) && (toDate == null || h.PLANDATE <= toDate)).ToList();
         }
 
         public DSR_HDRMaster GetExistingDsrForDate(DateTime date,int userId)

@@ -65,7 +65,7 @@ namespace DataAccess.Entities
 
         public List<DSR_DTLMaster> GetTravelExpDSRDTLByUserId(int userId, DateTime? fromdate, DateTime? todate)
         {
-            return ApprovedVisits(userId, fromdate, todate).Where(v => _context.TravelExpDetailMaster.Any(l => l.DSR_DTL_ID == v.DSR_DTL_ID)).ToList();
+            return GetDSRDTLByUserId(userId, fromdate, todate, 0);
         }
 
         public List<TravelFareMaster> GetFareBytrvlexpId(int trvlexpId)
@@ -87,16 +87,12 @@ namespace DataAccess.Entities
                     from a in decisions.DefaultIfEmpty()
                     where UserDesignationIds(userId).Contains(h.DESIGNATION_ID)
                     orderby l.LEVEL
-                    select new TravelExpApprovalMaster { TRAVELEXP_ID = trvlexpId, LEVEL = l.LEVEL, DESIGNATION_ID = l.DESIGNATION_ID, STATUS = a.STATUS, APPROVEDBY = a.APPROVEDBY }).ToList();
+                    select new TravelExpApprovalMaster { TRAVELEXP_ID = trvlexpId, LEVEL = l.LEVEL, DESIGNATION_ID = l.DESIGNATION_ID, STATUS = a.STATUS }).ToList();
         }
 
         public List<TravelExpNormedValMaster> GetTravelNormedValue(int trvlexpId, int userId)
         {
-            ILookup<int, int?> days = (from l in _context.TravelExpDetailMaster
-                                       join v in _context.DSR_DTLMaster on l.DSR_DTL_ID equals v.DSR_DTL_ID
-                                       join c in _context.CityMaster on v.CITY_ID equals c.CITY_ID
-                                       where l.TRAVELEXP_ID == trvlexpId
-                                       select new { v.DSR_HDR_ID, c.CITYCLASS_ID }).ToLookup(d => d.DSR_HDR_ID, d => d.CITYCLASS_ID);
+            ILookup<int, int?> days = GetTravelExpById(userId, trvlexpId).ToLookup(v => v.DSR_HDR_ID, v => _context.CityMaster.Where(c => c.CITY_ID == v.CITY_ID).Select(c => c.CITYCLASS_ID).FirstOrDefault());
             int normId = UserNormIds(userId).FirstOrDefault();
             TravelNormsDB norms = new TravelNormsDB();
             return norms.GetAllTravelComponetByStatus(null, "1", normId).Concat(norms.GetAllTravelComponetByStatus(null, "0", normId)).GroupBy(n => n.TRAVELCOMPONENT_ID).Select(g => new TravelExpNormedValMaster
@@ -109,8 +105,7 @@ namespace DataAccess.Entities
 
         public TravelExpNormedValMaster GetAllowNormedValue(int trvlexpId, int userId)
         {
-            decimal normed = GetTravelNormedValue(trvlexpId, userId).Sum(n => n.NORMEDAMOUNT);
-            decimal claimed = GetByTravelExpId(trvlexpId)?.TOTALAMOUNT ?? 0;
+            decimal normed = GetTravelNormedValue(trvlexpId, userId).Sum(n => n.NORMEDAMOUNT), claimed = GetByTravelExpId(trvlexpId).TOTALAMOUNT;
             return new TravelExpNormedValMaster { NORMEDAMOUNT = normed, CLAIMEDAMOUNT = claimed, ALLOWEDAMOUNT = Math.Min(normed, claimed) };
         }
 
@@ -119,9 +114,7 @@ namespace DataAccess.Entities
             return ApprovedVisits(userId, null, null).Where(v => _context.TravelExpDetailMaster.Any(l => l.DSR_DTL_ID == v.DSR_DTL_ID && l.TRAVELEXP_ID == trvlexpId)).ToList();
         }
 
-        /// <summary>
-        /// dtlxml: &lt;rows&gt;&lt;row EXPNAME="Parking" AMOUNT="40.5" /&gt;&lt;/rows&gt;
-        /// </summary>
+        /// <summary>dtlxml: &lt;rows&gt;&lt;row EXPNAME="Toll" AMOUNT="40.5" /&gt;&lt;/rows&gt;</summary>
         public string InsertOtherDtl(string dtlxml, string othrdate, string usercode, string createdBy)
         {
             DateTime date = DateTime.Parse(othrdate);
@@ -156,8 +149,7 @@ namespace DataAccess.Entities
 
         public string IsTravelDateExist(int UserId, DateTime FromDate)
         {
-            bool claimed = _context.TravelExpHDRMaster.Any(e => e.USER_ID == UserId && e.FROMDATE <= FromDate.Date && e.TODATE >= FromDate.Date);
-            return claimed ? "A travel claim already covers " + FromDate.ToString("dd-MM-yyyy") + "." : "";
+            return _context.TravelExpHDRMaster.Any(e => e.USER_ID == UserId && e.FROMDATE <= FromDate.Date && e.TODATE >= FromDate.Date) ? "A travel claim already covers that date." : "";
         }
 
         public List<TravelModeMaster> GetNormDTLById(int UserId)

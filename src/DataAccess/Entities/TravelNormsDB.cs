@@ -43,11 +43,10 @@ namespace DataAccess.Entities
 
         public List<TravelComponentMaster> GetAllTravelComponetByStatus(string status, string IsCityClassComp, int TravelNormId)
         {
-            bool cityClass = new[] { "1", "Y", "TRUE" }.Contains(IsCityClassComp?.ToUpper());
             return (from c in _context.TravelComponentMaster
                     join d in _context.TravelNormsDTLMaster.Where(d => d.TRAVELNORMSHDR_ID == TravelNormId) on c.TRAVELCOMPONENT_ID equals d.TRAVELCOMPONENT_ID into amounts
                     from d in amounts.DefaultIfEmpty()
-                    where c.ISCITYCLASS == cityClass && (status == null || c.STATUS == status)
+                    where c.ISCITYCLASS == (IsCityClassComp == "1") && (status == null || c.STATUS == status)
                     orderby c.TRAVELCOMPONENTNAME, d.CITYCLASS_ID
                     select new TravelComponentMaster { TRAVELCOMPONENT_ID = c.TRAVELCOMPONENT_ID, TRAVELCOMPONENTNAME = c.TRAVELCOMPONENTNAME, ISCITYCLASS = c.ISCITYCLASS, STATUS = c.STATUS, CITYCLASS_ID = d.CITYCLASS_ID, AMOUNT = (decimal?)d.AMOUNT }).ToList();
         }
