@@ -218,7 +218,6 @@ namespace BusinessObject
         public int TRAVELCOMPONENT_ID { get; set; }
         public string TRAVELCOMPONENTNAME { get; set; }
         public decimal NORMEDAMOUNT { get; set; }
-        public decimal CLAIMEDAMOUNT { get; set; }
         public decimal ALLOWEDAMOUNT { get; set; }
     }
 }

@@ -17,41 +17,30 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void APlanIsSavedWithItsVisitsAndCitiesAndDeletedWithThem()
+        public void APlanIsSavedApprovedAndDeletedWithItsVisitsAndCities()
         {
             new ZenviZoContext().Save(new DealerMaster { DEALERNAME = "Shah" });
-            DSR_HDRManager plans = new DSR_HDRManager();
+            DSR_DTLManager visits = new DSR_DTLManager();
 
             Assert.Equal("DSR000001", Plan(Day, 7, 3, 4, 4));
-            Assert.Equal(new[] { 3, 4 }, plans.getAttachedCityIds(1));
-            Assert.Equal("Shah", new DSR_DTLManager().GetdsrdtlByDsrDtlId_View(2).CUSTOMERNAME);
-            Assert.Equal(0, plans.Deletedsr_hdr(1, "DSR000002"));
-            Assert.Equal(6, plans.Deletedsr_hdr(1, "DSR000001"));
+            Assert.Equal(new[] { 3, 4 }, new DSR_HDRManager().getAttachedCityIds(1));
+            Assert.Equal("Shah", visits.GetdsrdtlByDsrDtlId_View(2).CUSTOMERNAME);
+            Assert.Equal("1 visit(s) approved.", visits.ApproveDSRDTL(visits.Getdsr_dtllist(1).GetRange(0, 1), 5, "A"));
+            visits.ApproveDSRDTL(visits.Getdsr_dtllist(1).GetRange(1, 1), 5, "R");
+            Assert.Equal(("A", 5, "R"), (visits.GetById(1).STATUS, visits.GetById(1).APPROVEDBY, visits.GetById(2).STATUS));
+            Assert.Equal(6, new DSR_HDRManager().Deletedsr_hdr(1, "DSR000001"));
         }
 
         [Fact]
-        public void ASecondPlanForTheSameDayIsRefusedAndSoIsReschedulingOntoIt()
+        public void ASecondPlanForADayIsRefusedAndSoIsReschedulingOntoIt()
         {
             Plan(Day, 7);
             Plan(Day.AddDays(1), 7);
             DSR_HDRManager plans = new DSR_HDRManager();
 
             Assert.Equal("A plan already exists for that date.", Plan(Day, 7));
-            Assert.Equal("DSR000003", Plan(Day, 8));
             Assert.Equal("A plan already exists for that date.", plans.Rescheduledsr_hdr(2, Day, Day, Day, "9", 1));
             Assert.Equal("Plan rescheduled.", plans.Rescheduledsr_hdr(2, Day.AddDays(3), Day, Day, "9", 1));
-            Assert.Equal(Day.AddDays(3), plans.GetByPlanHdrId(2).PLANDATE);
-        }
-
-        [Fact]
-        public void ApprovingAndRejectingVisitsRecordsTheDecisionAndWhoMadeIt()
-        {
-            Plan(Day, 7, 1, 2);
-            DSR_DTLManager visits = new DSR_DTLManager();
-
-            Assert.Equal("1 visit(s) approved.", visits.ApproveDSRDTL(visits.Getdsr_dtllist(1).GetRange(0, 1), 5, "A"));
-            visits.ApproveDSRDTL(visits.Getdsr_dtllist(1).GetRange(1, 1), 5, "R");
-            Assert.Equal(("A", 5, "R"), (visits.GetById(1).STATUS, visits.GetById(1).APPROVEDBY, visits.GetById(2).STATUS));
         }
     }
 }

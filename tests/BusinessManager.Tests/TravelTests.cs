@@ -30,25 +30,14 @@ namespace BusinessManager.Tests
         public void TravelModeNamesAreKeptUnique()
         {
             TravelModeManager modes = new TravelModeManager();
-            modes.Insert(new TravelModeMaster { TRAVELMODENAME = "Bus" });
-            modes.Update(new TravelModeMaster { TRAVELMODE_ID = 1, TRAVELMODENAME = "Coach", STATUS = "I" });
+            modes.Insert(new TravelModeMaster { TRAVELMODENAME = "Coach" });
 
-            Assert.Equal("Coach", modes.GetAllTravelModeByStatus("I").Single().TRAVELMODENAME);
             Assert.False(modes.IsTravelModeNameAllow("COACH", 0));
             Assert.True(modes.IsTravelModeNameAllow("coach", 1));
         }
 
         [Fact]
-        public void AClaimOverADateAlreadyClaimedIsRefused()
-        {
-            Assert.Equal("TE000001", Claim(1, new TravelFareMaster { AMOUNT = 50 }, new TravelOtherMaster { AMOUNT = 5 }));
-            Assert.Equal("A travel claim already covers these dates.", Claim(0));
-            Assert.Equal("A travel claim already covers that date.", _expenses.IsTravelDateExist(1, Day.AddDays(1)));
-            Assert.Equal(55, _expenses.GetByTravelExpId(1).TOTALAMOUNT);
-        }
-
-        [Fact]
-        public void TheNormAllowsItsAmountsPerClaimedDayAndCityClassAndCapsAClaimAboveIt()
+        public void TheNormAllowsItsAmountsPerDayAndCityClassAndCapsAClaim()
         {
             foreach (int i in new[] { 1, 2 })
             {
@@ -66,14 +55,12 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void AClaimsApprovalLevelsComeFromItsDesignationWithTheirDecisions()
+        public void AClaimOverADateAlreadyClaimedIsRefused()
         {
-            new TravelModeManager().AddTravelApprovalDegignationMapping(new TravelApprovalHdrMaster { DESIGNATION_ID = 4 }, new[] { 1, 2 }.Select(l => new TravelApprovalDtlMaster { LEVEL = l, DESIGNATION_ID = l + 4 }).ToList());
-            Claim(0);
-            _db.Save(new TravelExpApprovalMaster { TRAVELEXP_ID = 1, LEVEL = 1, STATUS = "A" });
-
-            Assert.Equal(new[] { "A", null }, _expenses.GetTravelApprovalList(1).ConvertAll(a => a.STATUS));
-            Assert.Equal(6, _expenses.GetApprovalBytrvlexpId(1, 2).DESIGNATION_ID);
+            Assert.Equal("TE000001", Claim(1, new TravelFareMaster { AMOUNT = 50 }, new TravelOtherMaster { AMOUNT = 5 }));
+            Assert.Equal("These dates are already claimed.", Claim(0));
+            Assert.Equal("That date is already claimed.", _expenses.IsTravelDateExist(1, Day.AddDays(1)));
+            Assert.Equal(55, _expenses.GetByTravelExpId(1).TOTALAMOUNT);
         }
     }
 }

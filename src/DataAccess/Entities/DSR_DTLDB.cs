@@ -74,8 +74,7 @@ namespace DataAccess.Entities
 
         public string ApproveDSRDTL(List<DSR_DTLMaster> dsrDTLList, int userId, string mode)
         {
-            int count = _context.DSR_DTLMaster.Where(d => dsrDTLList.Select(x => x.DSR_DTL_ID).Contains(d.DSR_DTL_ID)).ExecuteUpdate(s => s.SetProperty(d => d.STATUS, mode).SetProperty(d => d.APPROVEDBY, userId).SetProperty(d => d.APPROVEDDATE, DateTime.Now));
-            return count + (mode == "A" ? " visit(s) approved." : " visit(s) rejected.");
+            return _context.DSR_DTLMaster.Where(d => dsrDTLList.Select(x => x.DSR_DTL_ID).Contains(d.DSR_DTL_ID)).ExecuteUpdate(s => s.SetProperty(d => d.STATUS, mode).SetProperty(d => d.APPROVEDBY, userId).SetProperty(d => d.APPROVEDDATE, DateTime.Now)) + (mode == "A" ? " visit(s) approved." : " visit(s) rejected.");
         }
 
         public DSR_DTLMaster GetById(int id)

@@ -27,7 +27,7 @@ namespace DataAccess.Entities
             TravelExpHDRMaster e = travelExpHDRMaster;
             if (_context.TravelExpHDRMaster.Any(o => o.USER_ID == e.USER_ID && o.FROMDATE <= e.TODATE && o.TODATE >= e.FROMDATE))
             {
-                return "A travel claim already covers these dates.";
+                return "These dates are already claimed.";
             }
             e.TOTALAMOUNT = e.TRAVELEXPLINES.Sum(l => l.AMOUNT);
             _context.Save(e);
@@ -83,19 +83,16 @@ namespace DataAccess.Entities
             int userId = GetByTravelExpId(trvlexpId).USER_ID;
             return (from l in _context.TravelApprovalDtlMaster
                     join h in _context.TravelApprovalHdrMaster on l.TRAVELAPPROVALHDR_ID equals h.TRAVELAPPROVALHDR_ID
-                    join a in _context.TravelExpApprovalMaster.Where(a => a.TRAVELEXP_ID == trvlexpId) on l.LEVEL equals a.LEVEL into decisions
-                    from a in decisions.DefaultIfEmpty()
                     where UserDesignationIds(userId).Contains(h.DESIGNATION_ID)
                     orderby l.LEVEL
-                    select new TravelExpApprovalMaster { TRAVELEXP_ID = trvlexpId, LEVEL = l.LEVEL, DESIGNATION_ID = l.DESIGNATION_ID, STATUS = a.STATUS }).ToList();
+                    select new TravelExpApprovalMaster { TRAVELEXP_ID = trvlexpId, LEVEL = l.LEVEL, DESIGNATION_ID = l.DESIGNATION_ID, STATUS = _context.TravelExpApprovalMaster.Where(a => a.TRAVELEXP_ID == trvlexpId && a.LEVEL == l.LEVEL).Select(a => a.STATUS).FirstOrDefault() }).ToList();
         }
 
         public List<TravelExpNormedValMaster> GetTravelNormedValue(int trvlexpId, int userId)
         {
             ILookup<int, int?> days = GetTravelExpById(userId, trvlexpId).ToLookup(v => v.DSR_HDR_ID, v => _context.CityMaster.Where(c => c.CITY_ID == v.CITY_ID).Select(c => c.CITYCLASS_ID).FirstOrDefault());
             int normId = UserNormIds(userId).FirstOrDefault();
-            TravelNormsDB norms = new TravelNormsDB();
-            return norms.GetAllTravelComponetByStatus(null, "1", normId).Concat(norms.GetAllTravelComponetByStatus(null, "0", normId)).GroupBy(n => n.TRAVELCOMPONENT_ID).Select(g => new TravelExpNormedValMaster
+            return new TravelNormsDB().GetAllTravelComponetByStatus(null, null, normId).GroupBy(n => n.TRAVELCOMPONENT_ID).Select(g => new TravelExpNormedValMaster
             {
                 TRAVELCOMPONENT_ID = g.Key,
                 TRAVELCOMPONENTNAME = g.First().TRAVELCOMPONENTNAME,
@@ -105,8 +102,8 @@ namespace DataAccess.Entities
 
         public TravelExpNormedValMaster GetAllowNormedValue(int trvlexpId, int userId)
         {
-            decimal normed = GetTravelNormedValue(trvlexpId, userId).Sum(n => n.NORMEDAMOUNT), claimed = GetByTravelExpId(trvlexpId).TOTALAMOUNT;
-            return new TravelExpNormedValMaster { NORMEDAMOUNT = normed, CLAIMEDAMOUNT = claimed, ALLOWEDAMOUNT = Math.Min(normed, claimed) };
+            decimal normed = GetTravelNormedValue(trvlexpId, userId).Sum(n => n.NORMEDAMOUNT);
+            return new TravelExpNormedValMaster { NORMEDAMOUNT = normed, ALLOWEDAMOUNT = Math.Min(normed, GetByTravelExpId(trvlexpId).TOTALAMOUNT) };
         }
 
         public List<DSR_DTLMaster> GetTravelExpById(int userId, int trvlexpId)
@@ -117,12 +114,9 @@ namespace DataAccess.Entities
         /// <summary>dtlxml: &lt;rows&gt;&lt;row EXPNAME="Toll" AMOUNT="40.5" /&gt;&lt;/rows&gt;</summary>
         public string InsertOtherDtl(string dtlxml, string othrdate, string usercode, string createdBy)
         {
-            DateTime date = DateTime.Parse(othrdate);
             int userId = _context.UserMaster.Where(u => u.USERCODE == usercode).Select(u => u.USER_ID).FirstOrDefault();
-            List<TravelOtherDTLMaster> rows = XElement.Parse(dtlxml).Elements().Select(r => new TravelOtherDTLMaster { USER_ID = userId, EXPDATE = date, EXPNAME = (string)r.Attribute("EXPNAME"), AMOUNT = (decimal)r.Attribute("AMOUNT") }).ToList();
-            _context.AddRange(rows);
-            _context.SaveChanges();
-            _context.ChangeTracker.Clear();
+            List<TravelOtherDTLMaster> rows = XElement.Parse(dtlxml).Elements().Select(r => new TravelOtherDTLMaster { USER_ID = userId, EXPDATE = DateTime.Parse(othrdate), EXPNAME = (string)r.Attribute("EXPNAME"), AMOUNT = (decimal)r.Attribute("AMOUNT") }).ToList();
+            rows.ForEach(r => _context.Save(r));
             return rows.Count + " other expense(s) saved.";
         }
 
@@ -133,8 +127,7 @@ namespace DataAccess.Entities
 
         public string InsertUpdateOtherDTL(int otherExpId, int UserId, DateTime ExpDate)
         {
-            int count = _context.TravelOtherDTLMaster.Where(o => o.USER_ID == UserId && o.EXPDATE == ExpDate.Date).ExecuteUpdate(s => s.SetProperty(o => o.TRAVELOTHER_ID, otherExpId));
-            return count + " other expense(s) attached.";
+            return _context.TravelOtherDTLMaster.Where(o => o.USER_ID == UserId && o.EXPDATE == ExpDate.Date).ExecuteUpdate(s => s.SetProperty(o => o.TRAVELOTHER_ID, otherExpId)) + " other expense(s) attached.";
         }
 
         public List<TravelOtherDTLMaster> GetOtherDTLByDate(DateTime ExpDate, int UserId)
@@ -149,7 +142,7 @@ namespace DataAccess.Entities
 
         public string IsTravelDateExist(int UserId, DateTime FromDate)
         {
-            return _context.TravelExpHDRMaster.Any(e => e.USER_ID == UserId && e.FROMDATE <= FromDate.Date && e.TODATE >= FromDate.Date) ? "A travel claim already covers that date." : "";
+            return _context.TravelExpHDRMaster.Any(e => e.USER_ID == UserId && e.FROMDATE <= FromDate.Date && e.TODATE >= FromDate.Date) ? "That date is already claimed." : "";
         }
 
         public List<TravelModeMaster> GetNormDTLById(int UserId)

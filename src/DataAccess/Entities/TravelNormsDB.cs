@@ -46,8 +46,7 @@ namespace DataAccess.Entities
             return (from c in _context.TravelComponentMaster
                     join d in _context.TravelNormsDTLMaster.Where(d => d.TRAVELNORMSHDR_ID == TravelNormId) on c.TRAVELCOMPONENT_ID equals d.TRAVELCOMPONENT_ID into amounts
                     from d in amounts.DefaultIfEmpty()
-                    where c.ISCITYCLASS == (IsCityClassComp == "1") && (status == null || c.STATUS == status)
-                    orderby c.TRAVELCOMPONENTNAME, d.CITYCLASS_ID
+                    where (IsCityClassComp == null || c.ISCITYCLASS == (IsCityClassComp == "1")) && (status == null || c.STATUS == status)
                     select new TravelComponentMaster { TRAVELCOMPONENT_ID = c.TRAVELCOMPONENT_ID, TRAVELCOMPONENTNAME = c.TRAVELCOMPONENTNAME, ISCITYCLASS = c.ISCITYCLASS, STATUS = c.STATUS, CITYCLASS_ID = d.CITYCLASS_ID, AMOUNT = (decimal?)d.AMOUNT }).ToList();
         }
 
