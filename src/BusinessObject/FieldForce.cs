@@ -177,7 +177,6 @@ namespace BusinessObject
         public int USER_ID { get; set; }
         public DateTime? EXPDATE { get; set; }
         public int? TRAVELOTHER_ID { get; set; }
-        public string EXPNAME { get; set; }
         public decimal AMOUNT { get; set; }
     }
 

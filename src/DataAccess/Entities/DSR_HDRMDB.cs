@@ -79,7 +79,7 @@ namespace DataAccess.Entities
 
         public DSR_HDRMaster GetExistingDsrForDate(DateTime date,int userId)
         {
-            return GetDSRHdrByEmpIdAndPlanDate(_context.UserMaster.Where(u => u.USER_ID == userId).Select(u => u.EMP_ID ?? 0).FirstOrDefault(), date);
+            return GetDSRHdrByEmpIdAndPlanDate(_context.UserMaster.FirstOrDefault(u => u.USER_ID == userId)?.EMP_ID ?? 0, date);
         }
 
         public List<int> getAttachedCityIds(int dsrHdrId)

@@ -111,11 +111,11 @@ namespace DataAccess.Entities
             return ApprovedVisits(userId, null, null).Where(v => _context.TravelExpDetailMaster.Any(l => l.DSR_DTL_ID == v.DSR_DTL_ID && l.TRAVELEXP_ID == trvlexpId)).ToList();
         }
 
-        /// <summary>dtlxml: &lt;rows&gt;&lt;row EXPNAME="Toll" AMOUNT="40.5" /&gt;&lt;/rows&gt;</summary>
+        /// <summary>dtlxml: &lt;rows&gt;&lt;row AMOUNT="40.5" /&gt;&lt;/rows&gt;</summary>
         public string InsertOtherDtl(string dtlxml, string othrdate, string usercode, string createdBy)
         {
-            int userId = _context.UserMaster.Where(u => u.USERCODE == usercode).Select(u => u.USER_ID).FirstOrDefault();
-            List<TravelOtherDTLMaster> rows = XElement.Parse(dtlxml).Elements().Select(r => new TravelOtherDTLMaster { USER_ID = userId, EXPDATE = DateTime.Parse(othrdate), EXPNAME = (string)r.Attribute("EXPNAME"), AMOUNT = (decimal)r.Attribute("AMOUNT") }).ToList();
+            int userId = _context.UserMaster.FirstOrDefault(u => u.USERCODE == usercode)?.USER_ID ?? 0;
+            List<TravelOtherDTLMaster> rows = XElement.Parse(dtlxml).Elements().Select(r => new TravelOtherDTLMaster { USER_ID = userId, EXPDATE = DateTime.Parse(othrdate), AMOUNT = (decimal)r.Attribute("AMOUNT") }).ToList();
             rows.ForEach(r => _context.Save(r));
             return rows.Count + " other expense(s) saved.";
         }
