@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -63,6 +64,7 @@ namespace BusinessObject
         public string CUSTOMERNAME { get; set; }
         [NotMapped]
         public string CASETYPENAME { get; set; }
+        public DateTime? COMPLAINTDATE { get; set; } = DateTime.Now;
     }
 
     public class Complaint_DTLMaster
@@ -93,6 +95,7 @@ namespace BusinessObject
         public decimal APPROVEVALUE { get; set; }
         public string REMARK { get; set; }
         public string STATUS { get; set; }
+        public DateTime? APPROVALDATE { get; set; } = DateTime.Now;
     }
 
     public class TempComplaintAttatchmentMaster
