@@ -218,50 +218,53 @@ namespace DataAccess
                 command.CommandText = sql;
                 for (int i = 0; i < parameters.Length; i++)
                 {
-                    command.Parameters.AddWithValue("@p" + i, parameters[i] ?? System.DBNull.Value);
+                    command.Parameters.AddWithValue("@p" + i, parameters[i] ?? DBNull.Value);
                 }
                 using (SqliteDataReader reader = command.ExecuteReader())
                 {
-                    while (!reader.IsClosed)
+                    do
                     {
+                        List<object[]> rows = new List<object[]>();
+                        while (reader.Read())
+                        {
+                            object[] values = new object[reader.FieldCount];
+                            reader.GetValues(values);
+                            rows.Add(values);
+                        }
                         DataTable table = new DataTable();
-                        table.Load(reader);
-                        dataSet.Tables.Add(Typed(table));
+                        for (int i = 0; i < reader.FieldCount; i++)
+                        {
+                            string name = reader.GetName(i);
+                            table.Columns.Add(table.Columns.Contains(name) ? name + i : name, ColumnType(rows.Select(r => r[i]).Where(v => v != DBNull.Value).ToList()));
+                        }
+                        rows.ForEach(r => table.Rows.Add(r));
+                        dataSet.Tables.Add(table);
                     }
+                    while (reader.NextResult());
                 }
             }
             return dataSet;
         }
 
-        static DataTable Typed(DataTable table)
+        static Type ColumnType(List<object> values)
         {
-            DataTable typed = table.Clone();
-            foreach (DataColumn column in typed.Columns)
+            if (values.Count == 0)
             {
-                System.Func<object, bool> fits = null;
-                if (column.DataType == typeof(long))
-                {
-                    fits = value => (long)value >= int.MinValue && (long)value <= int.MaxValue;
-                }
-                else if (column.DataType == typeof(string))
-                {
-                    fits = value => _datePattern.IsMatch((string)value);
-                }
-                bool convert = fits != null;
-                foreach (DataRow row in table.Rows)
-                {
-                    convert = convert && (row.IsNull(column.Ordinal) || fits(row[column.Ordinal]));
-                }
-                if (convert && table.Rows.Count > 0)
-                {
-                    column.DataType = column.DataType == typeof(long) ? typeof(int) : typeof(System.DateTime);
-                }
+                return typeof(object);
             }
-            foreach (DataRow row in table.Rows)
+            if (values.All(v => v is long))
             {
-                typed.ImportRow(row);
+                return values.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? typeof(int) : typeof(long);
             }
-            return typed;
+            if (values.All(v => v is long || v is double))
+            {
+                return typeof(double);
+            }
+            if (values.All(v => v is string && _datePattern.IsMatch((string)v)))
+            {
+                return typeof(DateTime);
+            }
+            return values.All(v => v.GetType() == values[0].GetType()) ? values[0].GetType() : typeof(object);
         }
     }
 }
