@@ -37,6 +37,21 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
+        public void AnApprovalMappingIsReplacedWithItsLevelsAndDeleted()
+        {
+            TravelModeManager modes = new TravelModeManager();
+            TravelApprovalHdrMaster mapping = new TravelApprovalHdrMaster { DESIGNATION_ID = 4 };
+            modes.AddTravelApprovalDegignationMapping(mapping, new[] { 7, 8 }.Select(d => new TravelApprovalDtlMaster { LEVEL = d - 6, DESIGNATION_ID = d }).ToList());
+            modes.AddTravelApprovalDegignationMapping(mapping, new[] { new TravelApprovalDtlMaster { LEVEL = 1, DESIGNATION_ID = 9 } }.ToList());
+
+            Assert.Equal(9, Assert.Single(modes.GetTravelApprovalDegignationMappingById(mapping.TRAVELAPPROVALHDR_ID).TRAVELAPPROVALDTLS).DESIGNATION_ID);
+            Assert.True(modes.IsMappingExist(4));
+            modes.DeleteTravelApprovalDesignationMapping(mapping.TRAVELAPPROVALHDR_ID);
+            Assert.Empty(modes.GetAllTravelApprovalDegignationMapping());
+            Assert.False(modes.IsMappingExist(4));
+        }
+
+        [Fact]
         public void TheNormAllowsItsAmountsPerDayAndCityClassAndCapsAClaim()
         {
             foreach (int i in new[] { 1, 2 })
