@@ -23,6 +23,7 @@ namespace BusinessManager.Interface
         List<DealerMaster> GetDealerByTerritoryId(int id);
         List<DealerMaster> GetDealerByStateId(int id);
         List<DealerMaster> GetDealerByDistrictId(int id);
+        List<DealerMaster> GetDealerByCityId(int id);
         List<DealerMaster> GetDealerByDealerGrpId(int id);
         List<DealerMaster> GetFilteredDealersByGeography(int? countryId, int? zoneId, int? territoryId, int? stateId, int? districtId, int? cityId, int? partyId, int? partyGrpHdrId);
         List<DealerMaster> GetDealerOfUserAreasByUserID(int userId, string TYPE);
