@@ -17,7 +17,7 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void APlanIsSavedApprovedAndDeletedWithItsVisitsAndCities()
+        public void APlanIsSavedApprovedEditedAndDeletedWithItsVisitsAndCities()
         {
             new ZenviZoContext().Save(new DealerMaster { DEALERNAME = "Shah" });
             DSR_DTLManager visits = new DSR_DTLManager();
@@ -28,7 +28,8 @@ namespace BusinessManager.Tests
             Assert.Equal("1 visit(s) approved.", visits.ApproveDSRDTL(visits.Getdsr_dtllist(1).GetRange(0, 1), 5, "A"));
             visits.ApproveDSRDTL(visits.Getdsr_dtllist(1).GetRange(1, 1), 5, "R");
             Assert.Equal(("A", 5, "R"), (visits.GetById(1).STATUS, visits.GetById(1).APPROVEDBY, visits.GetById(2).STATUS));
-            Assert.Equal(6, new DSR_HDRManager().Deletedsr_hdr(1, "DSR000001"));
+            Assert.Equal("DSR000001", visits.insertdsrhdrdtl(new DSR_HDRMaster { DSR_HDR_ID = 1, PLANDATE = Day }, visits.Getdsr_dtllist(1).GetRange(0, 1), 2, 7, "P"));
+            Assert.Equal(3, new DSR_HDRManager().Deletedsr_hdr(1, "DSR000001"));
         }
 
         [Fact]

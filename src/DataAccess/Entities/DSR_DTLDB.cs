@@ -56,6 +56,8 @@ namespace DataAccess.Entities
             _context.Save(plan);
             plan.PLANCODE = "DSR" + plan.DSR_HDR_ID.ToString("D6");
             _context.DSRPlannedCity.Where(c => c.DSR_HDR_ID == plan.DSR_HDR_ID).ExecuteDelete();
+            List<int> keptVisits = dsrdtlMasterList.Select(d => d.DSR_DTL_ID).ToList();
+            _context.DSR_DTLMaster.Where(d => d.DSR_HDR_ID == plan.DSR_HDR_ID && !keptVisits.Contains(d.DSR_DTL_ID)).ExecuteDelete();
             _context.AddRange(dsrdtlMasterList.Where(d => d.CITY_ID != null).Select(d => d.CITY_ID.Value).Distinct().Select(c => new DSRPlannedCity { DSR_HDR_ID = plan.DSR_HDR_ID, CITY_ID = c }));
             _context.Save(plan);
             dsrdtlMasterList.ForEach(d => UPDSiglesdr(d, plan.DSR_HDR_ID));
