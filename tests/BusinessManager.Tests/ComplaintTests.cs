@@ -38,13 +38,15 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void AComplaintWaitsForApprovalWhileSubmitted()
+        public void AComplaintKeepsItsLastLinesAndWaitsForApprovalWhileSubmitted()
         {
             new ZenviZoContext().Save(new UserMaster { EMP_ID = 4 });
             new ZenviZoContext().Save(new DealerMaster { DEALERNAME = "Ravi" });
-            Add("Save", 5);
+            Complaint_DTLMaster kept = new() { PART_ID = 2 };
+            Add("Save", 5, new() { PART_ID = 1 }, kept);
             Assert.False(_manager.IsComplaintApprovalExsist(1, 1, 0));
-            Add("Submit", 5);
+            Add("Submit", 5, kept);
+            Assert.Equal(2, _manager.GetAllComplaintDTLMasterByComplaintId(1).Single().PART_ID);
             Assert.Single(_manager.GetAllComplaintApprovalList(1, 1));
             Assert.True(_manager.IsComplaintApprovalExsist(1, 1, 0));
             Assert.False(_manager.IsComplaintApprovalExsist(1, 1, 1));

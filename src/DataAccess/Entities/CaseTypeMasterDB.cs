@@ -48,6 +48,8 @@ namespace DataAccess.Entities
             COMPLAINTHDR.STATUS = ActionName == "Submit" ? "Submitted" : "Draft";
             COMPLAINTHDR.CREATEDBY = User_Id;
             _context.Save(COMPLAINTHDR);
+            List<int> keptLines = COMPLAINTDTL.Select(l => l.COMPLAINTDTL_ID).ToList();
+            _context.Complaint_DTLMaster.Where(l => l.COMPLAINTID == COMPLAINTHDR.COMPLAINTID && !keptLines.Contains(l.COMPLAINTDTL_ID)).ExecuteDelete();
             foreach (Complaint_DTLMaster line in COMPLAINTDTL)
             {
                 line.COMPLAINTID = COMPLAINTHDR.COMPLAINTID;

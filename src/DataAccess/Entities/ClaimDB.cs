@@ -41,6 +41,8 @@ namespace DataAccess.Entities
             _context.Save(claimHdrMaster);
             claimHdrMaster.CLAIMNO = "CLM" + claimHdrMaster.CLAIM_ID.ToString("D6");
             _context.Save(claimHdrMaster);
+            List<int> keptLines = claimDtlMasterList.Select(l => l.CLAIMDTL_ID).ToList();
+            _context.ClaimDtlMaster.Where(l => l.CLAIM_ID == claimHdrMaster.CLAIM_ID && !keptLines.Contains(l.CLAIMDTL_ID)).ExecuteDelete();
             foreach (ClaimDtlMaster line in claimDtlMasterList)
             {
                 line.CLAIM_ID = claimHdrMaster.CLAIM_ID;

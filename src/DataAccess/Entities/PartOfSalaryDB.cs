@@ -57,6 +57,8 @@ namespace DataAccess.Entities
         {
             posbillhdrmaster.STATUS = ActionName == "Submit" ? "Submitted" : "Draft";
             _context.Save(posbillhdrmaster);
+            List<int> keptLines = posbilldtlmaster.Select(l => l.POSBILLDTL_ID).ToList();
+            _context.POS_Bill_DtlMaster.Where(l => l.POSBILLHDRID == posbillhdrmaster.POSBILLHDRID && !keptLines.Contains(l.POSBILLDTL_ID)).ExecuteDelete();
             foreach (POS_Bill_DtlMaster line in posbilldtlmaster)
             {
                 line.POSBILLHDRID = posbillhdrmaster.POSBILLHDRID;
