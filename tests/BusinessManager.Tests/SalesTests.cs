@@ -47,7 +47,10 @@ namespace BusinessManager.Tests
         {
             SchemeApplicatorManager schemes = new SchemeApplicatorManager();
             SchemeHDRMaster scheme = new SchemeHDRMaster { FROMDATE = DateTime.Today, TODATE = DateTime.Today, APPLYON_ID = 1 };
-            schemes.AddSchemeApplicator(scheme, [new() { DEALER_ID = 1 }], [new() { PART_ID = 1 }], [new() { FROMQTY = 10, DISCOUNT = 5 }, new() { FROMQTY = 50, DISCOUNT = 8 }], null, null, "Create", 7, "");
+            new ZenviZoContext().Save(new PartFamilyMaster { SUBCATEGORY_ID = 3 });
+            new ZenviZoContext().Save(new PartMaster { PARTNUMBER = "P-2", PARTFAMILY_ID = 1 });
+            new ZenviZoContext().Save(new ItemGroupDetailMaster { ITEMGROUP_ID = 4, SUBCATEGORY_ID = 3 });
+            schemes.AddSchemeApplicator(scheme, [new() { DEALER_ID = 1 }], [new() { PART_ID = 1 }], [new() { FROMQTY = 10, DISCOUNT = 5 }, new() { FROMQTY = 50, DISCOUNT = 8 }], [new() { ITEMGROUP_ID = 4 }], null, "Create", 7, "");
             Assert.Equal("SC000001", Assert.Single(schemes.GetAllSchemeHDRList(2, 0)).SCHEMECODE);
             Assert.Empty(schemes.GetSchemeHDRListByDealerId(1, "Dealer"));
 
@@ -56,6 +59,7 @@ namespace BusinessManager.Tests
             Assert.Single(schemes.GetSchemeHDRListByDealerId(1, "Dealer"));
             Assert.Equal(1, schemes.CheckDealerPartExist(1, "1,2", "1").Rows.Count);
             Assert.Equal(new decimal?[] { 0, 5, 8 }, new[] { 9f, 49f, 60f }.Select(q => schemes.GetItemLineDiscount(1, 1, 0, q).SCHEMEDISCOUNT));
+            Assert.Equal(5, schemes.GetItemLineDiscount(2, 1, 0, 10).SCHEMEDISCOUNT);
         }
 
         [Fact]

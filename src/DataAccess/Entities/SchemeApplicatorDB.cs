@@ -117,9 +117,15 @@ namespace DataAccess.Entities
         {
             var parties = _context.SchemePartyDetailMaster.Select(p => new { p.SCHEME_ID, p.DEALER_ID }).Concat(
                 from g in _context.SchemePartyGroupMaster join d in _context.PartyGroupDtlMaster on g.PARTYGROUPHDR_ID equals d.PARTYGROUPHDR_ID select new { g.SCHEME_ID, d.DEALER_ID });
+            var items = _context.SchemeItemDetailMaster.Select(i => new { i.SCHEME_ID, i.PART_ID }).Concat(
+                from g in _context.SchemeItemGroupMaster
+                join d in _context.ItemGroupDetailMaster on g.ITEMGROUP_ID equals d.ITEMGROUP_ID
+                from p in _context.PartMaster
+                where d.PART_ID == p.PART_ID || d.PARTFAMILY_ID == p.PARTFAMILY_ID || _context.PartFamilyMaster.Any(f => f.PARTFAMILY_ID == p.PARTFAMILY_ID && f.SUBCATEGORY_ID == d.SUBCATEGORY_ID)
+                select new { g.SCHEME_ID, p.PART_ID });
             return from s in schemes
                    join p in parties on s.SCHEME_ID equals p.SCHEME_ID
-                   join i in _context.SchemeItemDetailMaster on s.SCHEME_ID equals i.SCHEME_ID
+                   join i in items on s.SCHEME_ID equals i.SCHEME_ID
                    select new SchemeApplyMaster { SCHEME_ID = s.SCHEME_ID, DEALER_ID = p.DEALER_ID, PART_ID = i.PART_ID };
         }
     }
