@@ -38,14 +38,20 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void AComplaintKeepsItsLastLinesAndWaitsForApprovalWhileSubmitted()
+        public void AComplaintKeepsItsLastLinesAndWaitsForItsZonesApproverWhileSubmitted()
         {
-            new ZenviZoContext().Save(new UserMaster { EMP_ID = 4 });
-            new ZenviZoContext().Save(new DealerMaster { DEALERNAME = "Ravi" });
+            ZenviZoContext db = new ZenviZoContext();
+            db.Save(new UserMaster { EMP_ID = 4 });
+            db.Save(new ZoneStateMaster { ZONE_ID = 1, STATE_ID = 1 });
+            db.Save(new DistrictMaster { STATE_ID = 1 });
+            db.Save(new CityMaster { DISTRICT_ID = 1 });
+            db.Save(new DealerMaster { DEALERNAME = "Ravi", CITY_ID = 1 });
+            db.Save(new DealerMaster { DEALERNAME = "Out of the zone", CITY_ID = 2 });
             Complaint_DTLMaster kept = new() { PART_ID = 2 };
             Add("Save", 5, new() { PART_ID = 1 }, kept);
             Assert.False(_manager.IsComplaintApprovalExsist(1, 1, 0));
             Add("Submit", 5, kept);
+            db.Save(new Complaint_HDRMaster { CASETYPE_ID = 1, CUSTOMER_ID = 2, STATUS = "Submitted" });
             Assert.Equal(2, _manager.GetAllComplaintDTLMasterByComplaintId(1).Single().PART_ID);
             Assert.Single(_manager.GetAllComplaintApprovalList(1, 1));
             Assert.True(_manager.IsComplaintApprovalExsist(1, 1, 0));

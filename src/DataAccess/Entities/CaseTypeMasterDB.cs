@@ -168,8 +168,16 @@ namespace DataAccess.Entities
         public List<Complaint_HDRMaster> GetAllComplaintApprovalList(int UserId, int ScreenNo)
         {
             int? empId = _context.UserMaster.Where(u => u.USER_ID == UserId).Max(u => u.EMP_ID);
+            var zoneCities = from e in _context.CaseType_EmpMappingMaster
+                             join z in _context.CaseType_ZoneMappingMaster on new { e.CASETYPE_ID, e.REVISION } equals new { z.CASETYPE_ID, z.REVISION }
+                             join s in _context.ZoneStateMaster on z.ZONE_ID equals s.ZONE_ID
+                             join d in _context.DistrictMaster on s.STATE_ID equals d.STATE_ID
+                             join y in _context.CityMaster on d.DISTRICT_ID equals y.DISTRICT_ID
+                             where e.EMP_ID == empId
+                             select new { e.CASETYPE_ID, y.CITY_ID };
+            var customers = _context.DealerMaster.Select(d => new { ID = d.DEALER_ID, TYPE = 0, d.CITY_ID }).Concat(_context.ProspectMaster.Select(p => new { ID = p.PROSPECT_ID, TYPE = p.PROSPECTTYPE_ID, p.CITY_ID }));
             return _context.Complaint_HDRMaster.Where(c => (ScreenNo == 1 ? c.STATUS == "Submitted" : c.STATUS != "Draft")
-                && _context.CaseType_EmpMappingMaster.Any(e => e.CASETYPE_ID == c.CASETYPE_ID && e.EMP_ID == empId)).ToList();
+                && customers.Any(u => u.ID == c.CUSTOMER_ID && u.TYPE == c.CUSTOMERTYPE_ID && zoneCities.Any(z => z.CASETYPE_ID == c.CASETYPE_ID && z.CITY_ID == u.CITY_ID))).ToList();
         }
 
         public List<Complaint_ApprovalMaster> GetComplaintDTLHistoryByComplaintId(int ComplaintId)
