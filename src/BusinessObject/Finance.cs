@@ -207,13 +207,14 @@ namespace BusinessObject
         public string PARTNUMBER { get; set; }
         public string PARTNAME { get; set; }
         public string PLANTCODE { get; set; }
+        public string PARTFAMILYNAME { get; set; }
+        public string UMONAME { get; set; }
+        public decimal MRP { get; set; }
     }
 
-    public class StgDealerMaster
+    public class StgDealerMaster : SAPDealerMaster
     {
         [Key]
         public int STGDEALER_ID { get; set; }
-        public string DEALERCODE { get; set; }
-        public string DEALERNAME { get; set; }
     }
 }

@@ -66,13 +66,14 @@ namespace BusinessManager.Tests
             Add(new PlantMaster { PLANTCODE = "P1" });
             Add(new StgDealerMaster { DEALERCODE = "D1" });
             Add(new StgPartMaster { PARTNUMBER = "BOLT", PLANTCODE = "P1" });
+            Add(new StgPartMaster { PARTNUMBER = "ZZ", PLANTCODE = "P9" });
             Add(new StgInvoiceMaster { INVOICENUMBER = "I1", CUSTOMERCODE = "D1", MATERIALNUMBER = "BOLT" });
             CollectionManager manager = new CollectionManager();
             manager.InsertStgtoDmsDEALER();
             manager.InsertStgtoDmsPART();
             manager.InsertStgtoDmsINVOICE();
             ZenviZoContext context = new ZenviZoContext();
-            Assert.Equal(1, context.PartMaster.Single().PLANT_ID);
+            Assert.Equal((1, "A", "A"), (context.PartMaster.Single().PLANT_ID, context.PartMaster.Single().STATUS, context.DealerMaster.Single().STATUS));
             Assert.Equal(1, context.Invoice_DTLMaster.Single().PART_ID);
             Assert.False(context.StgDealerMaster.Any() || context.StgPartMaster.Any() || context.StgInvoiceMaster.Any());
         }

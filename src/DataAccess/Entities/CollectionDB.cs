@@ -79,24 +79,13 @@ namespace DataAccess.Entities
 
         public void InsertStgtoDmsPART()
         {
-            foreach (StgPartMaster row in _context.StgPartMaster.ToList())
-            {
-                PartMaster part = _context.PartMaster.FirstOrDefault(p => p.PARTNUMBER == row.PARTNUMBER) ?? new PartMaster { PARTNUMBER = row.PARTNUMBER };
-                part.PARTNAME = row.PARTNAME;
-                part.PLANT_ID = _context.PlantMaster.Where(p => p.PLANTCODE == row.PLANTCODE).Select(p => p.PLANT_ID).FirstOrDefault();
-                _context.Save(part);
-            }
+            new ItemDB().insertSAPart(_context.GetDataSet("SELECT * FROM StgPartMaster").Tables[0]);
             _context.StgPartMaster.ExecuteDelete();
         }
 
         public void InsertStgtoDmsDEALER()
         {
-            foreach (StgDealerMaster row in _context.StgDealerMaster.ToList())
-            {
-                DealerMaster dealer = _context.DealerMaster.FirstOrDefault(d => d.DEALERCODE == row.DEALERCODE) ?? new DealerMaster { DEALERCODE = row.DEALERCODE };
-                dealer.DEALERNAME = row.DEALERNAME;
-                _context.Save(dealer);
-            }
+            _context.StgDealerMaster.ToList().ForEach(d => new DealerDB().insertSAPDealer(d, DateTime.Now, new List<SAPDealerDiscountMaster>()));
             _context.StgDealerMaster.ExecuteDelete();
         }
 
