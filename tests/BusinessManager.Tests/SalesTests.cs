@@ -50,6 +50,7 @@ namespace BusinessManager.Tests
             new ZenviZoContext().Save(new PartFamilyMaster { SUBCATEGORY_ID = 3 });
             new ZenviZoContext().Save(new PartMaster { PARTNUMBER = "P-2", PARTFAMILY_ID = 1 });
             new ZenviZoContext().Save(new ItemGroupDetailMaster { ITEMGROUP_ID = 4, SUBCATEGORY_ID = 3 });
+            new ZenviZoContext().Save(new PartMaster { PARTNUMBER = "P-3" });
             schemes.AddSchemeApplicator(scheme, [new() { DEALER_ID = 1 }], [new() { PART_ID = 1 }], [new() { FROMQTY = 10, DISCOUNT = 5 }, new() { FROMQTY = 50, DISCOUNT = 8 }], [new() { ITEMGROUP_ID = 4 }], null, "Create", 7, "");
             Assert.Equal("SC000001", Assert.Single(schemes.GetAllSchemeHDRList(2, 0)).SCHEMECODE);
             Assert.Empty(schemes.GetSchemeHDRListByDealerId(1, "Dealer"));
@@ -59,7 +60,8 @@ namespace BusinessManager.Tests
             Assert.Single(schemes.GetSchemeHDRListByDealerId(1, "Dealer"));
             Assert.Equal(1, schemes.CheckDealerPartExist(1, "1,2", "1").Rows.Count);
             Assert.Equal(new decimal?[] { 0, 5, 8 }, new[] { 9f, 49f, 60f }.Select(q => schemes.GetItemLineDiscount(1, 1, 0, q).SCHEMEDISCOUNT));
-            Assert.Equal(5, schemes.GetItemLineDiscount(2, 1, 0, 10).SCHEMEDISCOUNT);
+            Assert.Equal(new decimal?[] { 5, 0 }, new[] { 2, 3 }.Select(p => schemes.GetItemLineDiscount(p, 1, 0, 10).SCHEMEDISCOUNT));
+            Assert.Equal(new decimal?[] { 5, 0 }, new[] { "Dealer", "Prospect" }.Select(f => _orders.ApplySchemeOnPO("1", "1:10", f).Single().SCHEMEDISCOUNT));
         }
 
         [Fact]
@@ -78,6 +80,8 @@ namespace BusinessManager.Tests
             int poId = Order(0).PO_ID;
             DataTable schedule = new DataTable { Columns = { "SCHEDULEDATE", "QUANTITY" }, Rows = { { "2026-06-10", "3" }, { "2026-07-01", "5" } } };
             Assert.Equal("Saved", _orders.insertScheduleDtail(1, poId, 100, 5, schedule));
+            Assert.Equal("Saved", _orders.insertScheduleDtail(2, poId, 90, 0, schedule));
+            Assert.Equal((8m, 90m), (_orders.GetOrderDetailByOrderID(poId)[1].QUANTITY, _orders.GetOrderDetailByOrderID(poId)[1].PRICE));
             schedule.Rows.Add("2026-06-09", "1");
             Assert.NotEqual("Saved", _orders.insertScheduleDtail(1, poId, 100, 5, schedule));
             Assert.Equal(2, _orders.GetScheduleDetailofItem(1, _orders.GetOrderDetailByOrderID(poId)[0].PO_DTL_ID).Count);

@@ -132,7 +132,7 @@ namespace DataAccess.Entities
         /// </summary>
         public List<ApplySchemeMaster> ApplySchemeOnPO(string DEALERID, string PODTL, string dataFor, string ISINTERNALCALL, int POID)
         {
-            return PODTL.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split(':')).Select(l => _schemes.GetItemLineDiscount(int.Parse(l[0]), int.Parse(DEALERID), 0, float.Parse(l[1]), dataFor))
+            return PODTL.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split(':')).Select(l => _schemes.GetItemLineDiscount(int.Parse(l[0]), int.Parse(DEALERID), dataFor == "Dealer" ? 0 : 1, float.Parse(l[1]), dataFor))
                 .Select(d => new ApplySchemeMaster { PART_ID = d.PART_ID, SCHEMEDISCOUNT = d.SCHEMEDISCOUNT }).ToList();
         }
 
@@ -211,8 +211,9 @@ namespace DataAccess.Entities
             {
                 return error;
             }
-            int lineId = _context.SalesOrderDetailMaster.Where(d => d.PO_ID == poId && d.PART_ID == partid).Select(d => d.PO_DTL_ID).First();
-            schedules.ForEach(s => { s.PO_DTL_ID = lineId; _context.Save(s); });
+            SalesOrderDetailMaster line = _context.SalesOrderDetailMaster.FirstOrDefault(d => d.PO_ID == poId && d.PART_ID == partid) ?? new SalesOrderDetailMaster { PO_ID = poId, PART_ID = partid, PRICE = mrp, SCHEMEDISCOUNT = discount, QUANTITY = schedules.Sum(s => s.QUANTITY) };
+            _context.Save(line);
+            schedules.ForEach(s => { s.PO_DTL_ID = line.PO_DTL_ID; _context.Save(s); });
             return "Saved";
         }
 

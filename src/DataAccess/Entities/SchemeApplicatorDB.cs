@@ -121,7 +121,7 @@ namespace DataAccess.Entities
                 from g in _context.SchemeItemGroupMaster
                 join d in _context.ItemGroupDetailMaster on g.ITEMGROUP_ID equals d.ITEMGROUP_ID
                 from p in _context.PartMaster
-                where d.PART_ID == p.PART_ID || d.PARTFAMILY_ID == p.PARTFAMILY_ID || _context.PartFamilyMaster.Any(f => f.PARTFAMILY_ID == p.PARTFAMILY_ID && f.SUBCATEGORY_ID == d.SUBCATEGORY_ID)
+                where d.PART_ID == p.PART_ID || d.PARTFAMILY_ID != null && d.PARTFAMILY_ID == p.PARTFAMILY_ID || _context.PartFamilyMaster.Any(f => f.PARTFAMILY_ID == p.PARTFAMILY_ID && f.SUBCATEGORY_ID == d.SUBCATEGORY_ID)
                 select new { g.SCHEME_ID, p.PART_ID });
             return from s in schemes
                    join p in parties on s.SCHEME_ID equals p.SCHEME_ID
