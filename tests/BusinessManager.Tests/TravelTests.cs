@@ -75,7 +75,10 @@ namespace BusinessManager.Tests
             Assert.Equal("TE000001", Claim(1, new TravelFareMaster { AMOUNT = 50 }, new TravelOtherMaster { AMOUNT = 5 }));
             Assert.Equal("These dates are already claimed.", Claim(0));
             Assert.Equal("That date is already claimed.", _expenses.IsTravelDateExist(1, Day.AddDays(1)));
-            Assert.Equal(55, _expenses.GetByTravelExpId(1).TOTALAMOUNT);
+            TravelExpHDRMaster claim = _expenses.GetByTravelExpId(1);
+            claim.TRAVELEXPLINES = [.. _expenses.GetFareBytrvlexpId(1), new TravelOtherMaster { AMOUNT = 7 }];
+            Assert.Equal("TE000001", _expenses.InsertTravelExpenses(claim));
+            Assert.Equal((57m, 7m), (_expenses.GetByTravelExpId(1).TOTALAMOUNT, _expenses.GetOtherExpBytrvlexpId(1).Single().AMOUNT));
         }
     }
 }

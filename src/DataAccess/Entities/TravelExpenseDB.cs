@@ -25,13 +25,17 @@ namespace DataAccess.Entities
         public string InsertTravelExpenses(TravelExpHDRMaster travelExpHDRMaster)
         {
             TravelExpHDRMaster e = travelExpHDRMaster;
-            if (_context.TravelExpHDRMaster.Any(o => o.USER_ID == e.USER_ID && o.FROMDATE <= e.TODATE && o.TODATE >= e.FROMDATE))
+            if (_context.TravelExpHDRMaster.Any(o => o.USER_ID == e.USER_ID && o.TRAVELEXP_ID != e.TRAVELEXP_ID && o.FROMDATE <= e.TODATE && o.TODATE >= e.FROMDATE))
             {
                 return "These dates are already claimed.";
             }
             e.TOTALAMOUNT = e.TRAVELEXPLINES.Sum(l => l.AMOUNT);
             _context.Save(e);
             e.TRAVELEXPCODE = "TE" + e.TRAVELEXP_ID.ToString("D6");
+            foreach (string lines in new[] { "TravelExpDetailMaster", "TravelTiffinMaster", "TravelLodgingMaster", "TravelOtherMaster", "TravelFareMaster" })
+            {
+                _context.Database.ExecuteSqlRaw("DELETE FROM " + lines + " WHERE TRAVELEXP_ID = {0}", e.TRAVELEXP_ID);
+            }
             e.TRAVELEXPLINES.ForEach(l => l.TRAVELEXP_ID = e.TRAVELEXP_ID);
             _context.AddRange(e.TRAVELEXPLINES);
             _context.Save(e);
