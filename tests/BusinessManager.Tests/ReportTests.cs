@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using BusinessManager.Entities;
@@ -125,14 +126,15 @@ namespace BusinessManager.Tests
             DataTable zones = new DataTable { Columns = { "ZONE", "Hit_Leak" }, Rows = { { "North", 1 } } };
             Action[] exports = { () => tracking.ExportToExcel_DailySaleReport("T", path, Color.Red, Day), () => zones.ExportToExcel("T", path, Color.Red), () => zones.NewExportToExcel("T", path, Color.Red),
                 () => zones.ExportToExcelHitAndMissDetailReport("T", path, Color.Red), () => zones.EmptyExportToExcel("T", path, Color.Red) };
-            string[] cells = { "Ravi", "North", "North", "North", "Record not founds" };
-            int[] rows = { 3, 3, 3, 4, 2 };
+            string[] cells = { "P", "North", "North", "North", "Record not founds" };
+            int[] rows = { 6, 3, 3, 4, 2 }, columns = { 16, 1, 1, 1, 1 };
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             for (int i = 0; i < exports.Length; i++)
             {
                 exports[i]();
                 ExcelRange cell = new ExcelPackage(new FileInfo(path)).Workbook.Worksheets["Sheet1"].Cells;
                 Assert.Equal("T", cell[1, 1].Value);
-                Assert.Equal(cells[i], cell[rows[i], 1].Value);
+                Assert.Equal(cells[i], cell[rows[i], columns[i]].Value);
                 File.Delete(path);
             }
         }

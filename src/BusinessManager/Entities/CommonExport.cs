@@ -529,7 +529,7 @@ namespace BusinessManager.Entities
                             for (int k = 0; k < days; k++)
                             {
                                 DateTime dateObject;
-                                DateTime.TryParse(((k + 1) >= 10 ? (k + 1).ToString() : "0" + (k + 1).ToString()) + "/" + (date.Month >= 10 ? date.Month.ToString() : "0" + date.Month.ToString()) + "/" + date.Year, out dateObject);
+                                dateObject = new DateTime(date.Year, date.Month, k + 1);
                                 DataTable dt11 = null;
                                 EnumerableRowCollection<DataRow> data111 = null;
                                 if (dt1 != null) {
