@@ -114,6 +114,7 @@ namespace BusinessManager.Tests
             _db.Save(new ZoneStateMaster { ZONE_ID = 1, STATE_ID = 1 });
             _db.Save(new StateMaster());
             _db.Save(new DistrictMaster { DISTRICTNAME = "Surat", STATE_ID = 1 });
+            _db.Save(new TerritoryDistrictMaster { TERRITORY_ID = 2, DISTRICT_ID = 1 });
             _db.Save(new CityMaster { CITYNAME = "Surat", DISTRICT_ID = 1 });
             _db.Save(new CityMaster { CITYNAME = "Bardez", DISTRICT_ID = 2 });
             _db.Save(new RoleMaster { ROLENAME = "Sales" });
@@ -128,6 +129,7 @@ namespace BusinessManager.Tests
             Assert.Equal(2, areas.GetAllUserAreaByUserId(ravi).Count);
             Assert.Equal("West", Assert.Single(areas.GetAllUserAreaByFilterid(1, "", "1", ravi)).NAME);
             Assert.Equal("Surat", Assert.Single(areas.GetAllUserAreaByFilterid(3, "", "1", ravi)).NAME);
+            Assert.Equal("Surat", Assert.Single(areas.GetAllUserAreaByFilterid(4, "", "2", ravi)).NAME);
             Assert.Equal(1, Assert.Single(areas.GetAllUserDTLAreaByFilterid(2, "", "1", ravi)).CITY_ID);
             UserInfo info = _users.GetUserInfoByuserId(ravi);
             Assert.Equal("Sales Bardez,Surat", info.ROLENAME + " " + string.Join(",", info.AREAS.ConvertAll(a => a.CITYNAME)));

@@ -56,6 +56,9 @@ namespace DataAccess.Entities
                 case 3:
                     areas = _context.DistrictMaster.Where(d => ids.Contains(d.STATE_ID)).Select(d => new Common_UserArea { ID = d.DISTRICT_ID, NAME = d.DISTRICTNAME });
                     break;
+                case 4:
+                    areas = _context.DistrictMaster.Where(d => _context.TerritoryDistrictMaster.Any(t => ids.Contains(t.TERRITORY_ID) && t.DISTRICT_ID == d.DISTRICT_ID)).Select(d => new Common_UserArea { ID = d.DISTRICT_ID, NAME = d.DISTRICTNAME });
+                    break;
                 default:
                     areas = _context.CityMaster.Where(c => ids.Contains(c.DISTRICT_ID)).Select(c => new Common_UserArea { ID = c.CITY_ID, NAME = c.CITYNAME });
                     break;
