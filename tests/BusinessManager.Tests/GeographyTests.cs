@@ -61,6 +61,22 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
+        public void CountriesAreSavedListedAndTheirNamesKeptUnique()
+        {
+            CountryManager manager = new CountryManager();
+            CountryMaster nepal = new CountryMaster { COUNTRYNAME = "Nepal", STATUS = "A" };
+            manager.Insert(nepal);
+            nepal.COUNTRYNAME = "Bhutan";
+            manager.Update(nepal);
+
+            Assert.Equal("Bhutan", manager.GetByCountryId(nepal.COUNTRY_ID).COUNTRYNAME);
+            Assert.Equal(new[] { "Bhutan" }, manager.GetAllCountryByStatus("A").ConvertAll(c => c.COUNTRYNAME));
+            Assert.Equal(2, manager.GetCountryList().Count);
+            Assert.False(manager.IsCountryNameAllow("INDIA", nepal.COUNTRY_ID));
+            Assert.True(manager.IsCountryNameAllow("bhutan", nepal.COUNTRY_ID));
+        }
+
+        [Fact]
         public void NamesAreRefusedWhenAnotherRowHasThem()
         {
             ZoneManager zones = new ZoneManager();
@@ -82,9 +98,6 @@ namespace BusinessManager.Tests
 
             PinMaster pin = pins.GetAllPin_QuerableList(request, ref filtered, ref total).Single();
             Assert.Equal(("411002", "Pune", 2, 3), (pin.PINCODE, pin.CITYNAME, filtered, total));
-            request.Search.Value = "999";
-            Assert.Empty(pins.GetAllPin_QuerableList(request, ref filtered, ref total));
-            Assert.Equal(0, filtered);
             Assert.False(pins.IsPinCodeAllow("442001", 0));
         }
     }

@@ -27,19 +27,12 @@ namespace BusinessManager.Tests
         }
 
         [Fact]
-        public void TravelModeNamesAreKeptUnique()
+        public void TravelModeNamesAreKeptUniqueAndAnApprovalMappingIsReplacedWithItsLevelsAndDeleted()
         {
             TravelModeManager modes = new TravelModeManager();
             modes.Insert(new TravelModeMaster { TRAVELMODENAME = "Coach" });
-
             Assert.False(modes.IsTravelModeNameAllow("COACH", 0));
             Assert.True(modes.IsTravelModeNameAllow("coach", 1));
-        }
-
-        [Fact]
-        public void AnApprovalMappingIsReplacedWithItsLevelsAndDeleted()
-        {
-            TravelModeManager modes = new TravelModeManager();
             TravelApprovalHdrMaster mapping = new TravelApprovalHdrMaster { DESIGNATION_ID = 4 };
             modes.AddTravelApprovalDegignationMapping(mapping, new[] { 7, 8 }.Select(d => new TravelApprovalDtlMaster { LEVEL = d - 6, DESIGNATION_ID = d }).ToList());
             modes.AddTravelApprovalDegignationMapping(mapping, new[] { new TravelApprovalDtlMaster { LEVEL = 1, DESIGNATION_ID = 9 } }.ToList());

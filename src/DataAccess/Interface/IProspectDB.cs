@@ -1,4 +1,3 @@
-using System.Data;
 using System.Collections.Generic;
 using BusinessObject;
 using DataTables.Mvc;
