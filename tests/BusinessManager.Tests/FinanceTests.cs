@@ -5,6 +5,7 @@ using System.Linq;
 using BusinessManager.Entities;
 using BusinessObject;
 using DataAccess;
+using DataAccess.Entities;
 using Xunit;
 
 namespace BusinessManager.Tests
@@ -84,7 +85,8 @@ namespace BusinessManager.Tests
             Add(new DealerMaster { DEALERCODE = "D1" });
             Add(new DealerMaster());
             Add(new PartFamilyMaster { SUBCATEGORY_ID = 5 });
-            Add(new PartMaster { PARTNUMBER = "BOLT", PARTFAMILY_ID = 1, PLANT_ID = Add(new PlantMaster()).PLANT_ID });
+            Add(new OemMaster { OEM_CODE = "TML" });
+            Add(new PartMaster { PARTNUMBER = "BOLT", PARTFAMILY_ID = 1, OEM_ID = 1, PLANT_ID = Add(new PlantMaster()).PLANT_ID });
             Add(new Invoice_HDRMaster { DEALER_ID = 1, INVOICENUMBER = "I1" });
             Add(new Invoice_DTLMaster { INVOICE_ID = 1, PART_ID = 1 });
             ClaimManager manager = new ClaimManager();
@@ -102,6 +104,7 @@ namespace BusinessManager.Tests
             {
                 manager.insertClaim(new ClaimHdrMaster { DEALER_ID = dealer, CLAIMSTATUSID = 4, INVOICEDATE = DateTime.Today, GRRRDATE = DateTime.Today }, new List<ClaimDtlMaster> { new ClaimDtlMaster { PART_ID = 1 } }, "");
             }
+            Assert.Equal("TML", new ClaimDB().GetClaimDetailByClaimno("CLM000001").Single().OEM_CODE);
             Assert.Equal("", manager.PushClaimtoSAP("CLM000001", 1));
             Assert.Equal("ERROR", manager.PushClaimtoSAP("CLM000002", 2));
             Assert.Equal("Missing customer of claim 000002", manager.GetPendinClaimFromSAP().Single().SAP_DOC_NOTE);

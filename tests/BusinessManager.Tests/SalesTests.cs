@@ -17,8 +17,8 @@ namespace BusinessManager.Tests
             _orders = new SalesOrderManager();
             ZenviZoContext db = new ZenviZoContext();
             db.Save(new PlantMaster { PLANTCODE = "PL1" });
-            db.Save(new PartMaster { PARTNUMBER = "P-1", PLANT_ID = 1, MRP = 100 });
-            db.Save(new DealerMaster { DEALERCODE = "D1" });
+            db.Save(new PartMaster { PARTNUMBER = "P-1", PLANT_ID = 1, MRP = 100, PARTFAMILY_ID = 1 });
+            db.Save(new DealerMaster { DEALERCODE = "D1", CITY_ID = 1 });
             db.Save(new DealerAddressMaster { DEALER_ID = 1 });
         }
 
@@ -33,8 +33,9 @@ namespace BusinessManager.Tests
         public void OnlyApprovedOrdersArePushedToSap()
         {
             SalesOrderMaster approved = Order(2);
+            Array.ForEach(new object[] { new StateMaster { STATECODE = "MH" }, new DistrictMaster { STATE_ID = 1 }, new CityMaster { DISTRICT_ID = 1 }, new ProductCategoryMaster { CATEGORYCODE = "BRK" }, new SubCategoryMaster { PRODUCTCATEGORY_ID = 1 }, new PartFamilyMaster { SUBCATEGORY_ID = 1 } }, new ZenviZoContext().Save);
             SAPSalesOrderMaster row = Assert.Single(_orders.GetSalesOrderDetailByPoNumber("PO000001"));
-            Assert.Equal(("D1", "PL1", 380m), (row.DealerCode, row.PlantCode, row.Value));
+            Assert.Equal(("D1", "PL1", 380m, "MH", "BRK"), (row.DealerCode, row.PlantCode, row.Value, row.StateCode, row.CATEGORYCODE));
 
             Assert.Equal("", _orders.PushPOtoSAP(approved, "PO000001"));
             _orders.PushPOtoSAP(Order(1), "PO000002");

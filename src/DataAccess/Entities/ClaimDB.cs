@@ -63,9 +63,17 @@ namespace DataAccess.Entities
                     join d in _context.DealerMaster on h.DEALER_ID equals d.DEALER_ID
                     join p in _context.PartMaster on l.PART_ID equals p.PART_ID
                     join t in _context.PlantMaster on p.PLANT_ID equals t.PLANT_ID
+                    from u in _context.UmoMaster.Where(x => x.UMO_ID == p.UMO_ID).DefaultIfEmpty()
+                    from f in _context.PartFamilyMaster.Where(x => x.PARTFAMILY_ID == p.PARTFAMILY_ID).DefaultIfEmpty()
+                    from sc in _context.SubCategoryMaster.Where(x => x.SUBCATEGORY_ID == f.SUBCATEGORY_ID).DefaultIfEmpty()
+                    from c in _context.ProductCategoryMaster.Where(x => x.PRODUCTCATEGORY_ID == sc.PRODUCTCATEGORY_ID).DefaultIfEmpty()
+                    from oe in _context.OemMaster.Where(x => x.OEM_ID == p.OEM_ID).DefaultIfEmpty()
+                    from v in _context.VehicleTypeMaster.Where(x => x.VEHICLETYPE_ID == p.VEHICLETYPE_ID).DefaultIfEmpty()
                     where h.CLAIMNO == claimno
                     select new SAPRejectionOrderDetailMaster
                     {
+                        Region = (from ci in _context.CityMaster join ds in _context.DistrictMaster on ci.DISTRICT_ID equals ds.DISTRICT_ID join st in _context.StateMaster on ds.STATE_ID equals st.STATE_ID where ci.CITY_ID == d.CITY_ID select st.STATECODE).FirstOrDefault(),
+                        SalesUnit = u.UMONAME, OEM_CODE = oe.OEM_CODE, VEHICLETYPECODE = v.VEHICLETYPECODE, CATEGORYCODE = c.CATEGORYCODE, SUBCATEGORYCODE = sc.SUBCATEGORYCODE,
                         Customer = d.DEALERCODE, name1 = d.DEALERNAME, Name = d.DEALERNAME, Material = p.PARTNUMBER, OldMaterialNumber = p.PARTNUMBER,
                         Plant = t.PLANTCODE, PostingDate = h.CLAIMDATE.Value.ToString("yyyyMMdd"), DocumentNumber = h.CLAIMNO, BillingDocument = h.INVOICENO,
                         Quantity = l.QUANTITY, Amount = p.MRP ?? 0, NetAmount = (p.MRP ?? 0) * l.QUANTITY

@@ -32,9 +32,18 @@ namespace DataAccess.Entities
                     join p in _context.PartMaster on d.PART_ID equals p.PART_ID
                     join pl in _context.PlantMaster on p.PLANT_ID equals pl.PLANT_ID
                     from s in _context.SchemeHDRMaster.Where(x => x.SCHEME_ID == d.SCHEME_ID).DefaultIfEmpty()
+                    from u in _context.UmoMaster.Where(x => x.UMO_ID == p.UMO_ID).DefaultIfEmpty()
+                    from f in _context.PartFamilyMaster.Where(x => x.PARTFAMILY_ID == p.PARTFAMILY_ID).DefaultIfEmpty()
+                    from sc in _context.SubCategoryMaster.Where(x => x.SUBCATEGORY_ID == f.SUBCATEGORY_ID).DefaultIfEmpty()
+                    from c in _context.ProductCategoryMaster.Where(x => x.PRODUCTCATEGORY_ID == sc.PRODUCTCATEGORY_ID).DefaultIfEmpty()
+                    from oe in _context.OemMaster.Where(x => x.OEM_ID == p.OEM_ID).DefaultIfEmpty()
+                    from v in _context.VehicleTypeMaster.Where(x => x.VEHICLETYPE_ID == p.VEHICLETYPE_ID).DefaultIfEmpty()
                     where o.PO_NUMBER == PoNumber && o.CUSTOMERTYPE_ID == 0
                     select new SAPSalesOrderMaster
                     {
+                        StateCode = (from ci in _context.CityMaster join ds in _context.DistrictMaster on ci.DISTRICT_ID equals ds.DISTRICT_ID join st in _context.StateMaster on ds.STATE_ID equals st.STATE_ID where ci.CITY_ID == dl.CITY_ID select st.STATECODE).FirstOrDefault(),
+                        SalesUnit = u.UMONAME, OEM = oe.OEMNAME, OEM_CODE = oe.OEM_CODE, VehicleType = v.VEHICLETYPENAME, VEHICLETYPECODE = v.VEHICLETYPECODE,
+                        ProductCategory = c.PRODUCTCATEGORYNAME, CATEGORYCODE = c.CATEGORYCODE, ProductSubcategory = sc.SUBCATEGORYNAME, SUBCATEGORYCODE = sc.SUBCATEGORYCODE,
                         OrderNumber = o.PO_NUMBER, DealerCode = dl.DEALERCODE, CustomerName = dl.DEALERNAME, SapPartNumber = p.PARTNUMBER, PlantCode = pl.PLANTCODE, StdAmount = p.MRP ?? 0, Quantity = d.QUANTITY, Amount = d.PRICE, SchemeNo = s.SCHEMECODE, SchemePercentage = d.SCHEMEDISCOUNT ?? 0,
                         Value = d.QUANTITY * d.PRICE * (100 - (d.SCHEMEDISCOUNT ?? 0)) / 100, SchemeAmount = d.QUANTITY * d.PRICE * (d.SCHEMEDISCOUNT ?? 0) / 100
                     }).ToList();
