@@ -62,7 +62,8 @@ namespace BusinessManager.Tests
             Assert.Equal(1, schemes.CheckDealerPartExist(1, "1,2", "1").Rows.Count);
             Assert.Equal(new decimal?[] { 0, 5, 8 }, new[] { 9f, 49f, 60f }.Select(q => schemes.GetItemLineDiscount(1, 1, 0, q).SCHEMEDISCOUNT));
             Assert.Equal(new decimal?[] { 5, 0 }, new[] { 2, 3 }.Select(p => schemes.GetItemLineDiscount(p, 1, 0, 10).SCHEMEDISCOUNT));
-            Assert.Equal(new decimal?[] { 5, 0 }, new[] { "Dealer", "Prospect" }.Select(f => _orders.ApplySchemeOnPO("1", "1:10", f).Single().SCHEMEDISCOUNT));
+            Assert.Equal(5, _orders.ApplySchemeOnPO("1", "1:10").Single().SCHEMEDISCOUNT);
+            Assert.Equal(0, _orders.ApplySchemeOnPO("1", "1:10", "Prospect").Single().SCHEMEDISCOUNT);
         }
 
         [Fact]

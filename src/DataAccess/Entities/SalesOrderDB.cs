@@ -141,7 +141,7 @@ namespace DataAccess.Entities
         /// </summary>
         public List<ApplySchemeMaster> ApplySchemeOnPO(string DEALERID, string PODTL, string dataFor, string ISINTERNALCALL, int POID)
         {
-            return PODTL.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split(':')).Select(l => _schemes.GetItemLineDiscount(int.Parse(l[0]), int.Parse(DEALERID), dataFor == "Dealer" ? 0 : 1, float.Parse(l[1]), dataFor))
+            return PODTL.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split(':')).Select(l => _schemes.GetItemLineDiscount(int.Parse(l[0]), int.Parse(DEALERID), dataFor == "Prospect" ? 1 : 0, float.Parse(l[1]), dataFor))
                 .Select(d => new ApplySchemeMaster { PART_ID = d.PART_ID, SCHEMEDISCOUNT = d.SCHEMEDISCOUNT }).ToList();
         }
 
