@@ -32,9 +32,9 @@ namespace DataAccess.Entities
             e.TOTALAMOUNT = e.TRAVELEXPLINES.Sum(l => l.AMOUNT);
             _context.Save(e);
             e.TRAVELEXPCODE = "TE" + e.TRAVELEXP_ID.ToString("D6");
-            foreach (string lines in new[] { "TravelExpDetailMaster", "TravelTiffinMaster", "TravelLodgingMaster", "TravelOtherMaster", "TravelFareMaster" })
+            foreach (string table in new[] { "TravelExpDetailMaster", "TravelTiffinMaster", "TravelLodgingMaster", "TravelOtherMaster", "TravelFareMaster" })
             {
-                _context.Database.ExecuteSqlRaw("DELETE FROM " + lines + " WHERE TRAVELEXP_ID = {0}", e.TRAVELEXP_ID);
+                _context.Database.ExecuteSqlRaw("DELETE FROM " + table + " WHERE TRAVELEXP_ID = {0}", e.TRAVELEXP_ID);
             }
             e.TRAVELEXPLINES.ForEach(l => l.TRAVELEXP_ID = e.TRAVELEXP_ID);
             _context.AddRange(e.TRAVELEXPLINES);
