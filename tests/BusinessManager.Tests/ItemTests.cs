@@ -43,6 +43,7 @@ namespace BusinessManager.Tests
         public void ImportAddsUpdatesAndRefuses()
         {
             string result = _items.insertSAPart(Table("A1,Pad A+,P1,Disc,Nos,12;C3,Pad C,P1,Drum,Box,5;D4,Pad D,XX,Disc,Nos,5"));
+            _items.insertSAPart(Table("A1,Pad A+,P1,Disc,Nos,"));
             PartMaster a1 = _items.GetByItemId(1);
             Assert.Equal("1 added, 1 updated, unknown plant for D4", result);
             Assert.Equal(("Pad A+", 12m, 1, "Nos", 3), (a1.PARTNAME, a1.MRP.Value, a1.PARTFAMILY_ID.Value, _items.GetUmoById(a1.UMO_ID.Value).UMONAME, _items.GetAllItemByPlantId(1).Count));
@@ -54,7 +55,7 @@ namespace BusinessManager.Tests
             _context.Save(new PlantMaster { PLANTCODE = "P2" });
             _items.insertSAPart(Table("A1,Pad A,P2,Disc,Nos,10"));
             _items.updateStock(Table("A1,P2,7", "PARTNUMBER,PLANTCODE,STOCK"));
-            _items.UpdateItemByExcel(Table("a1,15", "PARTNUMBER,MRP"), 1);
+            _items.UpdateItemByExcel(Table("a1,15;b2,", "PARTNUMBER,MRP"), 1);
             _items.UpdateItem(new PartMaster { PART_ID = 2, PRICESUPPORT = 3 });
             _items.ResetpriceSupport();
 

@@ -42,6 +42,7 @@ namespace BusinessManager.Tests
             modes.DeleteTravelApprovalDesignationMapping(mapping.TRAVELAPPROVALHDR_ID);
             Assert.Empty(modes.GetAllTravelApprovalDegignationMapping());
             Assert.False(modes.IsMappingExist(4));
+            Assert.Null(modes.GetTravelApprovalDegignationMappingById(mapping.TRAVELAPPROVALHDR_ID));
         }
 
         [Fact]

@@ -69,7 +69,7 @@ namespace DataAccess.Entities
                 part.PARTNAME = row["PARTNAME"].ToString();
                 part.PARTFAMILY_ID = _context.PartFamilyMaster.FirstOrDefault(f => f.PARTFAMILYNAME == row["PARTFAMILYNAME"].ToString())?.PARTFAMILY_ID;
                 part.UMO_ID = _context.UmoMaster.FirstOrDefault(u => u.UMONAME == row["UMONAME"].ToString())?.UMO_ID;
-                part.MRP = Convert.ToDecimal(row["MRP"]);
+                part.MRP = row["MRP"] is DBNull or "" ? part.MRP : Convert.ToDecimal(row["MRP"]);
                 _context.Save(part);
             }
             return added + " added, " + (parttable.Rows.Count - added - refused.Count) + " updated" + (refused.Count > 0 ? ", unknown plant for " + string.Join(", ", refused) : "");
@@ -107,7 +107,7 @@ namespace DataAccess.Entities
         /// </summary>
         public void UpdateItemByExcel(DataTable populatedtabel, int userId)
         {
-            foreach (DataRow row in populatedtabel.Rows)
+            foreach (DataRow row in populatedtabel.AsEnumerable().Where(r => r["MRP"] is not (DBNull or "")))
             {
                 _context.PartMaster.Where(p => p.PARTNUMBER == row["PARTNUMBER"].ToString()).ExecuteUpdate(s => s.SetProperty(p => p.MRP, Convert.ToDecimal(row["MRP"])));
             }

@@ -42,12 +42,14 @@ namespace DataAccess.Entities
 
         public void AddTravelApprovalDegignationMapping(TravelApprovalHdrMaster travelApprovalHdrMaster, List<TravelApprovalDtlMaster> travelApprovalDtlMasterList)
         {
+            using var transaction = _context.Database.BeginTransaction();
             DeleteTravelApprovalDesignationMapping(travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID);
             _context.Add(travelApprovalHdrMaster);
             _context.SaveChanges();
             travelApprovalDtlMasterList.ForEach(d => d.TRAVELAPPROVALHDR_ID = travelApprovalHdrMaster.TRAVELAPPROVALHDR_ID);
             _context.AddRange(travelApprovalDtlMasterList);
             _context.Save(travelApprovalHdrMaster);
+            transaction.Commit();
         }
 
         public List<TravelApprovalHdrMaster> GetAllTravelApprovalDegignationMapping()
@@ -58,7 +60,7 @@ namespace DataAccess.Entities
         public TravelApprovalHdrMaster GetTravelApprovalDegignationMappingById(int id)
         {
             TravelApprovalHdrMaster mapping = _context.TravelApprovalHdrMaster.FirstOrDefault(h => h.TRAVELAPPROVALHDR_ID == id);
-            mapping.TRAVELAPPROVALDTLS = _context.TravelApprovalDtlMaster.Where(d => d.TRAVELAPPROVALHDR_ID == id).OrderBy(d => d.LEVEL).ToList();
+            mapping?.TRAVELAPPROVALDTLS = _context.TravelApprovalDtlMaster.Where(d => d.TRAVELAPPROVALHDR_ID == id).OrderBy(d => d.LEVEL).ToList();
             return mapping;
         }
 

@@ -12,6 +12,7 @@ namespace DataAccess.Entities
 
         public string AddTravelNorm(TravelNormsHDRMaster TravelNormHDRMaster, List<TravelNormsDTLMaster> TravelNormDTLMaster, List<TravelNorms_ModeMapMaster> TravelNormModeMapMaster)
         {
+            using var transaction = _context.Database.BeginTransaction();
             DeleteTravelNorms(TravelNormHDRMaster.TRAVELNORMSHDR_ID);
             _context.Add(TravelNormHDRMaster);
             _context.SaveChanges();
@@ -21,6 +22,7 @@ namespace DataAccess.Entities
             _context.AddRange(TravelNormDTLMaster);
             _context.AddRange(TravelNormModeMapMaster);
             _context.Save(TravelNormHDRMaster);
+            transaction.Commit();
             return "Travel norm saved.";
         }
 
