@@ -127,7 +127,7 @@ namespace BusinessManager.Tests
             Action[] exports = { () => tracking.ExportToExcel_DailySaleReport("T", path, Color.Red, Day), () => zones.ExportToExcel("T", path, Color.Red), () => zones.NewExportToExcel("T", path, Color.Red),
                 () => zones.ExportToExcelHitAndMissDetailReport("T", path, Color.Red), () => zones.EmptyExportToExcel("T", path, Color.Red) };
             string[] cells = { "P", "North", "North", "North", "Record not founds" };
-            int[] rows = { 6, 3, 3, 4, 2 }, columns = { 16, 1, 1, 1, 1 };
+            int[] rows = { 6, 3, 4, 4, 2 }, columns = { 16, 1, 1, 1, 1 };
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             for (int i = 0; i < exports.Length; i++)
             {
@@ -137,6 +137,7 @@ namespace BusinessManager.Tests
                 Assert.Equal(cells[i], cell[rows[i], columns[i]].Value);
                 File.Delete(path);
             }
+            Assert.ThrowsAny<Exception>(() => zones.ExportToExcel("T", Path.GetTempPath(), Color.Red));
         }
     }
 }

@@ -38,6 +38,7 @@ namespace BusinessManager.Tests
             Assert.Equal(("D1", "PL1", 380m, "MH", "BRK"), (row.DealerCode, row.PlantCode, row.Value, row.StateCode, row.CATEGORYCODE));
 
             Assert.Equal("", _orders.PushPOtoSAP(approved, "PO000001"));
+            Assert.Equal("ERROR", _orders.PushPOtoSAP(approved, "PO000009"));
             _orders.PushPOtoSAP(Order(1), "PO000002");
             Assert.Equal("TRUE", _orders.GetOrderByOrderNumber("PO000001").SAPMESSAGE);
             Assert.Null(_orders.GetOrderByOrderNumber("PO000002").SAPMESSAGE);

@@ -23,7 +23,7 @@ namespace BusinessManager.Entities
 
                 // load excel, and create a new workbook
                 Log.Debug("strat excel workbook created ");
-                var excel = new OfficeOpenXml.ExcelPackage();
+                using (var excel = new OfficeOpenXml.ExcelPackage())
                 {
                     var exWorksheet = excel.Workbook.Worksheets.Add("Sheet1");
                     Log.Debug("excel workbook created ");
@@ -53,7 +53,7 @@ namespace BusinessManager.Entities
                         {
                             string heding = Tbl.Columns[i].ToString();
                             exWorksheet.Cells[rowIndexNew + 1, i + 1].Value = heding;
-                            exWorksheet.Column(i + 2).Width = 27;
+                            exWorksheet.Column(i + 1).Width = 27;
 
                         }
 
@@ -80,7 +80,7 @@ namespace BusinessManager.Entities
 
                                 var exwscell = exWorksheet.Cells[rowIndexNew + 1, i + 1];
                                 exwscell.Style.WrapText = true;
-                                exWorksheet.Column(i + 2).Width = 27;
+                                exWorksheet.Column(i + 1).Width = 27;
                                 exwscell.Style.Font.Size = 9;
                                 exwscell.Style.Font.Name = "Segoe UI Light";
                                 exwscell.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
@@ -104,7 +104,8 @@ namespace BusinessManager.Entities
                             }
                             catch (Exception ex)
                             {
-                                Log.Debug($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                throw;
                             }
                         }
                     }
@@ -112,7 +113,8 @@ namespace BusinessManager.Entities
             }
             catch (Exception ex)
             {
-                Log.Debug($"ExportToExcel -{ex.Message.ToString()}");
+                Log.Error($"ExportToExcel -{ex.Message.ToString()}");
+                throw;
             }
 
         }
@@ -129,7 +131,7 @@ namespace BusinessManager.Entities
 
                 // load excel, and create a new workbook
                 Log.Debug("strat excel workbook created ");
-                var excel = new OfficeOpenXml.ExcelPackage();
+                using var excel = new OfficeOpenXml.ExcelPackage();
 
                     var exWorksheet = excel.Workbook.Worksheets.Add("Sheet1");
                     Log.Debug("excel workbook created ");
@@ -162,15 +164,16 @@ namespace BusinessManager.Entities
                                 if (j == 0)
                                 {
                                     exWorksheet.Cells[rowIndexNew + 1, i + 1].Value = "AA";
-                                    exWorksheet.Column(i + 2).Width = 27;
+                                    exWorksheet.Column(i + 1).Width = 27;
                                 }else { 
                                      string heding = Tbl.Columns[i].ToString();
-                                     exWorksheet.Cells[rowIndexNew + 1, i + 1].Value = heding;
-                                     exWorksheet.Column(i + 2).Width = 27;
+                                     exWorksheet.Cells[rowIndexNew + 2, i + 1].Value = heding;
+                                     exWorksheet.Column(i + 1).Width = 27;
                                 }
 
                             }
                         }
+                        rowIndexNew++;
 
 
                         var cellhedress = exWorksheet.Cells[rowIndexNew + 1, 1, rowIndexNew + 1, colIndex];
@@ -195,7 +198,7 @@ namespace BusinessManager.Entities
 
                                 var exwscell = exWorksheet.Cells[rowIndexNew + 1, i + 1];
                                 exwscell.Style.WrapText = true;
-                                exWorksheet.Column(i + 2).Width = 27;
+                                exWorksheet.Column(i + 1).Width = 27;
                                 exwscell.Style.Font.Size = 9;
                                 exwscell.Style.Font.Name = "Segoe UI Light";
                                 exwscell.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
@@ -208,7 +211,7 @@ namespace BusinessManager.Entities
                             rowIndexNew++;
                         }
                         #endregion
-                        exWorksheet.View.FreezePanes(3, 4);
+                        exWorksheet.View.FreezePanes(4, 4);
                         Log.Debug($"excel genrated for path {ExcelFilePath}");
                         if (ExcelFilePath != null && ExcelFilePath != "")
                         {
@@ -219,7 +222,8 @@ namespace BusinessManager.Entities
                           }
                                 catch (Exception ex)
                             {
-                                Log.Debug($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                throw;
                             }
                         }
                     }
@@ -227,7 +231,8 @@ namespace BusinessManager.Entities
             }
             catch (Exception ex)
             {
-                Log.Debug($"ExportToExcel -{ex.Message.ToString()}");
+                Log.Error($"ExportToExcel -{ex.Message.ToString()}");
+                throw;
             }
 
         }
@@ -243,7 +248,7 @@ namespace BusinessManager.Entities
 
                 // load excel, and create a new workbook
                 Log.Debug("strat excel workbook created ");
-                var excel = new OfficeOpenXml.ExcelPackage();
+                using var excel = new OfficeOpenXml.ExcelPackage();
 
                 var exWorksheet = excel.Workbook.Worksheets.Add("Sheet1");
                 Log.Debug("excel workbook created ");
@@ -280,18 +285,18 @@ namespace BusinessManager.Entities
 
                                 checkFirstColumn = heding.Substring((heding.IndexOf("_") + 1));
                                 exWorksheet.Cells[rowIndexNew + 1, i + 1].Value = checkFirstColumn;
-                                exWorksheet.Column(i + 2).Width = 27;
+                                exWorksheet.Column(i + 1).Width = 27;
                             }
                             else
                             {
                                 exWorksheet.Cells[rowIndexNew + 1, i + 1].Value = "";
-                                exWorksheet.Column(i + 2).Width = 27;
+                                exWorksheet.Column(i + 1).Width = 27;
                             }
                         }
                         else
                         {
                             exWorksheet.Cells[rowIndexNew + 1, i + 1].Value = "";
-                            exWorksheet.Column(i + 2).Width = 27;
+                            exWorksheet.Column(i + 1).Width = 27;
                         }
                     }
 
@@ -307,7 +312,7 @@ namespace BusinessManager.Entities
                     cellhedress1.Style.WrapText = false;
                     cellhedress1.Style.Font.Bold = true;
 
-                    int endCol = exWorksheet.Cells.Count() - 1;
+                    int endCol = colIndex + 1;
                     int mergestartcolumn = 0;
                     for (int i = 1; i < endCol; i++)
                     {
@@ -325,13 +330,13 @@ namespace BusinessManager.Entities
                             
                             var secondheddingcolumn = heding.Substring(0, heding.IndexOf("_"));
                             exWorksheet.Cells[rowIndexNew + 1, i + 1].Value = secondheddingcolumn;
-                            exWorksheet.Column(i + 2).Width = 12;
+                            exWorksheet.Column(i + 1).Width = 12;
                         }
                         else
                         {
                           
                             exWorksheet.Cells[rowIndexNew + 1, i + 1].Value = heding;
-                            exWorksheet.Column(i + 2).Width = 27;
+                            exWorksheet.Column(i + 1).Width = 27;
                         }
 
                     }
@@ -348,7 +353,7 @@ namespace BusinessManager.Entities
                     cellhedress2.Style.WrapText = false;
                     cellhedress2.Style.Font.Bold = true;
 
-                    for(int i = 1; i < mergestartcolumn; i++)
+                    for(int i = 1; i <= mergestartcolumn; i++)
                     {
                         exWorksheet.Cells[rowIndexNew, i].Value = (string)exWorksheet.Cells[rowIndexNew + 1, i].Value;
                         exWorksheet.Cells[rowIndexNew, i, rowIndexNew + 1, i].Merge = true;
@@ -365,12 +370,12 @@ namespace BusinessManager.Entities
 
                             var exwscell = exWorksheet.Cells[rowIndexNew + 1, i + 1];
                             exwscell.Style.WrapText = true;
-                            if (i > mergestartcolumn)
+                            if (i >= mergestartcolumn)
                             {
-                                exWorksheet.Column(i).Width = 12;
+                                exWorksheet.Column(i + 1).Width = 12;
                             }
                             else {
-                                exWorksheet.Column(i + 2).Width = 27;
+                                exWorksheet.Column(i + 1).Width = 27;
                             }
                             exwscell.Style.Font.Size = 9;
                             exwscell.Style.Font.Name = "Segoe UI Light";
@@ -394,7 +399,8 @@ namespace BusinessManager.Entities
                         }
                                 catch (Exception ex)
                             {
-                                Log.Debug($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                throw;
                             }
                     }
                 }
@@ -402,7 +408,8 @@ namespace BusinessManager.Entities
             }
             catch (Exception ex)
             {
-                Log.Debug($"ExportToExcel -{ex.Message.ToString()}");
+                Log.Error($"ExportToExcel -{ex.Message.ToString()}");
+                throw;
             }
 
         }
@@ -419,7 +426,7 @@ namespace BusinessManager.Entities
                 var Tbl = ds1.Tables[1];
                 // load excel, and create a new workbook
                 Log.Debug("strat excel workbook created ");
-                var excel = new OfficeOpenXml.ExcelPackage();
+                using var excel = new OfficeOpenXml.ExcelPackage();
 
                 var exWorksheet = excel.Workbook.Worksheets.Add("Sheet1");
                 Log.Debug("excel workbook created ");
@@ -609,7 +616,8 @@ namespace BusinessManager.Entities
                         }
                         catch (Exception ex)
                         {
-                            Log.Debug($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                            Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                            throw;
                         }
                     }
                 }
@@ -617,7 +625,8 @@ namespace BusinessManager.Entities
             }
             catch (Exception ex)
             {
-                Log.Debug($"ExportToExcel -{ex.Message.ToString()}");
+                Log.Error($"ExportToExcel -{ex.Message.ToString()}");
+                throw;
             }
 
         }
@@ -634,7 +643,7 @@ namespace BusinessManager.Entities
 
                 // load excel, and create a new workbook
                 Log.Debug("strat excel workbook created ");
-                var excel = new OfficeOpenXml.ExcelPackage();
+                using var excel = new OfficeOpenXml.ExcelPackage();
 
                 var exWorksheet = excel.Workbook.Worksheets.Add("Sheet1");
                 Log.Debug("excel workbook created ");
@@ -688,7 +697,8 @@ namespace BusinessManager.Entities
                         }
                         catch (Exception ex)
                         {
-                                Log.Debug($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                throw;
                             }
                     }
                 }
@@ -696,7 +706,8 @@ namespace BusinessManager.Entities
             }
             catch (Exception ex)
             {
-                Log.Debug($"ExportToExcel -{ex.Message.ToString()}");
+                Log.Error($"ExportToExcel -{ex.Message.ToString()}");
+                throw;
             }
 
         }

@@ -116,7 +116,7 @@ namespace BusinessManager.Entities
                     _invoiceRepository.insertSAPError(objSapError);
 
                     flag = "ERROR";
-                    return ponumber;
+                    return flag;
                 }
             }
             return flag;
