@@ -57,14 +57,14 @@ namespace BusinessManager.Entities
                     
               
                 string clmno = string.Empty;
-            SAPMigrator.SAPtoDMS _sapRepository = new SAPMigrator.SAPtoDMS();
+            SAPMigrator.SAPtoDMS client = new SAPMigrator.SAPtoDMS();
             List<SAPMigrator.RejectionOrderDetails> RejectionOrderDetailsList = new List<SAPMigrator.RejectionOrderDetails>();
-           List <BusinessObject.SAPRejectionOrderDetailMaster> SAPclaimHDR = new List<BusinessObject.SAPRejectionOrderDetailMaster>();
+           List <BusinessObject.SAPRejectionOrderDetailMaster> claimDetails = new List<BusinessObject.SAPRejectionOrderDetailMaster>();
             try
             {
-                 SAPclaimHDR = _dbRepository.GetClaimDetailByClaimno(claimno);
-                    Log.Debug($"found claim details counts {SAPclaimHDR.Count()}");
-                    foreach (var item in SAPclaimHDR)
+                 claimDetails = _dbRepository.GetClaimDetailByClaimno(claimno);
+                    Log.Debug($"found claim details counts {claimDetails.Count()}");
+                    foreach (var item in claimDetails)
                 {
                     clmno = ExtractNumber(claimno);
                     RejectionOrderDetailsList.Add(new SAPMigrator.RejectionOrderDetails(
@@ -76,7 +76,7 @@ namespace BusinessManager.Entities
                         );
                 }
                     var masterList = RejectionOrderDetailsList.ToArray();
-                   var res =  _sapRepository.PushRejection(masterList);
+                   var res =  client.PushRejection(masterList);
                     Log.Debug($"insert claim to sap success with message {res}");
                     if (res.ToUpper()== "TRUE")
                 {
@@ -94,11 +94,11 @@ namespace BusinessManager.Entities
             {
                  _dbRepository.UpdateCalimByClaimNumber(claimno, ex.Message);
                     Log.Debug($"Error from sap {ex.Message}");
-                    SAP_ErrorMaster _SAP_ErrorMaster = new SAP_ErrorMaster();
-                 _SAP_ErrorMaster.DATE = DateTime.Now;
-                 _SAP_ErrorMaster.FUNCTIONTYPE = "PUSH Rejection";
-                 _SAP_ErrorMaster.ERRORMSG = ex.Message;
-                 _invoiceRepository.insertSAPError(_SAP_ErrorMaster);
+                    SAP_ErrorMaster objSapError = new SAP_ErrorMaster();
+                 objSapError.DATE = DateTime.Now;
+                 objSapError.FUNCTIONTYPE = "PUSH Rejection";
+                 objSapError.ERRORMSG = ex.Message;
+                 _invoiceRepository.insertSAPError(objSapError);
                 ret = "ERROR";
             }
             }

@@ -109,16 +109,16 @@ namespace BusinessManager.Entities
                         {
                             Log.Debug(string.Format("found po details success {0}", COLLECTION_DTLDb.Count()));
 
-                            foreach (CollectionDtlMaster poItemDb in COLLECTION_DTLDb)
+                            foreach (CollectionDtlMaster collectionDtl in COLLECTION_DTLDb)
                             {
-                                _CollectionItem.Add(new SAPMigrator.CollectionItem(collectionmaster.COLLECTIONCODE,null,poItemDb.INVOICENUMBER,Convert.ToDateTime(poItemDb.INVOICEDATE).ToString("yyyyMMdd"),Convert.ToSingle(poItemDb.CASHDISCOUNT),Convert.ToSingle(poItemDb.RECIVEDAMOUNT), collectionmaster.CREATEDBY, Convert.ToDateTime(collectionmaster.CREATEDDATE).ToString("yyyyMMdd"), collectionmaster.MODIFIEDBY , Convert.ToDateTime(collectionmaster.MODIFIEDDATE).ToString("yyyyMMdd")));
+                                _CollectionItem.Add(new SAPMigrator.CollectionItem(collectionmaster.COLLECTIONCODE,null,collectionDtl.INVOICENUMBER,Convert.ToDateTime(collectionDtl.INVOICEDATE).ToString("yyyyMMdd"),Convert.ToSingle(collectionDtl.CASHDISCOUNT),Convert.ToSingle(collectionDtl.RECIVEDAMOUNT), collectionmaster.CREATEDBY, Convert.ToDateTime(collectionmaster.CREATEDDATE).ToString("yyyyMMdd"), collectionmaster.MODIFIEDBY , Convert.ToDateTime(collectionmaster.MODIFIEDDATE).ToString("yyyyMMdd")));
                             }
 
                             _CollectionHead.Add(new SAPMigrator.CollectionHead(collectionmaster.COLLECTIONCODE, collectionmaster.COLLECTIONCODE, "0000" +collectionmaster.DEALERCODE, collectionmaster.EMPCODE, collectionmaster.PAYMENTMODENAME, collectionmaster.DEPOSITTYPENAME, collectionmaster.BANKNAME, collectionmaster.C_REFDOCNO, Convert.ToDateTime(collectionmaster.C_REFDOCDATE).ToString("yyyyMMdd"), collectionmaster.SLIPNO, Convert.ToDateTime(collectionmaster.SLIPDATE).ToString("yyyyMMdd"), Convert.ToDateTime(collectionmaster.COLLECTIONDATE).ToString("yyyyMMdd"), Convert.ToSingle(collectionmaster.COLLECTIONAMOUNT), null, collectionmaster.REMARKS, collectionmaster.CREATEDBY, Convert.ToDateTime(collectionmaster.CREATEDDATE).ToString("yyyyMMdd"), collectionmaster.MODIFIEDBY, Convert.ToDateTime(collectionmaster.MODIFIEDDATE).ToString("yyyyMMdd"), collectionmaster.APPROVALREMARK, collectionmaster.DOCUMENTNAME, collectionmaster.DOCUMENTPATH));
 
-                            SAPMigrator.CollectionItem[] poabdc = _CollectionItem.ToArray();
-                            SAPMigrator.CollectionHead[] poHead = _CollectionHead.ToArray();
-                            string message = client.PushCollection(poHead, poabdc);
+                            SAPMigrator.CollectionItem[] collectionItems = _CollectionItem.ToArray();
+                            SAPMigrator.CollectionHead[] collectionHeads = _CollectionHead.ToArray();
+                            string message = client.PushCollection(collectionHeads, collectionItems);
                             Log.Debug(string.Format("insert Collection to sap success with message {0}", message));
 
                             if (message.ToUpper() == "TRUE")

@@ -17,7 +17,7 @@ namespace BusinessManager.Entities
             {
                 if (Tbl == null || Tbl.Columns.Count == 0)
                 {
-                    Log.Debug($"ExportToExcel: Null or empty input table");
+                    Log.Debug("ExportToExcel: Null or empty input table");
                 }
 
 
@@ -104,7 +104,7 @@ namespace BusinessManager.Entities
                             }
                             catch (Exception ex)
                             {
-                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message}");
                                 throw;
                             }
                         }
@@ -113,7 +113,7 @@ namespace BusinessManager.Entities
             }
             catch (Exception ex)
             {
-                Log.Error($"ExportToExcel -{ex.Message.ToString()}");
+                Log.Error($"ExportToExcel -{ex.Message}");
                 throw;
             }
 
@@ -125,7 +125,7 @@ namespace BusinessManager.Entities
             {
                 if (Tbl == null || Tbl.Columns.Count == 0)
                 {
-                    Log.Debug($"ExportToExcel: Null or empty input table");
+                    Log.Debug("ExportToExcel: Null or empty input table");
                 }
 
 
@@ -222,7 +222,7 @@ namespace BusinessManager.Entities
                           }
                                 catch (Exception ex)
                             {
-                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message}");
                                 throw;
                             }
                         }
@@ -231,7 +231,7 @@ namespace BusinessManager.Entities
             }
             catch (Exception ex)
             {
-                Log.Error($"ExportToExcel -{ex.Message.ToString()}");
+                Log.Error($"ExportToExcel -{ex.Message}");
                 throw;
             }
 
@@ -242,7 +242,7 @@ namespace BusinessManager.Entities
             {
                 if (Tbl == null || Tbl.Columns.Count == 0)
                 {
-                    Log.Debug($"ExportToExcel: Null or empty input table");
+                    Log.Debug("ExportToExcel: Null or empty input table");
                 }
 
 
@@ -399,7 +399,7 @@ namespace BusinessManager.Entities
                         }
                                 catch (Exception ex)
                             {
-                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message}");
                                 throw;
                             }
                     }
@@ -408,7 +408,7 @@ namespace BusinessManager.Entities
             }
             catch (Exception ex)
             {
-                Log.Error($"ExportToExcel -{ex.Message.ToString()}");
+                Log.Error($"ExportToExcel -{ex.Message}");
                 throw;
             }
 
@@ -420,7 +420,7 @@ namespace BusinessManager.Entities
             {
                 if (ds1 == null || ds1.Tables.Count < 2 )
                 {
-                    Log.Debug($"ExportToExcel: Null or empty input table");
+                    Log.Debug("ExportToExcel: Null or empty input table");
                 }
                 var dtemp=ds1.Tables[0];
                 var Tbl = ds1.Tables[1];
@@ -616,7 +616,7 @@ namespace BusinessManager.Entities
                         }
                         catch (Exception ex)
                         {
-                            Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                            Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message}");
                             throw;
                         }
                     }
@@ -625,7 +625,7 @@ namespace BusinessManager.Entities
             }
             catch (Exception ex)
             {
-                Log.Error($"ExportToExcel -{ex.Message.ToString()}");
+                Log.Error($"ExportToExcel -{ex.Message}");
                 throw;
             }
 
@@ -638,7 +638,7 @@ namespace BusinessManager.Entities
             
 
                 {
-                    Log.Debug($"ExportToExcel: Null or empty input table");
+                    Log.Debug("ExportToExcel: Null or empty input table");
                 }
 
                 // load excel, and create a new workbook
@@ -697,7 +697,7 @@ namespace BusinessManager.Entities
                         }
                         catch (Exception ex)
                         {
-                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message.ToString()}");
+                                Log.Error($"ExportToExcel: Excel file could not be saved! Check filepath.\n -{ex.Message}");
                                 throw;
                             }
                     }
@@ -706,7 +706,7 @@ namespace BusinessManager.Entities
             }
             catch (Exception ex)
             {
-                Log.Error($"ExportToExcel -{ex.Message.ToString()}");
+                Log.Error($"ExportToExcel -{ex.Message}");
                 throw;
             }
 

@@ -34,8 +34,7 @@ namespace BusinessManager.Entities
         #region GetByPinId
         public PinMaster GetByPinId(int pin_id)
         {
-            var result = _dbRepository.GetByPinId(pin_id);
-            return result;
+            return _dbRepository.GetByPinId(pin_id);
         }
         #endregion
 

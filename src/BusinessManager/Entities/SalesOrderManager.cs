@@ -74,22 +74,22 @@ namespace BusinessManager.Entities
                         string soOrderlineIdno = string.Empty;
 
                         SAPMigrator.SAPtoDMS sapdms = new SAPMigrator.SAPtoDMS();
-                        List<SAPMigrator.SalesOrderDetails> death_salesorder = new List<SAPMigrator.SalesOrderDetails>();
-                        List<SAPSalesOrderMaster> death_PO_list = new List<SAPSalesOrderMaster>();
-                        death_PO_list = _dbRepository.GetSalesOrderDetailByPoNumber(ponumber);
+                        List<SAPMigrator.SalesOrderDetails> salesOrderDetails = new List<SAPMigrator.SalesOrderDetails>();
+                        List<SAPSalesOrderMaster> poDetailList = new List<SAPSalesOrderMaster>();
+                        poDetailList = _dbRepository.GetSalesOrderDetailByPoNumber(ponumber);
 
-                        if (death_PO_list != null)
+                        if (poDetailList != null)
                         {
-                            Log.Debug(string.Format("found Total Pending po details count {0}", death_PO_list.Count()));
-                            foreach (var item in death_PO_list)
+                            Log.Debug(string.Format("found Total Pending po details count {0}", poDetailList.Count()));
+                            foreach (var item in poDetailList)
                             {
                                 string RUN_YEAR = salesOrderMaster.REMARKS;
                                 soOrderlineIdno = this.ExtractNumber(item.OrderNumber);
-                                death_salesorder.Add(new SAPMigrator.SalesOrderDetails(item.DealerCode, item.SapPartNumber, item.PlantCode, soOrderlineIdno, RUN_YEAR, item.StateCode, item.TransportationZone, item.CustomerName, item.OldPartNumber, item.StdAmount, item.Quantity, item.SalesUnit, item.Amount, item.Value, item.OEM, item.VehicleType, item.ProductCategory, item.ProductSubcategory, item.SchemeNo, Convert.ToSingle(item.SchemePercentage), Convert.ToSingle(item.SchemeAmount), item.DealerClassification, "", "0000" + selected_da.MAINDEALERCODE, item.OEM_CODE, item.VEHICLETYPECODE, item.CATEGORYCODE, item.SUBCATEGORYCODE));
+                                salesOrderDetails.Add(new SAPMigrator.SalesOrderDetails(item.DealerCode, item.SapPartNumber, item.PlantCode, soOrderlineIdno, RUN_YEAR, item.StateCode, item.TransportationZone, item.CustomerName, item.OldPartNumber, item.StdAmount, item.Quantity, item.SalesUnit, item.Amount, item.Value, item.OEM, item.VehicleType, item.ProductCategory, item.ProductSubcategory, item.SchemeNo, Convert.ToSingle(item.SchemePercentage), Convert.ToSingle(item.SchemeAmount), item.DealerClassification, "", "0000" + selected_da.MAINDEALERCODE, item.OEM_CODE, item.VEHICLETYPECODE, item.CATEGORYCODE, item.SUBCATEGORYCODE));
 
                             }
-                            SAPMigrator.SalesOrderDetails[] arrydeath_salesorder = death_salesorder.ToArray();
-                            string sapreturnMessage = sapdms.PushSO(arrydeath_salesorder, death_PO_list[0].StateCode);
+                            SAPMigrator.SalesOrderDetails[] salesOrderDetailArray = salesOrderDetails.ToArray();
+                            string sapreturnMessage = sapdms.PushSO(salesOrderDetailArray, poDetailList[0].StateCode);
 
                             Log.Debug(string.Format("insert po to sap success with message {0}", sapreturnMessage));
                             if (sapreturnMessage.ToUpper() == "TRUE")
