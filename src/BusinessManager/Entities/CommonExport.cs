@@ -422,7 +422,7 @@ namespace BusinessManager.Entities
                 {
                     Log.Debug("ExportToExcel: Null or empty input table");
                 }
-                var dtemp=ds1.Tables[0];
+                var employees=ds1.Tables[0];
                 var Tbl = ds1.Tables[1];
                 // load excel, and create a new workbook
                 Log.Debug("strat excel workbook created ");
@@ -482,30 +482,30 @@ namespace BusinessManager.Entities
                     cellhedress.Style.Font.Bold = true;
                     rowIndexNew++;
 
-                    for (int i = 0; i < dtemp.Rows.Count; i++)
+                    for (int i = 0; i < employees.Rows.Count; i++)
                     {
-                        var data11 = Tbl.AsEnumerable()
-                        .Where(row => row.Field<int>("EMP_ID") == Convert.ToInt32( dtemp.Rows[i][0]));
-                        DataTable dt1 = null;
-                        if (data11 != null && data11.Count() > 0)
+                        var empRows = Tbl.AsEnumerable()
+                        .Where(row => row.Field<int>("EMP_ID") == Convert.ToInt32( employees.Rows[i][0]));
+                        DataTable empTable = null;
+                        if (empRows != null && empRows.Count() > 0)
                         {
-                            dt1 = data11.CopyToDataTable();
+                            empTable = empRows.CopyToDataTable();
                         }
                         for (int j = 1; j <= 6; j++)
                         {
                             var singleclo = 0;
                             if (j == 1)
-                                exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = dtemp.Rows[i][1];
+                                exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = employees.Rows[i][1];
                             singleclo++;
                             exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = j == 5 ? "Total Visit" : j == 4 ? "Attendance" : j == 3 ? "Mechanic Visit" : j == 2 ? "Retailer Visit" : j == 1 ? "Dealer Visit" : "Order Collect";
                             singleclo++;
-                            if (j == 1 && dt1 != null)
+                            if (j == 1 && empTable != null)
                             {
-                                exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = dt1.Rows[0]["NOOFWORKINGDAY"];
+                                exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = empTable.Rows[0]["NOOFWORKINGDAY"];
                                 singleclo++;
-                                exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = dt1.Rows[0]["WORKINGDAYS"];
+                                exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = empTable.Rows[0]["WORKINGDAYS"];
                                 singleclo++;
-                                exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = dt1.Rows[0]["AVERAGEVISIT"];
+                                exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = empTable.Rows[0]["AVERAGEVISIT"];
                                 singleclo++;
                             }
                             else
@@ -515,9 +515,9 @@ namespace BusinessManager.Entities
                                 singleclo++;
                             }
 
-                            if (dt1 != null)
+                            if (empTable != null)
                             {
-                                exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = j == 5 ? dt1.Rows[0]["TOTALVISIT"] : j == 4 ? "" : j == 3 ? dt1.Rows[0]["TOTALMECHANICVISIT"] : j == 2 ? dt1.Rows[0]["TOTALRETAILERVISIT"] : j == 1 ? dt1.Rows[0]["TOTALDEALERVISIT"] : dt1.Rows[0]["TOTALORDERVALUE"];
+                                exWorksheet.Cells[rowIndexNew + 1, singleclo + 1].Value = j == 5 ? empTable.Rows[0]["TOTALVISIT"] : j == 4 ? "" : j == 3 ? empTable.Rows[0]["TOTALMECHANICVISIT"] : j == 2 ? empTable.Rows[0]["TOTALRETAILERVISIT"] : j == 1 ? empTable.Rows[0]["TOTALDEALERVISIT"] : empTable.Rows[0]["TOTALORDERVALUE"];
 
                             }
                             else
@@ -537,24 +537,24 @@ namespace BusinessManager.Entities
                             {
                                 DateTime dateObject;
                                 dateObject = new DateTime(date.Year, date.Month, k + 1);
-                                DataTable dt11 = null;
-                                EnumerableRowCollection<DataRow> data111 = null;
-                                if (dt1 != null) {
-                                    data111 = dt1.AsEnumerable()
+                                DataTable dayTable = null;
+                                EnumerableRowCollection<DataRow> dayRows = null;
+                                if (empTable != null) {
+                                    dayRows = empTable.AsEnumerable()
                                            .Where(row => row.Field<DateTime>("STARTDATE") == dateObject);
                                 }
 
                                  string completedate = dateObject.ToString("dddd");
                              
-                                if (data111 != null && data111.Count() > 0)
+                                if (dayRows != null && dayRows.Count() > 0)
                                 {
-                                    dt11 = data111.CopyToDataTable();
+                                    dayTable = dayRows.CopyToDataTable();
                                 }
-                                if (dt11 != null && dt11.Rows.Count > 0)
+                                if (dayTable != null && dayTable.Rows.Count > 0)
                                 {
                                     var fields = j == 5 ? "DATEWISEVISIT" : j == 4 ? "ATTENDANCE" : j == 3 ? "MECHANICVISIT" : j == 2 ? "RETAILERVISIT" : j == 1 ? "DEALERVISIT" : "ORDERCOLLECTION";
 
-                                    string datavalue = dt11.Rows[0][fields].ToString();
+                                    string datavalue = dayTable.Rows[0][fields].ToString();
                                     exWorksheet.Cells[rowIndexNew + 1, singleclo + k + 1].Value = datavalue;
                                     exWorksheet.Column(singleclo + k + 1).Width = 12;
                                 }
